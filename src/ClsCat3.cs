@@ -1,0 +1,147 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+
+public class ClsCat3
+    {
+        readonly DataCon conn = new DataCon();
+
+        public DataTable GetAssetSubCategory(string custid)
+        {
+            SqlCommand cmd = new SqlCommand();
+            cmd.CommandType = CommandType.StoredProcedure;
+            cmd.CommandText = "dev_spGetAssetSubSubcategory";
+            cmd.Parameters.AddWithValue("@tccustid", custid);
+
+            DataTable dt = conn.GetTable(cmd);
+            return dt;
+        }
+
+        public DataTable GetAssetSubCategoryChange(string custid,int subcatid)
+        {
+            SqlCommand cmd = new SqlCommand();
+            cmd.CommandType = CommandType.StoredProcedure;
+            cmd.CommandText = "dev_spGetAssetsubSubcategory1";
+            cmd.Parameters.AddWithValue("@tccustid", custid);
+            cmd.Parameters.AddWithValue("@tnsubcatid", subcatid);
+
+            DataTable dt = conn.GetTable(cmd);
+            return dt;
+        }
+
+        public SqlDataReader GetAutoAssetSubSubcatId()
+        {
+            SqlCommand cmd = new SqlCommand();
+            cmd.CommandType = CommandType.StoredProcedure;
+            cmd.CommandText = "dev_spGetAutoAssetSubSubCatId";
+
+            SqlDataReader sdr = conn.ExecuteReader(cmd);
+            return sdr;
+
+        }
+
+        public string LogEvent(DateTime logdate, string logid, string logaction, string custid)
+        {
+            SqlCommand cmd = new SqlCommand();
+            cmd.CommandType = CommandType.StoredProcedure;
+            cmd.CommandText = "dev_spLogevent";
+            cmd.Parameters.AddWithValue("@tdlogdate", logdate);
+            cmd.Parameters.AddWithValue("@tcloginid", logid);
+            cmd.Parameters.AddWithValue("@tclogaction", logaction);
+            cmd.Parameters.AddWithValue("@tccustid", custid);
+
+            string flag = conn.ExecuteDB(cmd);
+            return flag;
+
+        }
+
+        public string InsertAssetSubSubCategory(int SubSubcatid, string SubSubcatname, string usrid, DateTime udatedate, string custid, string rmk,int Subcatid)
+       {
+           SqlCommand cmd = new SqlCommand();
+           cmd.CommandType = CommandType.StoredProcedure;
+           cmd.CommandText = "dev_spInsertAssetSubSubcategory";
+           cmd.Parameters.AddWithValue("@tnsubsubcatid", SubSubcatid);
+           cmd.Parameters.AddWithValue("@tcsubsucatname", SubSubcatname);
+           cmd.Parameters.AddWithValue("@tcuserid", usrid);
+           cmd.Parameters.AddWithValue("@tnupdatedate", udatedate);
+           cmd.Parameters.AddWithValue("@tccustid", custid);
+           cmd.Parameters.AddWithValue("@tcremarks", rmk);
+           cmd.Parameters.AddWithValue("@tnsubcatid", Subcatid);
+
+           string flag = conn.ExecuteDB(cmd);
+           return flag;
+
+       }
+
+       public string UpdateAssetSubSubCategory(int SubSubcatid, string SubSubcatname, string usrid, DateTime udatedate, string custid, string rmk,int Subcatid)
+        {
+           SqlCommand cmd = new SqlCommand();
+           cmd.CommandType = CommandType.StoredProcedure;
+           cmd.CommandText = "dev_spUpdateAssetSubSubcategory";
+           cmd.Parameters.AddWithValue("@tnsubsubcatid", SubSubcatid);
+           cmd.Parameters.AddWithValue("@tcsubsucatname", SubSubcatname);
+           cmd.Parameters.AddWithValue("@tcuserid", usrid);
+           cmd.Parameters.AddWithValue("@tnupdatedate", udatedate);
+           cmd.Parameters.AddWithValue("@tccustid", custid);
+           cmd.Parameters.AddWithValue("@tcremarks", rmk);
+           cmd.Parameters.AddWithValue("@tnsubcatid", Subcatid);
+
+           string flag = conn.ExecuteDB(cmd);
+           return flag;
+
+        }
+
+       public string DeleteAssetSubCategory(int SubSubcatid, string custid)
+        {
+           SqlCommand cmd = new SqlCommand();
+           cmd.CommandType = CommandType.StoredProcedure;
+           cmd.CommandText = "dev_spDeleteAssetSubSubcategory";
+           cmd.Parameters.AddWithValue("@tnsubsubcatid", SubSubcatid);
+           cmd.Parameters.AddWithValue("@tccustid", custid);
+
+           string flag = conn.ExecuteDB(cmd);
+           return flag;
+       }
+
+       public DataTable GetAssetWithSubSubCategory(int Subsubcatid, string custid)
+       {
+           SqlCommand cmd = new SqlCommand();
+           cmd.CommandType = CommandType.StoredProcedure;
+           cmd.CommandText = "dev_spGetassetWithSubSubCategoryId";
+           cmd.Parameters.AddWithValue("@tnSubsubCatid", Subsubcatid);
+           cmd.Parameters.AddWithValue("@tccustid", custid);
+
+           DataTable dt = conn.GetTable(cmd);
+           return dt;
+
+       }
+
+       public DataTable GetSubCategoryName(string subcustid)
+       {
+           SqlCommand cmd = new SqlCommand();
+           cmd.CommandType = CommandType.StoredProcedure;
+           cmd.CommandText = "dev_spGetassetSubCategoryName";
+           cmd.Parameters.AddWithValue("@tccustid", subcustid);
+
+           DataTable dt = conn.GetTable(cmd);
+           return dt;
+       }
+
+       public DataTable GetSubSubCat(string sql)
+       {
+           SqlCommand cmd = new SqlCommand();
+           cmd.CommandType = CommandType.Text;
+           cmd.CommandText = sql;
+
+           DataTable dt = conn.GetTable(cmd);
+           return dt;
+       }
+
+       public bool CheckCat3Duplicate(string name)
+       {
+           DataCon conn = new DataCon();
+           int i = (int)conn.RunScalar("select count(*) from tbl_fa_Sub_SubCategory where Sub_SubCategory_Name='" + (name ?? string.Empty).Replace("'", "''") + "'");
+           return (i > 0)?true:false;
+       }
+
+    }

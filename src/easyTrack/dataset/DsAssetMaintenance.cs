@@ -1,0 +1,13 @@
+namespace easyTrack.dataset
+{
+    public class DsAssetMaintenance
+    {
+        public DsAssetMaintenance()
+        {
+
+        }
+
+    }
+
+
+}

@@ -1,0 +1,9 @@
+namespace easyTrack.dataset
+{
+    /// <summary>
+    /// Empty placeholder type with no members.
+    /// </summary>
+    public class DsAssetSubCategory
+    {
+    }
+}

@@ -1,0 +1,1161 @@
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Columns;
+
+
+namespace easyTrack
+{
+    public class frmAsetsExplorer : DevExpress.XtraEditors.XtraForm, IAction
+    {
+        private static volatile List<KeyValuePair<string, int>> ColList = new List<KeyValuePair<string, int>>();
+        private static int i;
+        private readonly ClsAsset clsasset = new ClsAsset();
+        private readonly Clsparameter param = new Clsparameter();
+        GridColumn gc = null;
+        DataCon dc = new DataCon();
+
+        public string Mode { get; set; }
+        ClsGridLayout gridlayout;
+        public string IntialLayout { get; set; }
+
+        public frmAsetsExplorer( string tag )
+        {
+            this.InitializeComponent();
+            this.Tag = tag;
+
+        }
+        #region Open/Close Events
+
+        private void frmVerifyAssets_Load(object sender, EventArgs e)
+        {
+            this.LoadGrid();
+            this.LoadNames();
+            this.btn_save.Text = "Save";
+            DataCon.DisableMainButtons();
+            DataCon.MainForm.iApprove.Enabled = false;
+            this.Mode = "New";
+            this.lookupFormat.Enabled = false;
+            // Runs last, so the saved baseline already carries the customer's column visibility
+            // and captions. The New button restores this baseline.
+            SetIntialLayOut();
+
+        }
+        private void frmVerifyAssets_Activated(object sender, EventArgs e)
+        {
+            DataCon.DisableMainButtons();
+            DataCon.MainForm.iApprove.Enabled = false;
+        }
+
+        private void frmVerifyAssets_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            DataCon.DisableMainButtons();
+            // Lets the next LoadForm call show the form again.
+            i = 0;
+        }
+        #endregion
+
+        #region LoadData
+        public void LoadNames()
+        {
+            gridView1.Columns["Branch_Name"].Caption = DataCon.BranchName;
+            gridView1.Columns["division_name"].Caption = DataCon.DivName;
+            gridView1.Columns["department_name"].Caption = DataCon.DeptName;
+            gridView1.Columns["building_name"].Caption = DataCon.BuildName;
+            gridView1.Columns["room_name"].Caption = DataCon.RoomName;
+        }
+
+        public void LoadForm()
+        {
+            // The static flag means only the first call attaches and shows the form as an MDI
+            // child. Later calls only mark it active. FormClosing resets the flag to 0, so the
+            // next call shows the form again.
+            if (i == 0)
+            {
+                i = 1;
+                this.MdiParent = DataCon.MainForm;
+                this.Show();
+            }
+            else
+                DataCon.ActiveForm = this;
+        }
+        public void NewData()
+        {
+            this.ResetForm();
+        }
+
+        /// <summary>
+        /// Column settings are applied before the data source is bound. The columns are then fitted
+        /// to the loaded rows.
+        /// </summary>
+        public void LoadGrid()
+        {
+            LoadGridViewFields();
+            this.gridControl1.DataSource = this.clsasset.GetAssetforasset(DataCon.CustomerId, DataCon.CompanyId);
+          
+            this.gridView1.BestFitColumns();
+        }
+
+        public void LoadGridViewFields()
+        {
+            // These lookups use field names, not column names: "category_name" finds the column
+            // named major.
+            this.gridView1.Columns["category_name"].Caption = DataCon.MajorDesc;
+            this.gridView1.Columns["SubCategory_Name"].Caption = DataCon.MinorDesc;
+
+            // Single quotes in the customer id are doubled so the value stays inside the SQL
+            // string literal.
+            DataTable details = param.GetValue(String.Format("select * from tbl_fa_asset_grid where Customer_ID='{0}' ", Convert.ToString(DataCon.CustomerId).Replace("'", "''")));
+            // Throws if tbl_fa_asset_grid has no row for the current customer, so every customer
+            // must have one settings row.
+            DataRow dr = details.Rows[0];
+            foreach (DataColumn c in details.Columns)
+            {
+                // The key column is skipped because it is not a grid column and holds no
+                // visibility flag.
+                if (c.ColumnName.Equals("Customer_Id"))
+                    continue;
+                if (dr[c.ColumnName] != DBNull.Value)
+                    ColList.Add(new KeyValuePair<string, int>(c.ColumnName, Convert.ToInt32(dr[c.ColumnName])));
+                else
+                {
+                    // Stops at the first null column, so any settings columns after it are
+                    // ignored. The column order in the table therefore matters.
+                    break;
+                }
+            }
+
+            foreach (var Values in ColList)
+            {
+                string s = Values.Key;
+                // Each settings column name must match a grid column's field name, or the lookup
+                // fails. A stored 1 shows the column and any other number hides it.
+                this.gridView1.Columns[s].Visible = Values.Value == 1 ? true : false;
+            }
+
+            for (int i = 0; i < DataCon.UDF.Count; i++)
+            {
+                // Builds the column name from a one-based, two-digit index: i = 0 gives "Udf01"
+                // and i = 11 gives "Udf12". Only Udf01 to Udf12 exist in the grid, so DataCon.UDF
+                // must hold 12 entries or fewer.
+                string colname = "Udf" + (i + 1).ToString().PadLeft(2, '0');
+                gridView1.Columns[colname].Caption = DataCon.UDF[i].Key;
+            }
+
+
+        }
+
+        #endregion
+
+        #region Button Events
+
+        public void ResetForm()
+        {
+            this.LoadGrid();
+        }
+        /// <summary>
+        /// The IAction members below have no effect on this form.
+        /// </summary>
+        public void SaveData()
+        {
+        }
+        public void DeleteData()
+        {
+        }
+        public void SelectData()
+        {
+        }
+        public void CloneData()
+        {
+        }
+        public void EditData()
+        {
+        }
+        #endregion
+
+        #region  Layout Implementation
+
+        private void btn_new_Click(object sender, EventArgs e)
+        {
+            this.Mode = "New";
+            this.lookupFormat.Enabled = false;
+            this.btn_save.Text = "Save";
+            this.textLayoutName.Text = "";
+            // Clears the list of saved layouts because New mode does not pick an existing one.
+            this.lookupFormat.Properties.DataSource = null;
+            // Restores the layout captured at load time and discards any layout the user opened.
+            byte[] ms1 = Encoding.ASCII.GetBytes(IntialLayout);
+            MemoryStream ms = new MemoryStream(ms1);
+            this.gridView1.RestoreLayoutFromStream(ms);
+        }
+        private void btn_open_Click(object sender, EventArgs e)
+        {
+            this.Mode = "Edit";
+            this.lookupFormat.Enabled = true;
+            // Refills the list each time Open is pressed, so layouts saved since the last press
+            // appear.
+            LoadLayoutLokkup();
+            this.btn_save.Text = "Update";
+        }
+
+        public void LoadLayoutLokkup()
+        {
+            try
+            {
+                gridlayout = new ClsGridLayout();
+                // Flag 2 is the request for layout names. It is filtered by customer, application
+                // type "D" and this view.
+                gridlayout.flag = 2;
+                gridlayout.Customer_id = DataCon.CustomerId;
+                gridlayout.App_Type = "D";
+                // The constructor's tag must parse as an integer because it is used as the parent
+                // view id.
+                gridlayout.Parent_View_ID = Convert.ToInt32(this.Tag);
+                DataTable dtBranch = gridlayout.GetLayoutName();
+                this.lookupFormat.Properties.DataSource = dtBranch;
+                this.lookupFormat.Properties.DisplayMember = "Layout_Name";
+                this.lookupFormat.Properties.ValueMember = "Menu_ID";
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+        private void btn_save_Click(object sender, EventArgs e)
+        {
+            // A layout without a name is never stored.
+            if (this.textLayoutName.Text != "")
+            {
+                gridlayout = new ClsGridLayout();
+                gridlayout.Customer_id = DataCon.CustomerId;
+                gridlayout.App_Type = "D";
+                gridlayout.Layout_Name = textLayoutName.Text;
+                gridlayout.Parent_View_ID = Convert.ToInt32(this.Tag);
+                // A layout id is sent only when one is picked in the list. Otherwise Menu_id keeps
+                // its default.
+                if (this.lookupFormat.EditValue != null)
+                {
+                    gridlayout.Menu_id = Convert.ToInt32(this.lookupFormat.EditValue);
+                }
+                Stream stream = new MemoryStream();
+                this.gridView1.SaveLayoutToStream(stream);
+                // The stream must be rewound after saving, or ReadToEnd starts at the end and
+                // returns an empty string.
+                stream.Seek(0, SeekOrigin.Begin);
+                var reader = new StreamReader(stream);
+                string text = reader.ReadToEnd();
+                gridlayout.Layout_Format = text;
+
+
+                // The button mode picks the operation: "New" sends flag 1 and any other mode sends
+                // flag 4.
+                if (this.Mode == "New")
+                {
+                    gridlayout.flag = 1;
+                    gridlayout.GridLayoutOperations();
+                    DevExpress.XtraEditors.XtraMessageBox.Show("Custom Layout Saved", "Custom Report");
+                }
+                else
+                {
+                    gridlayout.flag = 4;
+                    gridlayout.GridLayoutOperations();
+                    DevExpress.XtraEditors.XtraMessageBox.Show("Custom Layout Updated", "Custom Report");
+                }
+            }
+            else
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show("Enter Layout Name", "Custom Report");
+            }
+
+        }
+
+        private void lookupFormat_EditValueChanged(object sender, EventArgs e)
+        {
+            gridlayout = new ClsGridLayout();
+            gridlayout.flag = 3;
+            gridlayout.Customer_id = DataCon.CustomerId;
+            gridlayout.App_Type = "D";
+            // A null EditValue converts to 0, so clearing the list still runs both queries with id
+            // 0.
+            gridlayout.Menu_id = Convert.ToInt32(this.lookupFormat.EditValue);
+            object name = gridlayout.GetLayoutNameBasedOnid();
+            if (name != null)
+            {
+                this.textLayoutName.Text = name.ToString();
+            }
+            // The same object is reused with flag 5 to fetch the stored layout text for the same
+            // id.
+            gridlayout.flag = 5;
+            object layout = gridlayout.GetLayoutFormat();
+            // When no layout text is returned, the grid keeps its current layout.
+            if (layout != null)
+            {
+                byte[] ms1 = Encoding.ASCII.GetBytes(layout.ToString());
+                MemoryStream ms = new MemoryStream(ms1);
+                this.gridView1.RestoreLayoutFromStream(ms);
+            }
+        }
+
+        /// <summary>
+        /// Captures the grid's current layout as text for the New button to restore. If capturing
+        /// fails, IntialLayout stays null.
+        /// </summary>
+        public void SetIntialLayOut()
+        {
+            try
+            {
+                Stream layout = new MemoryStream();
+                this.gridView1.SaveLayoutToStream(layout);
+                layout.Seek(0, SeekOrigin.Begin);
+                var reader = new StreamReader(layout);
+                IntialLayout = reader.ReadToEnd();
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+        #endregion
+
+
+        #region Designer Genertaed Code
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.splitContainerControl1 = new DevExpress.XtraEditors.SplitContainerControl();
+            this.lookupFormat = new DevExpress.XtraEditors.LookUpEdit();
+            this.textLayoutName = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.btn_new = new DevExpress.XtraEditors.SimpleButton();
+            this.btn_save = new DevExpress.XtraEditors.SimpleButton();
+            this.btn_open = new DevExpress.XtraEditors.SimpleButton();
+            this.gridControl1 = new DevExpress.XtraGrid.GridControl();
+            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.asset_code = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.asset_name = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.major = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.minor = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.branch = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.division = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.department = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.building = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.room = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.custodian = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.vendor = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.purchase_date = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.purchase_value = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.purchase_value_fc = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.foreign_Currency = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.serial_no = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.model = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.make = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Manufacturer = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.status = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.project = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.warranty = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.warranty_date = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Exp_Req = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.sub_asset = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.RFID = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Udf01 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Udf02 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Udf03 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Udf04 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Udf05 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Udf06 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Udf07 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Udf08 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Udf09 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Udf10 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Udf11 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Udf12 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Sub_SubCategory_Name = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Sub_SubCategory4_Name = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.cat_id = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.subcat_id = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Branch_Code = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.division_id = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.dept_id = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.building_id = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.room_id = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.custodian_id = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.vendor_id = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.status_id = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Main_Asset_Code = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Accessories = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Purchase_Ref = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Instalation_Date = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Sub_SubCategory_ID = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Cat4 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.remarks = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.Life = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.current_book_value = new DevExpress.XtraGrid.Columns.GridColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).BeginInit();
+            this.splitContainerControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.lookupFormat.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textLayoutName.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // splitContainerControl1
+            // 
+            this.splitContainerControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainerControl1.Horizontal = false;
+            this.splitContainerControl1.Location = new System.Drawing.Point(0, 0);
+            this.splitContainerControl1.Name = "splitContainerControl1";
+            this.splitContainerControl1.Panel1.Controls.Add(this.lookupFormat);
+            this.splitContainerControl1.Panel1.Controls.Add(this.textLayoutName);
+            this.splitContainerControl1.Panel1.Controls.Add(this.labelControl2);
+            this.splitContainerControl1.Panel1.Controls.Add(this.labelControl1);
+            this.splitContainerControl1.Panel1.Controls.Add(this.btn_new);
+            this.splitContainerControl1.Panel1.Controls.Add(this.btn_save);
+            this.splitContainerControl1.Panel1.Controls.Add(this.btn_open);
+            this.splitContainerControl1.Panel1.Text = "Panel1";
+            this.splitContainerControl1.Panel2.Controls.Add(this.gridControl1);
+            this.splitContainerControl1.Panel2.Text = "Panel2";
+            this.splitContainerControl1.Size = new System.Drawing.Size(884, 378);
+            this.splitContainerControl1.SplitterPosition = 37;
+            this.splitContainerControl1.TabIndex = 1;
+            this.splitContainerControl1.Text = "splitContainerControl1";
+            // 
+            // lookupFormat
+            // 
+            this.lookupFormat.Location = new System.Drawing.Point(435, 6);
+            this.lookupFormat.Name = "lookupFormat";
+            this.lookupFormat.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)});
+            this.lookupFormat.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Layout_Name", "Name")});
+            this.lookupFormat.Properties.NullText = "";
+            this.lookupFormat.Size = new System.Drawing.Size(159, 20);
+            this.lookupFormat.TabIndex = 6;
+            this.lookupFormat.EditValueChanged += new System.EventHandler(this.lookupFormat_EditValueChanged);
+            // 
+            // textLayoutName
+            // 
+            this.textLayoutName.Location = new System.Drawing.Point(157, 6);
+            this.textLayoutName.Name = "textLayoutName";
+            this.textLayoutName.Size = new System.Drawing.Size(186, 20);
+            this.textLayoutName.TabIndex = 5;
+            // 
+            // labelControl2
+            // 
+            this.labelControl2.Location = new System.Drawing.Point(354, 13);
+            this.labelControl2.Name = "labelControl2";
+            this.labelControl2.Size = new System.Drawing.Size(70, 13);
+            this.labelControl2.TabIndex = 4;
+            this.labelControl2.Text = "Layout Format";
+            // 
+            // labelControl1
+            // 
+            this.labelControl1.Location = new System.Drawing.Point(83, 13);
+            this.labelControl1.Name = "labelControl1";
+            this.labelControl1.Size = new System.Drawing.Size(63, 13);
+            this.labelControl1.TabIndex = 4;
+            this.labelControl1.Text = "Layout Name";
+            // 
+            // btn_new
+            // 
+            this.btn_new.Location = new System.Drawing.Point(12, 3);
+            this.btn_new.Name = "btn_new";
+            this.btn_new.Size = new System.Drawing.Size(60, 23);
+            this.btn_new.TabIndex = 3;
+            this.btn_new.Text = "New";
+            this.btn_new.Click += new System.EventHandler(this.btn_new_Click);
+            // 
+            // btn_save
+            // 
+            this.btn_save.Location = new System.Drawing.Point(676, 3);
+            this.btn_save.Name = "btn_save";
+            this.btn_save.Size = new System.Drawing.Size(89, 23);
+            this.btn_save.TabIndex = 3;
+            this.btn_save.Text = "Save";
+            this.btn_save.Click += new System.EventHandler(this.btn_save_Click);
+            // 
+            // btn_open
+            // 
+            this.btn_open.Location = new System.Drawing.Point(605, 3);
+            this.btn_open.Name = "btn_open";
+            this.btn_open.Size = new System.Drawing.Size(60, 23);
+            this.btn_open.TabIndex = 3;
+            this.btn_open.Text = "Open";
+            this.btn_open.Click += new System.EventHandler(this.btn_open_Click);
+            // 
+            // gridControl1
+            // 
+            this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControl1.Location = new System.Drawing.Point(0, 0);
+            this.gridControl1.MainView = this.gridView1;
+            this.gridControl1.Name = "gridControl1";
+            this.gridControl1.Size = new System.Drawing.Size(884, 336);
+            this.gridControl1.TabIndex = 17;
+            this.gridControl1.TabStop = false;
+            this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridView1});
+            // 
+            // gridView1
+            // 
+            this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.asset_code,
+            this.asset_name,
+            this.major,
+            this.minor,
+            this.branch,
+            this.division,
+            this.department,
+            this.building,
+            this.room,
+            this.custodian,
+            this.vendor,
+            this.purchase_date,
+            this.purchase_value,
+            this.purchase_value_fc,
+            this.foreign_Currency,
+            this.serial_no,
+            this.model,
+            this.make,
+            this.Manufacturer,
+            this.status,
+            this.project,
+            this.warranty,
+            this.warranty_date,
+            this.Exp_Req,
+            this.sub_asset,
+            this.RFID,
+            this.Udf01,
+            this.Udf02,
+            this.Udf03,
+            this.Udf04,
+            this.Udf05,
+            this.Udf06,
+            this.Udf07,
+            this.Udf08,
+            this.Udf09,
+            this.Udf10,
+            this.Udf11,
+            this.Udf12,
+            this.Sub_SubCategory_Name,
+            this.Sub_SubCategory4_Name,
+            this.cat_id,
+            this.subcat_id,
+            this.Branch_Code,
+            this.division_id,
+            this.dept_id,
+            this.building_id,
+            this.room_id,
+            this.custodian_id,
+            this.vendor_id,
+            this.status_id,
+            this.Main_Asset_Code,
+            this.Accessories,
+            this.Purchase_Ref,
+            this.Instalation_Date,
+            this.Sub_SubCategory_ID,
+            this.Cat4,
+            this.remarks,
+            this.Life,
+            this.current_book_value});
+            this.gridView1.GridControl = this.gridControl1;
+            this.gridView1.HorzScrollVisibility = DevExpress.XtraGrid.Views.Base.ScrollVisibility.Always;
+            this.gridView1.Name = "gridView1";
+            this.gridView1.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.False;
+            this.gridView1.OptionsBehavior.AllowDeleteRows = DevExpress.Utils.DefaultBoolean.False;
+            this.gridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.gridView1.OptionsView.ColumnAutoWidth = false;
+            this.gridView1.OptionsView.ShowAutoFilterRow = true;
+            this.gridView1.OptionsView.ShowGroupPanel = false;
+            // 
+            // asset_code
+            // 
+            this.asset_code.AppearanceCell.Options.HighPriority = true;
+            this.asset_code.Caption = "Asset Code";
+            this.asset_code.FieldName = "asset_code";
+            this.asset_code.Name = "asset_code";
+            this.asset_code.OptionsColumn.AllowEdit = false;
+            this.asset_code.OptionsColumn.ReadOnly = true;
+            this.asset_code.UnboundType = DevExpress.Data.UnboundColumnType.String;
+            this.asset_code.Visible = true;
+            this.asset_code.VisibleIndex = 0;
+            // 
+            // asset_name
+            // 
+            this.asset_name.Caption = "Description";
+            this.asset_name.FieldName = "asset_name";
+            this.asset_name.Name = "asset_name";
+            this.asset_name.OptionsColumn.AllowEdit = false;
+            this.asset_name.OptionsColumn.ReadOnly = true;
+            this.asset_name.UnboundType = DevExpress.Data.UnboundColumnType.String;
+            this.asset_name.Visible = true;
+            this.asset_name.VisibleIndex = 1;
+            // 
+            // major
+            // 
+            this.major.Caption = "Major Category";
+            this.major.FieldName = "category_name";
+            this.major.Name = "major";
+            this.major.Visible = true;
+            this.major.VisibleIndex = 2;
+            // 
+            // minor
+            // 
+            this.minor.Caption = "Minor Category";
+            this.minor.FieldName = "SubCategory_Name";
+            this.minor.Name = "minor";
+            this.minor.Visible = true;
+            this.minor.VisibleIndex = 3;
+            // 
+            // branch
+            // 
+            this.branch.Caption = "Branch";
+            this.branch.FieldName = "Branch_Name";
+            this.branch.Name = "branch";
+            this.branch.Visible = true;
+            this.branch.VisibleIndex = 4;
+            // 
+            // division
+            // 
+            this.division.Caption = "Division";
+            this.division.FieldName = "division_name";
+            this.division.Name = "division";
+            this.division.Visible = true;
+            this.division.VisibleIndex = 5;
+            // 
+            // department
+            // 
+            this.department.Caption = "Department";
+            this.department.FieldName = "department_name";
+            this.department.Name = "department";
+            this.department.Visible = true;
+            this.department.VisibleIndex = 6;
+            // 
+            // building
+            // 
+            this.building.Caption = "Building";
+            this.building.FieldName = "building_name";
+            this.building.Name = "building";
+            this.building.Visible = true;
+            this.building.VisibleIndex = 7;
+            // 
+            // room
+            // 
+            this.room.Caption = "Room";
+            this.room.FieldName = "room_name";
+            this.room.Name = "room";
+            this.room.Visible = true;
+            this.room.VisibleIndex = 8;
+            // 
+            // custodian
+            // 
+            this.custodian.Caption = "Custodian";
+            this.custodian.FieldName = "custodian_name";
+            this.custodian.Name = "custodian";
+            this.custodian.Visible = true;
+            this.custodian.VisibleIndex = 9;
+            // 
+            // vendor
+            // 
+            this.vendor.Caption = "Vendor";
+            this.vendor.FieldName = "vendor_name";
+            this.vendor.Name = "vendor";
+            this.vendor.Visible = true;
+            this.vendor.VisibleIndex = 10;
+            // 
+            // purchase_date
+            // 
+            this.purchase_date.Caption = "Purchase date";
+            this.purchase_date.FieldName = "purchase_date";
+            this.purchase_date.Name = "purchase_date";
+            this.purchase_date.OptionsColumn.AllowEdit = false;
+            this.purchase_date.OptionsColumn.ReadOnly = true;
+            this.purchase_date.Visible = true;
+            this.purchase_date.VisibleIndex = 11;
+            // 
+            // purchase_value
+            // 
+            this.purchase_value.Caption = "Purchase value";
+            this.purchase_value.FieldName = "purchase_value";
+            this.purchase_value.Name = "purchase_value";
+            this.purchase_value.Visible = true;
+            this.purchase_value.VisibleIndex = 12;
+            // 
+            // purchase_value_fc
+            // 
+            this.purchase_value_fc.Caption = "Purchase Value FC";
+            this.purchase_value_fc.FieldName = "purchase_value_fc";
+            this.purchase_value_fc.Name = "purchase_value_fc";
+            this.purchase_value_fc.Visible = true;
+            this.purchase_value_fc.VisibleIndex = 13;
+            // 
+            // foreign_Currency
+            // 
+            this.foreign_Currency.Caption = "Currency";
+            this.foreign_Currency.FieldName = "f_currency";
+            this.foreign_Currency.Name = "foreign_Currency";
+            this.foreign_Currency.Visible = true;
+            this.foreign_Currency.VisibleIndex = 14;
+            // 
+            // serial_no
+            // 
+            this.serial_no.Caption = "Serial No.";
+            this.serial_no.FieldName = "serial_no";
+            this.serial_no.Name = "serial_no";
+            this.serial_no.Visible = true;
+            this.serial_no.VisibleIndex = 15;
+            // 
+            // model
+            // 
+            this.model.Caption = "Model";
+            this.model.FieldName = "model";
+            this.model.Name = "model";
+            this.model.Visible = true;
+            this.model.VisibleIndex = 16;
+            // 
+            // make
+            // 
+            this.make.Caption = "Make";
+            this.make.FieldName = "make";
+            this.make.Name = "make";
+            this.make.Visible = true;
+            this.make.VisibleIndex = 17;
+            // 
+            // Manufacturer
+            // 
+            this.Manufacturer.Caption = "Manufacturer";
+            this.Manufacturer.FieldName = "Manufacturer";
+            this.Manufacturer.Name = "Manufacturer";
+            this.Manufacturer.Visible = true;
+            this.Manufacturer.VisibleIndex = 18;
+            // 
+            // status
+            // 
+            this.status.Caption = "Status";
+            this.status.FieldName = "Status_name";
+            this.status.Name = "status";
+            this.status.Visible = true;
+            this.status.VisibleIndex = 19;
+            // 
+            // project
+            // 
+            this.project.Caption = "Project";
+            this.project.FieldName = "project";
+            this.project.Name = "project";
+            this.project.Visible = true;
+            this.project.VisibleIndex = 20;
+            // 
+            // warranty
+            // 
+            this.warranty.Caption = "Warranty";
+            this.warranty.FieldName = "warranty";
+            this.warranty.Name = "warranty";
+            this.warranty.Visible = true;
+            this.warranty.VisibleIndex = 21;
+            // 
+            // warranty_date
+            // 
+            this.warranty_date.Caption = "Expiry Date";
+            this.warranty_date.FieldName = "warranty_date";
+            this.warranty_date.Name = "warranty_date";
+            this.warranty_date.OptionsColumn.ShowInCustomizationForm = false;
+            this.warranty_date.Visible = true;
+            this.warranty_date.VisibleIndex = 22;
+            // 
+            // Exp_Req
+            // 
+            this.Exp_Req.Caption = "Expiry";
+            this.Exp_Req.FieldName = "Exp_Req";
+            this.Exp_Req.Name = "Exp_Req";
+            this.Exp_Req.Visible = true;
+            this.Exp_Req.VisibleIndex = 23;
+            // 
+            // sub_asset
+            // 
+            this.sub_asset.Caption = "Sub Asset";
+            this.sub_asset.FieldName = "sub_asset";
+            this.sub_asset.Name = "sub_asset";
+            this.sub_asset.Visible = true;
+            this.sub_asset.VisibleIndex = 24;
+            // 
+            // RFID
+            // 
+            this.RFID.Caption = "RFID";
+            this.RFID.FieldName = "RFID";
+            this.RFID.Name = "RFID";
+            this.RFID.Visible = true;
+            this.RFID.VisibleIndex = 25;
+            // 
+            // Udf01
+            // 
+            this.Udf01.Caption = "Udf01";
+            this.Udf01.FieldName = "Udf01";
+            this.Udf01.Name = "Udf01";
+            this.Udf01.Visible = true;
+            this.Udf01.VisibleIndex = 26;
+            // 
+            // Udf02
+            // 
+            this.Udf02.Caption = "Udf02";
+            this.Udf02.FieldName = "Udf02";
+            this.Udf02.Name = "Udf02";
+            this.Udf02.Visible = true;
+            this.Udf02.VisibleIndex = 27;
+            // 
+            // Udf03
+            // 
+            this.Udf03.Caption = "Udf03";
+            this.Udf03.FieldName = "Udf03";
+            this.Udf03.Name = "Udf03";
+            this.Udf03.Visible = true;
+            this.Udf03.VisibleIndex = 28;
+            // 
+            // Udf04
+            // 
+            this.Udf04.Caption = "Udf04";
+            this.Udf04.FieldName = "Udf04";
+            this.Udf04.Name = "Udf04";
+            this.Udf04.Visible = true;
+            this.Udf04.VisibleIndex = 29;
+            // 
+            // Udf05
+            // 
+            this.Udf05.Caption = "Udf05";
+            this.Udf05.FieldName = "Udf05";
+            this.Udf05.Name = "Udf05";
+            this.Udf05.Visible = true;
+            this.Udf05.VisibleIndex = 30;
+            // 
+            // Udf06
+            // 
+            this.Udf06.Caption = "Udf06";
+            this.Udf06.FieldName = "Udf06";
+            this.Udf06.Name = "Udf06";
+            this.Udf06.Visible = true;
+            this.Udf06.VisibleIndex = 31;
+            // 
+            // Udf07
+            // 
+            this.Udf07.Caption = "Udf07";
+            this.Udf07.FieldName = "Udf07";
+            this.Udf07.Name = "Udf07";
+            this.Udf07.Visible = true;
+            this.Udf07.VisibleIndex = 32;
+            // 
+            // Udf08
+            // 
+            this.Udf08.Caption = "Udf08";
+            this.Udf08.FieldName = "Udf08";
+            this.Udf08.Name = "Udf08";
+            this.Udf08.Visible = true;
+            this.Udf08.VisibleIndex = 33;
+            // 
+            // Udf09
+            // 
+            this.Udf09.Caption = "Udf09";
+            this.Udf09.FieldName = "Udf09";
+            this.Udf09.Name = "Udf09";
+            this.Udf09.Visible = true;
+            this.Udf09.VisibleIndex = 34;
+            // 
+            // Udf10
+            // 
+            this.Udf10.Caption = "Udf10";
+            this.Udf10.FieldName = "Udf10";
+            this.Udf10.Name = "Udf10";
+            this.Udf10.Visible = true;
+            this.Udf10.VisibleIndex = 35;
+            // 
+            // Udf11
+            // 
+            this.Udf11.Caption = "Udf11";
+            this.Udf11.FieldName = "Udf11";
+            this.Udf11.Name = "Udf11";
+            this.Udf11.Visible = true;
+            this.Udf11.VisibleIndex = 36;
+            // 
+            // Udf12
+            // 
+            this.Udf12.Caption = "Udf12";
+            this.Udf12.FieldName = "Udf12";
+            this.Udf12.Name = "Udf12";
+            this.Udf12.Visible = true;
+            this.Udf12.VisibleIndex = 37;
+            // 
+            // Sub_SubCategory_Name
+            // 
+            this.Sub_SubCategory_Name.Caption = "Category 3 Name";
+            this.Sub_SubCategory_Name.FieldName = "Sub_SubCategory_Name";
+            this.Sub_SubCategory_Name.Name = "Sub_SubCategory_Name";
+            this.Sub_SubCategory_Name.Visible = true;
+            this.Sub_SubCategory_Name.VisibleIndex = 38;
+            // 
+            // Sub_SubCategory4_Name
+            // 
+            this.Sub_SubCategory4_Name.Caption = "Category4 Name";
+            this.Sub_SubCategory4_Name.FieldName = "Sub_SubCategory4_Name";
+            this.Sub_SubCategory4_Name.Name = "Sub_SubCategory4_Name";
+            this.Sub_SubCategory4_Name.Visible = true;
+            this.Sub_SubCategory4_Name.VisibleIndex = 39;
+            // 
+            // cat_id
+            // 
+            this.cat_id.Caption = "cat_id";
+            this.cat_id.FieldName = "asset_cat_id";
+            this.cat_id.Name = "cat_id";
+            this.cat_id.OptionsColumn.ShowInCustomizationForm = false;
+            // 
+            // subcat_id
+            // 
+            this.subcat_id.Caption = "subcat_id";
+            this.subcat_id.FieldName = "asset_subcat_id";
+            this.subcat_id.Name = "subcat_id";
+            this.subcat_id.OptionsColumn.ShowInCustomizationForm = false;
+            // 
+            // Branch_Code
+            // 
+            this.Branch_Code.Caption = "gridColumn5";
+            this.Branch_Code.FieldName = "Branch_Code";
+            this.Branch_Code.Name = "Branch_Code";
+            this.Branch_Code.OptionsColumn.ShowInCustomizationForm = false;
+            // 
+            // division_id
+            // 
+            this.division_id.Caption = "gridColumn7";
+            this.division_id.FieldName = "division_id";
+            this.division_id.Name = "division_id";
+            this.division_id.OptionsColumn.ShowInCustomizationForm = false;
+            // 
+            // dept_id
+            // 
+            this.dept_id.Caption = "gridColumn9";
+            this.dept_id.FieldName = "dept_id";
+            this.dept_id.Name = "dept_id";
+            this.dept_id.OptionsColumn.ShowInCustomizationForm = false;
+            // 
+            // building_id
+            // 
+            this.building_id.Caption = "gridColumn11";
+            this.building_id.FieldName = "building_id";
+            this.building_id.Name = "building_id";
+            this.building_id.OptionsColumn.ShowInCustomizationForm = false;
+            // 
+            // room_id
+            // 
+            this.room_id.Caption = "gridColumn13";
+            this.room_id.FieldName = "room_id";
+            this.room_id.Name = "room_id";
+            this.room_id.OptionsColumn.ShowInCustomizationForm = false;
+            // 
+            // custodian_id
+            // 
+            this.custodian_id.Caption = "gridColumn15";
+            this.custodian_id.FieldName = "custodian_id";
+            this.custodian_id.Name = "custodian_id";
+            this.custodian_id.OptionsColumn.ShowInCustomizationForm = false;
+            // 
+            // vendor_id
+            // 
+            this.vendor_id.Caption = "gridColumn6";
+            this.vendor_id.FieldName = "vendor_id";
+            this.vendor_id.Name = "vendor_id";
+            this.vendor_id.OptionsColumn.ShowInCustomizationForm = false;
+            // 
+            // status_id
+            // 
+            this.status_id.Caption = "gridColumn8";
+            this.status_id.FieldName = "Status";
+            this.status_id.Name = "status_id";
+            this.status_id.OptionsColumn.ShowInCustomizationForm = false;
+            // 
+            // Main_Asset_Code
+            // 
+            this.Main_Asset_Code.Caption = "gridColumn10";
+            this.Main_Asset_Code.FieldName = "Main_Asset_Code";
+            this.Main_Asset_Code.Name = "Main_Asset_Code";
+            this.Main_Asset_Code.OptionsColumn.ShowInCustomizationForm = false;
+            // 
+            // Accessories
+            // 
+            this.Accessories.Caption = "gridColumn29";
+            this.Accessories.FieldName = "Accessories";
+            this.Accessories.Name = "Accessories";
+            this.Accessories.OptionsColumn.ShowInCustomizationForm = false;
+            // 
+            // Purchase_Ref
+            // 
+            this.Purchase_Ref.Caption = "gridColumn32";
+            this.Purchase_Ref.FieldName = "Purchase_Ref";
+            this.Purchase_Ref.Name = "Purchase_Ref";
+            this.Purchase_Ref.OptionsColumn.ShowInCustomizationForm = false;
+            // 
+            // Instalation_Date
+            // 
+            this.Instalation_Date.Caption = "Instalation Date";
+            this.Instalation_Date.FieldName = "Instalation_Date";
+            this.Instalation_Date.Name = "Instalation_Date";
+            this.Instalation_Date.OptionsColumn.ShowInCustomizationForm = false;
+            // 
+            // Sub_SubCategory_ID
+            // 
+            this.Sub_SubCategory_ID.Caption = "Sub_SubCategory_ID";
+            this.Sub_SubCategory_ID.FieldName = "Sub_SubCategory_ID";
+            this.Sub_SubCategory_ID.Name = "Sub_SubCategory_ID";
+            this.Sub_SubCategory_ID.OptionsColumn.ShowInCustomizationForm = false;
+            // 
+            // Cat4
+            // 
+            this.Cat4.Caption = "Cat4";
+            this.Cat4.FieldName = "Cat4";
+            this.Cat4.Name = "Cat4";
+            this.Cat4.OptionsColumn.ShowInCustomizationForm = false;
+            // 
+            // remarks
+            // 
+            this.remarks.Caption = "remarks";
+            this.remarks.FieldName = "remarks";
+            this.remarks.Name = "remarks";
+            this.remarks.OptionsColumn.ShowInCustomizationForm = false;
+            // 
+            // Life
+            // 
+            this.Life.FieldName = "Life";
+            this.Life.Name = "Life";
+            // 
+            // current_book_value
+            // 
+            this.current_book_value.Caption = "Book Value";
+            this.current_book_value.FieldName = "current_book_value";
+            this.current_book_value.Name = "current_book_value";
+            this.current_book_value.Visible = true;
+            this.current_book_value.VisibleIndex = 40;
+            // 
+            // frmAsetsExplorer
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(884, 378);
+            this.Controls.Add(this.splitContainerControl1);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "frmAsetsExplorer";
+            this.Text = "Asset Data Explorer";
+            this.Load += new System.EventHandler(this.frmVerifyAssets_Load);
+            this.Activated += new System.EventHandler(this.frmVerifyAssets_Activated);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmVerifyAssets_FormClosing);
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).EndInit();
+            this.splitContainerControl1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.lookupFormat.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textLayoutName.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+ 
+        #endregion
+        #endregion
+
+        private DevExpress.XtraEditors.SplitContainerControl splitContainerControl1;
+        private GridControl gridControl1;
+        private GridView gridView1;
+        private GridColumn asset_code;
+        private GridColumn asset_name;
+        private GridColumn major;
+        private GridColumn minor;
+        private GridColumn branch;
+        private GridColumn division;
+        private GridColumn department;
+        private GridColumn building;
+        private GridColumn room;
+        private GridColumn custodian;
+        private GridColumn vendor;
+        private GridColumn purchase_date;
+        private GridColumn purchase_value;
+        private GridColumn purchase_value_fc;
+        private GridColumn foreign_Currency;
+        private GridColumn serial_no;
+        private GridColumn model;
+        private GridColumn make;
+        private GridColumn Manufacturer;
+        private GridColumn status;
+        private GridColumn project;
+        private GridColumn warranty;
+        private GridColumn warranty_date;
+        private GridColumn Exp_Req;
+        private GridColumn sub_asset;
+        private GridColumn RFID;
+        private GridColumn Udf01;
+        private GridColumn Udf02;
+        private GridColumn Udf03;
+        private GridColumn Udf04;
+        private GridColumn Udf05;
+        private GridColumn Udf06;
+        private GridColumn Udf07;
+        private GridColumn Udf08;
+        private GridColumn Udf09;
+        private GridColumn Udf10;
+        private GridColumn Udf11;
+        private GridColumn Udf12;
+        private GridColumn Sub_SubCategory_Name;
+        private GridColumn Sub_SubCategory4_Name;
+        private GridColumn cat_id;
+        private GridColumn subcat_id;
+        private GridColumn Branch_Code;
+        private GridColumn division_id;
+        private GridColumn dept_id;
+        private GridColumn building_id;
+        private GridColumn room_id;
+        private GridColumn custodian_id;
+        private GridColumn vendor_id;
+        private GridColumn status_id;
+        private GridColumn Main_Asset_Code;
+        private GridColumn Accessories;
+        private GridColumn Purchase_Ref;
+        private GridColumn Instalation_Date;
+        private GridColumn Sub_SubCategory_ID;
+        private GridColumn Cat4;
+        private GridColumn remarks;
+        private GridColumn Life;
+        private TextEdit textLayoutName;
+        private LabelControl labelControl2;
+        private LabelControl labelControl1;
+        private SimpleButton btn_open;
+        private LookUpEdit lookupFormat;
+        private SimpleButton btn_new;
+        private SimpleButton btn_save;
+        private GridColumn current_book_value;
+    }
+}
