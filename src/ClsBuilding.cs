@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Data;
 using System.Data.SqlClient;
+using easyTrack;
 
 /// <summary>
 /// Wraps stored procedures for buildings; each method builds its own command and passes it to the

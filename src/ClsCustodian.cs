@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using easyTrack;
 
 /// <summary>
 /// Data access for custodians, departments and the event log; each call goes through one stored

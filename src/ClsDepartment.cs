@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
+using easyTrack;
 
 public class ClsDepartment
     {

@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
+using easyTrack;
 /// <summary>
 /// Each method builds one stored-procedure call and hands it to the shared DataCon; the caller
 /// supplies the customer id on every call except the asset lookup.

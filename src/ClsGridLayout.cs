@@ -1,5 +1,6 @@
 using System.Data.SqlClient;
 using System.Data;
+using easyTrack;
 
 /// <summary>
 /// Every call goes to spGridLayout, and the flag field picks the operation; set flag and the other

@@ -5,6 +5,7 @@ using System.IO;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
+using easyTrack;
 
     public class ClsImage
     {

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using easyTrack;
 
  /// <summary>
  /// Data access for asset service visits, built the same way as ClsVendor: every call goes through

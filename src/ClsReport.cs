@@ -2,6 +2,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Microsoft.SqlServer.Management.Smo;
+using easyTrack;
 
 public class ClsReport
 {

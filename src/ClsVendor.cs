@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using easyTrack;
 
 /// <summary>
 /// Data access for suppliers; each method builds a stored-procedure command and hands it to the

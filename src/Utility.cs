@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using DevExpress.XtraEditors;
 using System.IO;
+using easyTrack;
 
 public class Utility
 {

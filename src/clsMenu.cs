@@ -1,5 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
+using easyTrack;
 
 /// <summary>
 /// Static helpers that read the menu table and the role-to-menu permission table; each call opens

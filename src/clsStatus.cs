@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
+using easyTrack;
 
 /// <summary>
 /// Each call builds a fresh command for one stored procedure and passes it to the shared DataCon.

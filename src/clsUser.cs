@@ -15,6 +15,7 @@ using Microsoft.SqlServer.Management.Smo;
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo.Agent;
 using System.Windows.Forms;
+using easyTrack;
 
 #endregion
 

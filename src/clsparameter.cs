@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Data.SqlClient;
 using System.Data;
+using easyTrack;
 
 public class Clsparameter
 {

@@ -10,6 +10,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraSplashScreen;
 using PrintLabel; 
+using pis;
 
 namespace easyTrack
 {

@@ -10,6 +10,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTab;
+using pis;
 
 namespace easyTrack
 {
