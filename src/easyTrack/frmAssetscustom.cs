@@ -12,7 +12,7 @@ using System.Text;
 namespace easyTrack
 {
 
-    public partial class frmAssetscustom : DevExpress.XtraEditors.XtraForm, IAction
+    public partial class frmAssetscustom : DevExpress.XtraEditors.XtraForm, IAction, IExport
     {
         private static int i = 0;
         private readonly ClsAsset clsasset = new ClsAsset();

@@ -12,7 +12,7 @@ using System.Data;
 
 namespace easyTrack
 {
-    public partial class frmCheckInOutcustom : DevExpress.XtraEditors.XtraForm, IAction
+    public partial class frmCheckInOutcustom : DevExpress.XtraEditors.XtraForm, IAction, IExport
     {
         /// <summary>
         /// Both screens reach this through DataCon.CustomerId and DataCon.CompanyId. The history

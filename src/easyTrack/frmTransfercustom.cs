@@ -12,7 +12,7 @@ using easyTrack;
 
 namespace easyTrack
 {
-    public partial class frmTransfercustom : DevExpress.XtraEditors.XtraForm, IAction
+    public partial class frmTransfercustom : DevExpress.XtraEditors.XtraForm, IAction, IExport
     {
         static int i;
         readonly ClsAsset clsasset = new ClsAsset();

@@ -9,7 +9,7 @@ using System.IO;
 
 namespace easyTrack
 {
-    public partial class frmVerificationcustom : DevExpress.XtraEditors.XtraForm, IAction
+    public partial class frmVerificationcustom : DevExpress.XtraEditors.XtraForm, IAction, IExport
     {
         private static volatile List<KeyValuePair<string, int>> ColList = new List<KeyValuePair<string, int>>();
         private DevExpress.XtraGrid.Columns.GridColumn gc;
