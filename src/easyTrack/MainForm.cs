@@ -84,6 +84,26 @@ namespace easyTrack
             using (ContactUs f = new ContactUs())
                 f.ShowDialog();
         }
+
+        /// <summary>
+        /// Writes a full backup of the database into the chosen folder.
+        /// </summary>
+        private void backupToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (FolderBrowserDialog d = new FolderBrowserDialog())
+            {
+                if (d.ShowDialog() != DialogResult.OK) return;
+                try
+                {
+                    new DataCon().BackupDatabase(d.SelectedPath);
+                    XtraMessageBox.Show("Backup completed", "Backup Database");
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message, "Backup Database");
+                }
+            }
+        }
         #endregion
 
         #region Workspace

@@ -67,6 +67,7 @@ namespace easyTrack
             this.textDatabase.Name = "textDatabase";
             this.textDatabase.Size = new System.Drawing.Size(210, 20);
             this.textDatabase.TabIndex = 1;
+            this.textDatabase.Text = "FATS";
             // 
             // labelTextUser
             // 
