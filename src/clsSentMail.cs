@@ -72,7 +72,7 @@ public class clsSentMail
             {
                 Host = smtpAddress,
                 Port = int.Parse(portNo),
-                UseDefaultCredentials = true,
+                UseDefaultCredentials = false,
                 Credentials = SMTPUserInfo,
                 EnableSsl = bool.Parse(sslEnabled),
                 DeliveryMethod = SmtpDeliveryMethod.Network

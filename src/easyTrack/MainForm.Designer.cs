@@ -47,6 +47,11 @@ namespace easyTrack
             this.iSent = new DevExpress.XtraBars.BarButtonItem();
             this.iPurge = new DevExpress.XtraBars.BarButtonItem();
             this.iRestore = new DevExpress.XtraBars.BarButtonItem();
+            this.iTransfer = new DevExpress.XtraBars.BarButtonItem();
+            this.iDisposal = new DevExpress.XtraBars.BarButtonItem();
+            this.iSale = new DevExpress.XtraBars.BarButtonItem();
+            this.iAddOn = new DevExpress.XtraBars.BarButtonItem();
+            this.treeWorkspace = new System.Windows.Forms.TreeView();
             this.bar1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -95,7 +100,11 @@ namespace easyTrack
             this.iForward,
             this.iSent,
             this.iPurge,
-            this.iRestore});
+            this.iRestore,
+            this.iTransfer,
+            this.iDisposal,
+            this.iSale,
+            this.iAddOn});
             this.bar1.Location = new System.Drawing.Point(0, 24);
             this.bar1.Name = "bar1";
             this.bar1.Size = new System.Drawing.Size(1000, 25);
@@ -183,11 +192,44 @@ namespace easyTrack
             this.iRestore.Caption = "Restore";
             this.iRestore.Name = "iRestore";
             // 
+            // iTransfer
+            // 
+            this.iTransfer.Caption = "Transfer";
+            this.iTransfer.Name = "iTransfer";
+            this.iTransfer.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.iTransaction_ItemClick);
+            // 
+            // iDisposal
+            // 
+            this.iDisposal.Caption = "Write-Off";
+            this.iDisposal.Name = "iDisposal";
+            this.iDisposal.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.iTransaction_ItemClick);
+            // 
+            // iSale
+            // 
+            this.iSale.Caption = "Disposal";
+            this.iSale.Name = "iSale";
+            this.iSale.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.iTransaction_ItemClick);
+            // 
+            // iAddOn
+            // 
+            this.iAddOn.Caption = "Add-On";
+            this.iAddOn.Name = "iAddOn";
+            this.iAddOn.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.iTransaction_ItemClick);
+            // 
+            // treeWorkspace
+            // 
+            this.treeWorkspace.Dock = System.Windows.Forms.DockStyle.Left;
+            this.treeWorkspace.Name = "treeWorkspace";
+            this.treeWorkspace.Size = new System.Drawing.Size(260, 601);
+            this.treeWorkspace.TabIndex = 2;
+            this.treeWorkspace.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.treeWorkspace_NodeMouseDoubleClick);
+            // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1000, 650);
+            this.Controls.Add(this.treeWorkspace);
             this.Controls.Add(this.bar1);
             this.Controls.Add(this.menuStrip1);
             this.IsMdiContainer = true;
@@ -225,5 +267,10 @@ namespace easyTrack
         public DevExpress.XtraBars.BarButtonItem iSent;
         public DevExpress.XtraBars.BarButtonItem iPurge;
         public DevExpress.XtraBars.BarButtonItem iRestore;
+        private DevExpress.XtraBars.BarButtonItem iTransfer;
+        private DevExpress.XtraBars.BarButtonItem iDisposal;
+        private DevExpress.XtraBars.BarButtonItem iSale;
+        private DevExpress.XtraBars.BarButtonItem iAddOn;
+        private System.Windows.Forms.TreeView treeWorkspace;
     }
 }

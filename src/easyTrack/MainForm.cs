@@ -4,6 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 
 namespace easyTrack
 {
@@ -23,6 +25,7 @@ namespace easyTrack
         {
             DataCon.DisableMainButtons();
             LoadMenu();
+            LoadTheme();
             LoadWorkspace();
         }
 
@@ -108,10 +111,100 @@ namespace easyTrack
 
         #region Workspace
         /// <summary>
-        /// Reloads the start panel with the user's pending work.
+        /// Reloads the start panel with the user's pending work: what waits for the user's
+        /// approval, the user's drafts and the maintenance not done yet.
         /// </summary>
         public void LoadWorkspace()
         {
+            ClTxnapprove approve = new ClTxnapprove();
+            string cust = DataCon.CustomerId, user = DataCon.UserId;
+            int comp = DataCon.CompanyId;
+            treeWorkspace.BeginUpdate();
+            treeWorkspace.Nodes.Clear();
+            TreeNode node = treeWorkspace.Nodes.Add("Waiting for my approval");
+            AddEntries(node, "frmAssetTranApp", "Transfer", approve.GetTransferForApprove(cust, user, comp));
+            AddEntries(node, "frmAssetTranApp", "Write-Off", approve.GetDisposalForApprove(cust, user, comp));
+            AddEntries(node, "frmAssetTranApp", "Disposal", approve.GetSaleForApprove(cust, user, comp));
+            node = treeWorkspace.Nodes.Add("My drafts");
+            AddEntries(node, "frmDraft", "Transfer", approve.GetTransferForDraft(cust, user, comp));
+            AddEntries(node, "frmDraft", "Write-Off", approve.GetDisposalForDraft(cust, user, comp));
+            AddEntries(node, "frmDraft", "Disposal", approve.GetSaleForDraft(cust, user, comp));
+            node = treeWorkspace.Nodes.Add("Maintenance due");
+            foreach (DataRow r in new ClsReport().GetMaintenanceForReport(cust, comp).Select("Done_Date IS NULL"))
+                node.Nodes.Add(new TreeNode(r["asset_code"] + " " + r["asset_name"] + ": " + r["Service_Type"]) { Tag = r });
+            treeWorkspace.ExpandAll();
+            treeWorkspace.EndUpdate();
+        }
+
+        static void AddEntries(TreeNode parent, string formUrl, string kind, DataTable rows)
+        {
+            foreach (DataRow r in rows.Rows)
+                parent.Nodes.Add(new TreeNode(kind + " " + r["txn_ref"] + ": " + r["asset_code"] + " " + r["asset_name"]) { Tag = formUrl });
+        }
+
+        private void treeWorkspace_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            OpenWorkspaceEntry(e.Node);
+        }
+
+        /// <summary>
+        /// Opens the screen of a workspace entry: the approval inbox or the drafts under their
+        /// menu id, or frmEditMaint for a maintenance request.
+        /// </summary>
+        internal void OpenWorkspaceEntry(TreeNode node)
+        {
+            DataRow r = node.Tag as DataRow;
+            if (r != null)
+            {
+                DataRow asset = new ClsMaintenance().GetAssetWithAssetcode(r["asset_code"].ToString(), DataCon.CustomerId).Rows[0];
+                using (frmEditMaint f = new frmEditMaint())
+                {
+                    f.Code = r["asset_code"].ToString();
+                    f.Description = r["asset_name"].ToString();
+                    f.PurchaseDate = asset["purchase_date"] == DBNull.Value ? DateTime.MinValue : (DateTime)asset["purchase_date"];
+                    f.Custodian = asset["custodian_id"].ToString();
+                    f.VendorCode = r["vendor_id"].ToString();
+                    f.VendorName = r["vendor_name"].ToString();
+                    f.ShowDialog();
+                }
+            }
+            else if (node.Tag != null)
+                OpenForm(node.Tag.ToString(), Convert.ToString(new DataCon().RunScalar("select MENUID from dev_tbl_fa_menu where FormUrl=@url", new[] { "@url" }, node.Tag)));
+        }
+        #endregion
+
+        #region Transactions
+        /// <summary>
+        /// Opens the transfer, write-off, disposal or add-on dialog for the asset focused in the
+        /// active screen's grid.
+        /// </summary>
+        private void iTransaction_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            DataRowView asset = FocusedAsset(ActiveMdiChild);
+            if (asset == null)
+            {
+                XtraMessageBox.Show("Select an asset", "easyTrack");
+                return;
+            }
+            DataTable data = asset.Row.Table.Clone();
+            data.ImportRow(asset.Row);
+            Form f = e.Item == iTransfer ? new AssetTransferDialog { Data = data } : e.Item == iDisposal ? new AssetDisposalDialog { Data = data }
+                : e.Item == iSale ? new AssetSaleDialog { Data = data } : (Form)new AssetAddOnDialog { Data = data };
+            using (f)
+                f.ShowDialog();
+            LoadWorkspace();
+        }
+
+        static DataRowView FocusedAsset(Control parent)
+        {
+            if (parent == null) return null;
+            foreach (Control c in parent.Controls)
+            {
+                GridControl grid = c as GridControl;
+                DataRowView row = grid != null ? (grid.MainView as GridView)?.GetFocusedRow() as DataRowView : FocusedAsset(c);
+                if (row != null && row.Row.Table.Columns.Contains("asset_code")) return row;
+            }
+            return null;
         }
         #endregion
 

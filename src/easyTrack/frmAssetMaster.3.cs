@@ -245,9 +245,10 @@ namespace easyTrack
                     int noOFCopies = Convert.ToInt32(textQty.Text);
                     for (int ctr = 0; ctr < noOFCopies; ctr++)
                     {
-                        // code is a field, not a local. After the loop it holds the last generated
-                        // code, which is what ends up in textCode.
-                        code = GetAssetCode(major);
+                        // code is a field, not a local. After the loop it holds the last saved
+                        // code, which is what ends up in textCode. A code typed under manual
+                        // coding is kept; a clone always gets a generated one.
+                        code = DataCon.AutoGenerate == 1 || DataCon.AssetFlag == 4 ? GetAssetCode(major) : textCode.Text.Trim();
                         if (rfidno == "")
                         {
                             rfidno = code;

@@ -299,9 +299,9 @@ namespace easyTrack
                                         return;
                                     assetCode = excelRow[0].ToString();
                                 }
-                                // Every lookup except category must resolve to a non-zero id
-                                // before anything is inserted.
-                                if (assetCode != "" && subCatId != 0 && branchId != 0 && divisionId != 0 && departmentId != 0 && buildingId != 0 &&
+                                // Every lookup must resolve to a non-zero id before anything is
+                                // inserted.
+                                if (assetCode != "" && catID != 0 && subCatId != 0 && branchId != 0 && divisionId != 0 && departmentId != 0 && buildingId != 0 &&
                                     roomId != 0 && custodianId != 0 && vendorId != 0)
                                 {
                                    
@@ -398,8 +398,7 @@ namespace easyTrack
                                 else
                                 {
                                     // The order here sets which single message a row gets when
-                                    // several names fail to resolve. Division has no message of
-                                    // its own.
+                                    // several names fail to resolve.
                                     if (assetCode == string.Empty)
                                     {
                                         excelRow["UpdateMsg"] = "Assetcode cannot be created";
@@ -418,6 +417,11 @@ namespace easyTrack
                                     else if (branchId == 0)
                                     {
                                         excelRow["UpdateMsg"] = "Please check branch name";
+                                        continue;
+                                    }
+                                    else if (divisionId == 0)
+                                    {
+                                        excelRow["UpdateMsg"] = "Please check division name";
                                         continue;
                                     }
                                     else if (buildingId == 0)

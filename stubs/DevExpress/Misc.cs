@@ -1,7 +1,8 @@
 // Stand-in for the smaller DevExpress namespaces easyTrack calls: Utils (enums, appearance),
 // Data (UnboundColumnType), XtraTab, XtraSplashScreen, XtraWaitForm, XtraBars (BarButtonItem for
-// MainForm's toolbar), XtraPrinting (export formats), and one marker type for each namespace the
-// code imports without using anything from it. Written from the callers in src/.
+// MainForm's toolbar), XtraPrinting (export formats), Skins and LookAndFeel (the user's skin as
+// a form colour scheme), and one marker type for each namespace the code imports without using
+// anything from it. Written from the callers in src/.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -149,6 +150,54 @@ namespace DevExpress.XtraBars
         public string Caption { get { return Text; } set { Text = value; } }
         public event ItemClickEventHandler ItemClick;
         protected override void OnClick(EventArgs e) { base.OnClick(e); ItemClick?.Invoke(this, new ItemClickEventArgs(this)); }
+    }
+}
+
+namespace DevExpress.Skins
+{
+    /// <summary>A skin: here a name and the two colours forms are painted with.</summary>
+    public class SkinContainer
+    {
+        public SkinContainer(string name, Color back, Color fore) { SkinName = name; BackColor = back; ForeColor = fore; }
+        public string SkinName { get; }
+        public Color BackColor { get; }
+        public Color ForeColor { get; }
+    }
+
+    public class SkinManager
+    {
+        public static SkinManager Default { get; } = new SkinManager();
+        public List<SkinContainer> Skins { get; } = new List<SkinContainer>
+        {
+            new SkinContainer("DevExpress Style", SystemColors.Control, SystemColors.ControlText),
+            new SkinContainer("Office 2019 Black", Color.FromArgb(45, 45, 48), Color.Gainsboro),
+        };
+    }
+}
+
+namespace DevExpress.LookAndFeel
+{
+    using DevExpress.Skins;
+
+    /// <summary>The skin in force for the application: set it, and open and later forms take it.</summary>
+    public class UserLookAndFeel
+    {
+        public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
+        public string SkinName { get; private set; } = "DevExpress Style";
+
+        public void SetSkinStyle(string skinName)
+        {
+            if (SkinManager.Default.Skins.Find(s => s.SkinName == skinName) == null) return;
+            SkinName = skinName;
+            foreach (Form f in Application.OpenForms) Apply(f);
+        }
+
+        internal void Apply(Form form)
+        {
+            SkinContainer skin = SkinManager.Default.Skins.Find(s => s.SkinName == SkinName);
+            form.BackColor = skin.BackColor;
+            form.ForeColor = skin.ForeColor;
+        }
     }
 }
 

@@ -17,7 +17,15 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public class XtraForm : Form { }
+    public class XtraForm : Form
+    {
+        /// <summary>A form takes the skin in force when it loads.</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            DevExpress.LookAndFeel.UserLookAndFeel.Default.Apply(this);
+            base.OnLoad(e);
+        }
+    }
 
     public static class XtraMessageBox
     {

@@ -1,0 +1,69 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace easyTrack
+{
+    /// <summary>
+    /// Write-off (txn_type "D") of the asset in Data as a draft for approval. With EditMode Data
+    /// is a draft from frmDraft (txn_ref, asset_code, asset_name, user_id, ID, remarks) and Save
+    /// rewrites it; otherwise Data holds the asset (asset_code, asset_name) and Save adds the draft.
+    /// </summary>
+    public partial class AssetDisposalDialog : XtraForm
+    {
+        public AssetDisposalDialog()
+        {
+            InitializeComponent();
+        }
+
+        public DataTable Data { get; set; }
+        public bool EditMode { get; set; }
+        ClsAssetaddon obj2 = new ClsAssetaddon();
+
+        private void AssetDisposalDialog_Load(object sender, EventArgs e)
+        {
+            DataRow dr = Data.Rows[0];
+            textCode.Text = dr["asset_code"].ToString();
+            textName.Text = dr["asset_name"].ToString();
+            dateTransfer.DateTime = DateTime.Now.Date;
+            if (EditMode)
+                textRem.Text = dr["remarks"].ToString();
+        }
+
+        private void simpleButton1_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string q;
+                string s1 = textCode.Text.Trim();
+                DateTime dat = Convert.ToDateTime(DateTime.Now.ToString("dd/MMM/yyyy"));
+                if (EditMode)
+                {
+                    int id = Convert.ToInt32(Data.Rows[0]["ID"]);
+                    q = obj2.UpdateTxndrft(s1, id, "D", dateTransfer.DateTime, 0, textRem.Text, DataCon.UserId, dat, DataCon.CustomerId, DataCon.UserId, 0, id, DataCon.UserId, 1, 0);
+                }
+                else
+                {
+                    if (obj2.ChkTransaction(s1, DataCon.CustomerId).Rows.Count > 0)
+                        throw new ApplicationException("Asset :" + s1 + " already has a disposal or write-off");
+                    int refno, id;
+                    using (SqlDataReader dr = obj2.GetRefno()) { dr.Read(); refno = Convert.ToInt32(dr[0]); }
+                    using (SqlDataReader dr = obj2.GetTxnId(DataCon.CustomerId)) { dr.Read(); id = Convert.ToInt32(dr[0]); }
+                    q = obj2.InsertTxn(s1, refno, "D", dateTransfer.DateTime, 0, textRem.Text, DataCon.UserId, dat, DataCon.CustomerId, DataCon.UserId, 0, id, DataCon.UserId, 1, 0);
+                }
+                if (!q.Equals(""))
+                    throw new ApplicationException(q);
+                string h = "Write-off of Asset :" + s1 + " saved as draft";
+                DataCon.LogEvent(dat, DataCon.UserId, h, DataCon.CustomerId);
+                XtraMessageBox.Show(h, "Asset Write-Off");
+                DialogResult = DialogResult.OK;
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Asset Write-Off", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+    }
+}
