@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -14,6 +13,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static easyTrack.Tests.Db;
+using static easyTrack.Tests.Gui;
 
 namespace easyTrack.Tests
 {
@@ -463,9 +464,7 @@ namespace easyTrack.Tests
                 main = new MainForm();
                 main.Show();
             }
-            main.OpenForm(formUrl, Convert.ToString(new DataCon().RunScalar("select MENUID from dev_tbl_fa_menu where FormUrl=@p1", new[] { "@p1" }, formUrl)));
-            Application.DoEvents();
-            return main.MdiChildren.OfType<T>().Single();
+            return Open<T>(main, formUrl);
         }
 
         /// <summary>A toolbar button as the user clicks it: only when it is enabled.</summary>
@@ -491,7 +490,7 @@ namespace easyTrack.Tests
         /// <summary>Clicks the grid row whose field holds value, then Open.</summary>
         void Pick(Form f, string field, object value)
         {
-            GridControl grid = Descendants(f).OfType<GridControl>().First();
+            GridControl grid = Grid(f);
             GridView view = (GridView)grid.MainView;
             int row = Enumerable.Range(0, view.RowCount).Single(i => ((DataRowView)view.GetRow(i))[field].Equals(value));
             DataGridViewCellMouseEventArgs e = new DataGridViewCellMouseEventArgs(0, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
@@ -528,32 +527,12 @@ namespace easyTrack.Tests
         {
             return Find<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["MENUID"].Value.ToString().Trim() == menu.ToString());
         }
-
-        static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        static IEnumerable<Control> Descendants(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
-        }
         #endregion
 
         #region Data helpers
         static string Unique(string name)
         {
             return name + " " + Guid.NewGuid().ToString("N").Substring(0, 6);
-        }
-
-        /// <summary>The id an auto-id procedure hands out, read as the screens read it.</summary>
-        static int Next(SqlDataReader reader)
-        {
-            using (reader)
-            {
-                reader.Read();
-                return int.Parse(reader[0].ToString());
-            }
         }
 
         static DataRow Row(DataTable table, string column, object value)
@@ -592,12 +571,6 @@ namespace easyTrack.Tests
         static void Unuse(string code)
         {
             Sql("delete from tbl_fa_asset where asset_code=@p1", code);
-        }
-
-        static void Sql(string sql, params object[] values)
-        {
-            DataCon dc = new DataCon();
-            Assert.True(dc.RunCommand(sql, values.Select((v, i) => "@p" + (i + 1)).ToArray(), values) > 0, dc.Err + " " + sql);
         }
 
         /// <summary>Clsparameter.UpdateParameter with the values of a tbl_Parameter row.</summary>

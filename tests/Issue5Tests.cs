@@ -11,10 +11,10 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static easyTrack.Tests.Db;
+using static easyTrack.Tests.Gui;
 
 namespace easyTrack.Tests
 {
@@ -55,7 +55,7 @@ namespace easyTrack.Tests
                 string doc = Path.Combine(Path.GetTempPath(), "i5-manual.txt");
                 File.WriteAllText(doc, "manual");
                 ClsFile file = new ClsFile();
-                using (var reader = file.GetFileId("00")) { reader.Read(); docId = Convert.ToInt32(reader[0]); }
+                docId = Next(file.GetFileId("00"));
                 Assert.Equal("", file.FileOperations(1, docId, "I5 Manual", doc, "admin", DateTime.Now, "00", "D"));
                 seeded = true;
             }
@@ -431,52 +431,6 @@ namespace easyTrack.Tests
         #endregion
 
         #region Screen helpers
-        /// <summary>Runs show, which opens a modal T, and answers it.</summary>
-        static void Dialog<T>(Action show, Action<T> answer) where T : Form
-        {
-            bool answered = false;
-            Exception error = null;
-            Answer(f => f is T && f.Modal, d => { try { answer((T)d); answered = true; } catch (Exception ex) { error = ex; } });
-            show();
-            if (error != null) throw new Exception("Answering " + typeof(T).Name, error);
-            Assert.True(answered, typeof(T).Name + " was not shown");
-        }
-
-        /// <summary>Answers the next form that matches when it shows; one left open is closed with Abort.</summary>
-        static void Answer(Func<Form, bool> match, Action<Form> answer)
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
-                if (dialog == null) return;
-                timer.Dispose();
-                try { answer(dialog); }
-                finally { if (dialog.Visible && dialog.DialogResult == DialogResult.None) dialog.DialogResult = DialogResult.Abort; }
-            };
-            timer.Start();
-        }
-
-        static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        static void Click(Control parent, string button)
-        {
-            Find<Button>(parent, button).PerformClick();
-        }
-
-        static IEnumerable<Control> Descendants(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
-        }
-
-        static GridControl Grid(Control form)
-        {
-            return Descendants(form).OfType<GridControl>().First();
-        }
-
         static GridView View(Control form)
         {
             return (GridView)Grid(form).MainView;
@@ -492,49 +446,9 @@ namespace easyTrack.Tests
         {
             return Column(form, "asset_code");
         }
-
-        /// <summary>Clicks the row whose asset_code holds value: this focuses it.</summary>
-        static void Focus(Control form, string value)
-        {
-            Cell(form, "asset_code", value, null);
-        }
-
-        /// <summary>Clicks the check box of the row whose field holds value.</summary>
-        static void Tick(Control form, string field, string value)
-        {
-            Cell(form, field, value, "CheckMarkSelection");
-        }
-
-        static void Cell(Control form, string field, string value, string column)
-        {
-            GridControl grid = Grid(form);
-            GridView view = (GridView)grid.MainView;
-            int row = Enumerable.Range(0, view.RowCount).First(i => ((DataRowView)view.GetRow(i))[field].ToString() == value);
-            DataGridView g = grid.Controls.OfType<DataGridView>().Single();
-            int col = column == null ? 0 : g.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == column).Index;
-            DataGridViewCellMouseEventArgs e = new DataGridViewCellMouseEventArgs(col, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
-            foreach (string handler in new[] { "OnCellMouseDown", "OnCellMouseClick" })
-                typeof(DataGridView).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { e });
-        }
         #endregion
 
         #region Data helpers
-        static void Sql(string sql, params object[] values)
-        {
-            DataCon dc = new DataCon();
-            Assert.True(dc.RunCommand(sql, values.Select((v, i) => "@p" + (i + 1)).ToArray(), values) > 0, dc.Err + " " + sql);
-        }
-
-        static DataRow Row(string sql, params object[] values)
-        {
-            return new DataCon().RunQuery(sql, values.Select((v, i) => "@p" + (i + 1)).ToArray(), values).Rows[0];
-        }
-
-        static object Field(string sql, params object[] values)
-        {
-            return Row(sql, values)[0];
-        }
-
         static string Run(string program, string arguments)
         {
             ProcessStartInfo info = new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true };

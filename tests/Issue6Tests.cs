@@ -2,13 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static easyTrack.Tests.Db;
+using static easyTrack.Tests.Gui;
 
 namespace easyTrack.Tests
 {
@@ -111,7 +110,7 @@ namespace easyTrack.Tests
             Reject("transfer", code, "wrong room");
 
             DbFixture.SignIn("admin", 1);
-            frmDraft draft = Open<frmDraft>("frmDraft");
+            frmDraft draft = Open<frmDraft>(main, "frmDraft");
             Focus(draft, code);
             Dialog(() => draft.SelectData(), (AssetTransferDialog d) => { Find<LookUpEdit>(d, "roomTo").EditValue = 61; Click(d, "simpleButton1"); });
             draft.Close();
@@ -128,7 +127,7 @@ namespace easyTrack.Tests
             Sql("insert into tbl_fa_stock_take (stockbarcode, Customer_ID, Company_ID, Status, DIV, DEPT, BLDG, ROOM, CUSTODIAN, branch) values (@p1, '00', 1, 1, 61, 61, 62, 62, 61, 61)", moved);
             Sql("insert into tbl_fa_stock_take (stockbarcode, Customer_ID, Company_ID, Status, DIV, DEPT, BLDG, ROOM, CUSTODIAN, branch) values (@p1, '00', 1, 62, 61, 61, 61, 61, 61, 61)", damaged);
 
-            frmVerifyAssets verify = Open<frmVerifyAssets>("frmVerifyAssets");
+            frmVerifyAssets verify = Open<frmVerifyAssets>(main, "frmVerifyAssets");
             Tick(verify, "stockbarcode", moved);
             int details = 0;
             Dialog(() => verify.SelectData(), (frmShowTransfer f) => details = ((GridView)Grid(f).MainView).RowCount);
@@ -203,7 +202,7 @@ namespace easyTrack.Tests
         {
             string code = NewAsset();
             NewTransfer(code, 61);
-            frmDraft draft = Open<frmDraft>("frmDraft");
+            frmDraft draft = Open<frmDraft>(main, "frmDraft");
             Focus(draft, code);
             string[] items = { "iTransfer", "iDisposal", "iSale", "iAddOn" }, dialogs = { "AssetTransferDialog", "AssetDisposalDialog", "AssetSaleDialog", "AssetAddOnDialog" };
             for (int i = 0; i < items.Length; i++)
@@ -323,7 +322,7 @@ namespace easyTrack.Tests
         /// <summary>Send on frmDraft, to the user chosen in ApprovalUserDialog.</summary>
         void Send(string tab, string code, string to)
         {
-            frmDraft draft = Open<frmDraft>("frmDraft");
+            frmDraft draft = Open<frmDraft>(main, "frmDraft");
             Find<RadioGroup>(draft, "radioGroup1").EditValue = tab;
             Focus(draft, code);
             Answer<ApprovalUserDialog>(d => { Find<LookUpEdit>(d, "lookUpUser").EditValue = to; Click(d, "simpleButton1"); });
@@ -344,20 +343,12 @@ namespace easyTrack.Tests
 
         void Decide(string tab, string code, string remark, ToolStripButton button)
         {
-            frmAssetTranApp inbox = Open<frmAssetTranApp>("frmAssetTranApp");
+            frmAssetTranApp inbox = Open<frmAssetTranApp>(main, "frmAssetTranApp");
             Find<RadioGroup>(inbox, "radioGroup1").EditValue = tab;
             Tick(inbox, "asset_code", code);
             Answer<RemarkDialog>(d => { Find<MemoEdit>(d, "textRem").Text = remark; Click(d, "simpleButton1"); });
             button.PerformClick();
             inbox.Close();
-        }
-
-        /// <summary>Opens the screen as its menu entry does.</summary>
-        T Open<T>(string formUrl) where T : Form
-        {
-            main.OpenForm(formUrl, Convert.ToString(new DataCon().RunScalar("select MENUID from dev_tbl_fa_menu where FormUrl=@p1", new[] { "@p1" }, formUrl)));
-            Application.DoEvents();
-            return main.MdiChildren.OfType<T>().Single();
         }
 
         TreeNode Entry(string group, string code)
@@ -368,109 +359,9 @@ namespace easyTrack.Tests
         #endregion
 
         #region Screen helpers
-        /// <summary>Shows the dialog, fills it and presses its first button (Save/OK); a dialog still
-        /// open after that is closed with Abort.</summary>
-        static DialogResult Dialog<T>(T dialog, Action<T> fill) where T : Form
-        {
-            DialogResult result = DialogResult.None;
-            Dialog(() => result = dialog.ShowDialog(), (T d) => { fill(d); Click(d, "simpleButton1"); });
-            dialog.Dispose();
-            return result;
-        }
-
         static void Save<T>(T dialog, Action<T> fill) where T : Form
         {
             Assert.Equal(DialogResult.OK, Dialog(dialog, fill));
-        }
-
-        /// <summary>Runs show, which opens a modal T, and answers it; an exception in answer is
-        /// thrown here.</summary>
-        static void Dialog<T>(Action show, Action<T> answer) where T : Form
-        {
-            bool answered = false;
-            Exception error = null;
-            Answer<T>(d => { try { answer(d); answered = true; } catch (Exception ex) { error = ex; } });
-            show();
-            if (error != null) throw new Exception("Answering " + typeof(T).Name, error);
-            Assert.True(answered, typeof(T).Name + " was not shown");
-        }
-
-        /// <summary>Answers the next modal T when it shows; a dialog the answer leaves open is
-        /// closed with Abort.</summary>
-        static void Answer<T>(Action<T> answer) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
-                if (dialog == null) return;
-                timer.Dispose();
-                try { answer(dialog); }
-                finally { if (dialog.DialogResult == DialogResult.None) dialog.DialogResult = DialogResult.Abort; }
-            };
-            timer.Start();
-        }
-
-        static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        static void Click(Control parent, string button)
-        {
-            Find<Button>(parent, button).PerformClick();
-        }
-
-        static GridControl Grid(Control form)
-        {
-            return Descendants(form).OfType<GridControl>().First();
-        }
-
-        static IEnumerable<Control> Descendants(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
-        }
-
-        /// <summary>Clicks the row whose field holds value, in its first cell: this focuses it.</summary>
-        static void Focus(Control form, string value)
-        {
-            Cell(form, "asset_code", value, null);
-        }
-
-        /// <summary>Clicks the check box of the row whose field holds value.</summary>
-        static void Tick(Control form, string field, string value)
-        {
-            Cell(form, field, value, "CheckMarkSelection");
-        }
-
-        static void Cell(Control form, string field, string value, string column)
-        {
-            GridControl grid = Grid(form);
-            GridView view = (GridView)grid.MainView;
-            int row = Enumerable.Range(0, view.RowCount).First(i => ((DataRowView)view.GetRow(i))[field].ToString() == value);
-            DataGridView g = grid.Controls.OfType<DataGridView>().Single();
-            int col = column == null ? 0 : g.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == column).Index;
-            DataGridViewCellMouseEventArgs e = new DataGridViewCellMouseEventArgs(col, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
-            foreach (string handler in new[] { "OnCellMouseDown", "OnCellMouseClick" })
-                typeof(DataGridView).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { e });
-        }
-        #endregion
-
-        #region Data helpers
-        static void Sql(string sql, params object[] values)
-        {
-            DataCon dc = new DataCon();
-            Assert.True(dc.RunCommand(sql, values.Select((v, i) => "@p" + (i + 1)).ToArray(), values) > 0, dc.Err + " " + sql);
-        }
-
-        static DataRow Row(string sql, params object[] values)
-        {
-            return new DataCon().RunQuery(sql, values.Select((v, i) => "@p" + (i + 1)).ToArray(), values).Rows[0];
-        }
-
-        static object Field(string sql, params object[] values)
-        {
-            return Row(sql, values)[0];
         }
         #endregion
     }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
-using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -13,6 +12,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Xunit;
+using static easyTrack.Tests.Db;
 
 namespace easyTrack.Tests
 {
@@ -250,15 +250,6 @@ namespace easyTrack.Tests
         #endregion
 
         #region Helpers
-        static int Next(SqlDataReader reader)
-        {
-            using (reader)
-            {
-                reader.Read();
-                return Convert.ToInt32(reader[0]);
-            }
-        }
-
         static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
