@@ -30,7 +30,7 @@ namespace PrintLabel
         }
 
         /// <summary>The barcode of a code, with the code written under it.</summary>
-        public static Bitmap Barcode(string code)
+        static Bitmap Barcode(string code)
         {
             BarcodeWriter writer = new BarcodeWriter
             {
