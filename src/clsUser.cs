@@ -250,9 +250,9 @@ public class clsUser
             string strPwd = Encrypt(sPwd);
             string strNewPwd = Encrypt(sNewPwd);
 
-            int mods = dc.RunCommand("update tbl_fa_user set pwd=@param2 where login_id=@param1 and Customer_ID=@param3",
-                        new string[] { "@param1", "@param2", "@param3" },
-                        new object[] { sLoginID, strNewPwd, sCustId });
+            int mods = dc.RunCommand("update tbl_fa_user set pwd=@param2 where login_id=@param1 and Customer_ID=@param3 and pwd=@param4",
+                        new string[] { "@param1", "@param2", "@param3", "@param4" },
+                        new object[] { sLoginID, strNewPwd, sCustId, strPwd });
             if (mods > 0)
                 bFlag = true;
 

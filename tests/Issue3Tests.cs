@@ -360,6 +360,8 @@ namespace easyTrack.Tests
             Assert.Equal("", users.InsertUserCompany(login, "00"));
             Assert.Equal(1, Row(new ClsCompany().GetAssignedComapany(login, "00"), "Company_Code", 1)["DefaultCompany"]);
             Assert.True(new clsUser().LoginTo(login, "pw1", "00"));
+            Assert.False(new clsUser().ChangePassword(login, "wrong", "pw3", "00"));
+            Assert.False(new clsUser().LoginTo(login, "pw3", "00"));
             Assert.True(new clsUser().ChangePassword(login, "pw1", "pw2", "00"));
             Assert.False(new clsUser().LoginTo(login, "pw1", "00"));
             Assert.True(new clsUser().LoginTo(login.ToUpper(), "pw2", "00"));

@@ -559,8 +559,8 @@ namespace easyTrack
                                        DataCon.CustomerId, EscapeSql(vendorName)));
                             if (check == 0)
                              {
-                                    string resulti = clsvendor.InsertVendor(control, vendorName, address, country, state, area, userId, adddate, customerId,
-                                        remarks, city, postal, contact, email, fax, modUser, web);
+                                    string resulti = clsvendor.InsertVendor(control, vendorName, address, city, "", email, userId, adddate, customerId,
+                                        remarks, country, postal, "", web, state, contact, "");
                                     if (resulti.Equals(""))
                                     {
                                         count++;
