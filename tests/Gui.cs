@@ -114,6 +114,14 @@ namespace easyTrack.Tests
                 typeof(DataGridView).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { e });
         }
 
+        /// <summary>The asset's row, as the explorer hands it to the transaction dialogs.</summary>
+        public static DataTable AssetData(string code)
+        {
+            DataTable assets = new ClsAsset().GetAssetforasset("00", 1), data = assets.Clone();
+            data.ImportRow(assets.Select("asset_code = '" + code + "'")[0]);
+            return data;
+        }
+
         /// <summary>Opens the screen in main as its menu entry does.</summary>
         public static T Open<T>(MainForm main, string formUrl) where T : Form
         {

@@ -301,13 +301,6 @@ namespace easyTrack.Tests
             return code;
         }
 
-        static DataTable AssetData(string code)
-        {
-            DataTable assets = new ClsAsset().GetAssetforasset("00", 1), data = assets.Clone();
-            data.ImportRow(assets.Select("asset_code = '" + code + "'")[0]);
-            return data;
-        }
-
         /// <summary>A transfer draft of the asset to every location level of id to.</summary>
         void NewTransfer(string code, int to)
         {

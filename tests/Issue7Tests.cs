@@ -76,13 +76,14 @@ namespace easyTrack.Tests
             int category = AddCategory("I7 Plant", 10);
             AddAsset("I7D1", category, YearStart, 100000);
             AddAsset("I7D2", category, new DateTime(2024, 10, 1), 50000);
+            Assert.Equal(DialogResult.OK, Gui.Dialog(new AssetAddOnDialog { Data = Gui.AssetData("I7D1") }, d => { Gui.Find<TextEdit>(d, "textAdd").Text = "5000"; Gui.Find<DateEdit>(d, "dateTransfer").DateTime = YearStart; }));
 
             ClsDepreciation depreciation = new ClsDepreciation();
             foreach (DataRow asset in new ClsAsset().GetAssetfordepreciation("00", 1).Select("asset_code like 'I7D%'"))
                 Assert.Equal("", depreciation.ExcecuteDepreciation(asset["asset_code"].ToString(), "2025-03-31", "admin", "00", YearStart, YearEnd, 2, 1, 1,
                     Convert.ToDouble(asset["depreciation_perc"]), "SL"));
 
-            Assert.Equal(90000.0, BookValue("I7D1"));
+            Assert.Equal(105000 - 10500.0, BookValue("I7D1"));
             Assert.Equal(50000 - 2493.15, BookValue("I7D2"), 2);
             Assert.Equal(2493.15, Convert.ToDouble(Row(new ClsAsset().GetDep("00", 1), "I7D2")["depreciation_amount"]), 2);
             Assert.Contains(new ClsReport().GetDepDate("00").Rows.Cast<DataRow>(), r => Convert.ToDateTime(r["depreciation_date"]) == YearEnd);

@@ -75,7 +75,10 @@ END;
 
 CREATE PROCEDURE dev_spUpdateAssetAddon @tntxnaddonvalue float, @tcassetcode nvarchar(50)
 AS BEGIN SET NOCOUNT ON
-UPDATE tbl_fa_asset SET add_on_value = @tntxnaddonvalue + ISNULL((SELECT SUM(txn_amount) FROM tbl_fa_asset_txn WHERE asset_code = @tcassetcode AND txn_type = 'A'), 0)
+DECLARE @value float
+SET @value = @tntxnaddonvalue + ISNULL((SELECT SUM(txn_amount) FROM tbl_fa_asset_txn WHERE asset_code = @tcassetcode AND txn_type = 'A'), 0)
+UPDATE tbl_fa_asset SET add_on_value = @value,
+current_book_value = ISNULL(current_book_value, ISNULL(purchase_value, 0) + ISNULL(add_on_value, 0)) + @value - ISNULL(add_on_value, 0)
 WHERE asset_code = @tcassetcode
 END;
 
