@@ -149,8 +149,10 @@ namespace easyTrack.Tests
 
             Import("Custodian", Sheet(8, new object[] { "I7E1", "Ms", "I7 Meena", 1 })).Dispose();
             Assert.Contains(new ClsCustodian().GetCustodian("00").Rows.Cast<DataRow>(), r => r["custodian_name"].Equals("I7 Meena"));
-            Import("Vendor", Sheet(14, new object[] { "I7 Vendor" })).Dispose();
-            Assert.Contains(new ClsVendor().GetVendor("00").Rows.Cast<DataRow>(), r => r["vendor_name"].Equals("I7 Vendor"));
+            Import("Vendor", Sheet(14, new object[] { "I7 Vendor", "1 Road", "Pune", "020-5555", "India", "411028", "admin", "Maharashtra", "www.example.com", "Ravi", "s@example.com", "Hadapsar" })).Dispose();
+            DataRow vendor = Row(new ClsVendor().GetVendor("00"), "I7 Vendor", "vendor_name");
+            Assert.Equal(new object[] { "1 Road", "Pune", "", "s@example.com", "India", "411028", "", "www.example.com", "Maharashtra", "Ravi", "" },
+                new[] { "address1", "City", "Phone", "email", "Country", "Pin", "Service_Phone", "webaddress", "State", "Sales_Contact", "Service_Contact" }.Select(c => vendor[c]));
         }
 
         [Fact]
