@@ -206,6 +206,8 @@ namespace easyTrack.Tests
             Assert.Contains(code, Codes(explorer));
             string layout = "I5 Assets " + Guid.NewGuid().ToString("N").Substring(0, 4);
             SaveLayout(explorer, layout, "vendor_name");
+            View(explorer).Columns["vendor_name"].Visible = true;
+            SaveLayout(explorer, layout + " B", "model");
             explorer.Close();
 
             frmAssetscustom custom = Open<frmAssetscustom>("Explorer", layout);
@@ -214,6 +216,11 @@ namespace easyTrack.Tests
             Assert.True(View(custom).Columns["asset_name"].Visible);
             Assert.Contains(code, Codes(custom));
             Assert.Contains(File.ReadAllLines(Export(main.iExport)), l => l.StartsWith(code + ","));
+
+            custom = Open<frmAssetscustom>("Explorer", layout + " B");
+            Assert.Equal(layout + " B", custom.Text);
+            Assert.True(View(custom).Columns["vendor_name"].Visible);
+            Assert.False(View(custom).Columns["model"].Visible);
         }
 
         [Fact]

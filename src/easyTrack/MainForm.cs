@@ -68,7 +68,8 @@ namespace easyTrack
 
         /// <summary>
         /// Opens the screen class named by a menu row's FormUrl with the menu id as its tag, or
-        /// brings it forward when it is open already.
+        /// brings it forward when it is open already. A screen of that class open under another
+        /// menu entry (another saved layout) is closed first, as the screens show one at a time.
         /// </summary>
         public void OpenForm(string formUrl, string menuId)
         {
@@ -79,6 +80,7 @@ namespace easyTrack
                 open.Activate();
                 return;
             }
+            MdiChildren.FirstOrDefault(f => f.GetType() == type)?.Close();
             ((IAction)Activator.CreateInstance(type, menuId)).LoadForm();
         }
 
