@@ -59,7 +59,7 @@ namespace SqlServerStandIn
         public int Value;
     }
 
-    /// <summary>An error (Class 11 and up) or an informational message (PRINT, Class 0).</summary>
+    /// <summary>An error (Class 11 and up) or an informational message (Class 10 and under).</summary>
     public sealed class Message : BatchResult
     {
         public int Number = 50000;

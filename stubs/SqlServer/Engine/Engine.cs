@@ -187,8 +187,6 @@ namespace SqlServerStandIn
         SqliteConnection conn;
         int tranCount;
         bool noCount;
-        long rowCount;
-        object identity;
         List<BatchResult> output;
 
         internal Session(SqlEngine engine, string db) { Engine = engine; loginDb = Database = db; }
@@ -370,14 +368,5 @@ namespace SqlServerStandIn
             var r = Rows("SELECT name, type, definition FROM __objects WHERE name = @n", new() { ["@n"] = name.Trim() });
             return r.Count == 0 ? null : new ObjInfo { Name = (string)r[0][0], Type = (string)r[0][1], Def = SqlEngine.Definition((string)r[0][2]) };
         }
-
-        internal (object, Ty) Global(string name) => name.ToUpperInvariant() switch
-        {
-            "@@ROWCOUNT" => (rowCount, Ty.Int), "@@IDENTITY" => (identity, new Ty(SqlType.Decimal, 0, 38, 0)), "@@ERROR" => (0L, Ty.Int),
-            "@@TRANCOUNT" => ((long)tranCount, Ty.Int), "@@SPID" => ((long)(GetHashCode() & 0x7fff), Ty.Int), "@@FETCH_STATUS" => (-1L, Ty.Int),
-            "@@VERSION" => ("Microsoft SQL Server stand-in (SQLite)", Ty.Str(200)), "@@SERVERNAME" or "@@SERVICENAME" => ("MSSQLSERVER", Ty.Str(128)),
-            "@@LANGUAGE" => ("us_english", Ty.Str(128)), "@@DATEFIRST" => (7L, Ty.Int),
-            _ => throw new SqlFail(40000, $"This SQL Server stand-in does not support {name}.")
-        };
     }
 }

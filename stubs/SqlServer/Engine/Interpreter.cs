@@ -7,7 +7,7 @@ using Microsoft.SqlServer.TransactSql.ScriptDom;
 
 namespace SqlServerStandIn
 {
-    enum Flow { Next, Break, Continue, Return }
+    enum Flow { Next, Return }
 
     public sealed partial class Session
     {
@@ -27,7 +27,6 @@ namespace SqlServerStandIn
 
         void Count(long n)
         {
-            rowCount = n;
             if (!noCount) output.Add(new RowCount { Count = n });
         }
 
@@ -79,34 +78,17 @@ namespace SqlServerStandIn
                         var tr = new Tr(this, f);
                         var x = tr.Assignment(s.Variable, s.Expression, s.AssignmentKind);
                         Assign(f.Get(s.Variable.Name), x.Const ? x.Val : Rows("SELECT " + x.Sql, tr.Args)[0][0], x.Type);
-                        rowCount = 1;
                         break;
                     }
                 case IfStatement i:
                     if (Cond(i.Predicate, f)) return Exec(i.ThenStatement, f);
                     if (i.ElseStatement != null) return Exec(i.ElseStatement, f);
                     break;
-                case WhileStatement w:
-                    while (Cond(w.Predicate, f))
-                    {
-                        var flow = Exec(w.Statement, f);
-                        if (flow == Flow.Break) break;
-                        if (flow == Flow.Return) return flow;
-                    }
-                    break;
                 case BeginEndBlockStatement b: return Block(b.StatementList.Statements, f);
-                case BreakStatement: return Flow.Break;
-                case ContinueStatement: return Flow.Continue;
                 case ReturnStatement r:
                     f.Return = r.Expression == null ? 0 : Convert.ToInt32(Conv.To(Eval(r.Expression, f).Val, null, Ty.Int) ?? 0L);
                     return Flow.Return;
                 case ExecuteStatement e: Execute(e.ExecuteSpecification, f); break;
-                case PrintStatement p:
-                    {
-                        var (v, t) = Eval(p.Expression, f);
-                        output.Add(new Message { Number = 0, Class = 0, Text = (string)Conv.To(v, t, Ty.NMax) ?? "", Procedure = proc });
-                        break;
-                    }
                 case RaiseErrorStatement r:
                     {
                         var (m, mt) = Eval(r.FirstParameter, f);
@@ -119,14 +101,9 @@ namespace SqlServerStandIn
                         if (sev < 11) { output.Add(new Message { Number = 50000, Class = (byte)sev, State = (byte)state, Text = text, Procedure = proc }); break; }
                         throw new SqlFail(50000, text, (byte)Math.Min(sev, 25), (byte)state);
                     }
-                case ThrowStatement t:
-                    if (t.ErrorNumber == null) throw Tr.Unsupported(t);
-                    throw new SqlFail(Convert.ToInt32(Conv.To(Eval(t.ErrorNumber, f).Val, null, Ty.Int)), (string)Conv.To(Eval(t.Message, f).Val, null, Ty.NMax),
-                        16, (byte)Convert.ToInt32(Conv.To(Eval(t.State, f).Val, null, Ty.Int)));
                 case BeginTransactionStatement: Begin(); break;
                 case CommitTransactionStatement: End(true); break;
                 case RollbackTransactionStatement: End(false); break;
-                case SaveTransactionStatement: break;
                 case PredicateSetStatement p:
                     if (p.Options.HasFlag(SetOptions.NoCount)) noCount = p.IsOn;
                     break;
@@ -138,13 +115,6 @@ namespace SqlServerStandIn
                     break;
                 case ProcedureStatementBody p: Define(p, p.ProcedureReference.Name, "P"); break;
                 case DropObjectsStatement d: Drop(d); break;
-                case TruncateTableStatement t:
-                    {
-                        var name = t.TableName.BaseIdentifier.Value;
-                        if (Obj(name)?.Def is not TableMeta m) throw new SqlFail(4701, $"Cannot find the object \"{name}\" because it does not exist or you do not have permissions.");
-                        NonQuery($"DELETE FROM {Q(m.Name)}", null);
-                        break;
-                    }
                 case CreateDatabaseStatement c:
                     {
                         string name = c.DatabaseName.Value;
@@ -187,7 +157,6 @@ namespace SqlServerStandIn
             var tr = new Tr(this, f);
             var q = tr.Query(s.QueryExpression);
             var rows = Rows(q.Sql, tr.Args);
-            rowCount = rows.Count;
             if (q.Cols.Any(c => c.Var != null))
             {
                 foreach (var row in rows)
@@ -258,7 +227,6 @@ namespace SqlServerStandIn
                 default: throw Tr.Unsupported(ins.InsertSource);
             }
             long n = NonQuery(sql, tr.Args, "INSERT");
-            if (m.Identity != null && n > 0) identity = Rows("SELECT last_insert_rowid()", null)[0][0];
             Count(n);
         }
 

@@ -51,7 +51,6 @@ namespace SqlServerStandIn
                         var var = f.Get(v.Name);
                         return new Expr(Bind(var.Val), var.Type) { Const = true, Val = var.Val };
                     }
-                case GlobalVariableExpression g: { var (v, t) = s.Global(g.Name); return new Expr(Bind(v), t) { Const = true, Val = v }; }
                 case IntegerLiteral i:
                     {
                         long l = long.Parse(i.Value);

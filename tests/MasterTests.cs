@@ -19,18 +19,18 @@ using static easyTrack.Tests.Gui;
 namespace easyTrack.Tests
 {
     /// <summary>
-    /// Issue 3: the masters, users, roles, menus and parameters on the database script and the
+    /// The masters, users, roles, menus and parameters on the database script and the
     /// SQL Server stand-in, through the program's screens (opened from MainForm behind the
     /// licence check, driven through its toolbar) and data classes.
     /// </summary>
     [Collection("db")]
-    public class Issue3Tests : IDisposable
+    public class MasterTests : IDisposable
     {
         readonly DbFixture db;
         readonly List<string> messages = new List<string>();
         MainForm main;
 
-        public Issue3Tests(DbFixture db)
+        public MasterTests(DbFixture db)
         {
             this.db = db;
             DbFixture.SignIn("admin", 1);

@@ -12,12 +12,12 @@ using static easyTrack.Tests.Gui;
 namespace easyTrack.Tests
 {
     /// <summary>
-    /// Issue 6: transfers, write-offs, disposals and add-ons as drafts sent for approval, the
+    /// Transfers, write-offs, disposals and add-ons as drafts sent for approval, the
     /// approval inbox, stock-take, maintenance and the workspace, through the program's screens,
     /// behind the licence check, with the users admin and i6appr.
     /// </summary>
     [Collection("db")]
-    public class Issue6Tests : IDisposable
+    public class TransactionTests : IDisposable
     {
         const string Approver = "i6appr", Third = "i6third";
         static bool seeded;
@@ -25,7 +25,7 @@ namespace easyTrack.Tests
         readonly List<string> messages = new List<string>();
         readonly MainForm main;
 
-        public Issue6Tests(DbFixture db)
+        public TransactionTests(DbFixture db)
         {
             DbFixture.SignIn("admin", 1);
             XtraMessageBox.Responder = (text, caption, buttons) => { messages.Add(text); return DialogResult.OK; };

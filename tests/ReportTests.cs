@@ -10,6 +10,8 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Skins;
 using DevExpress.XtraEditors;
 using Xunit;
 using static easyTrack.Tests.Db;
@@ -17,16 +19,16 @@ using static easyTrack.Tests.Db;
 namespace easyTrack.Tests
 {
     /// <summary>
-    /// Issue 7: reports, depreciation, backup, mail, Excel import and logs, through the program's
+    /// Reports, depreciation, backup, mail, Excel import, themes and logs, through the program's
     /// own classes and screens, behind the licence check.
     /// </summary>
     [Collection("db")]
-    public class Issue7Tests
+    public class ReportTests
     {
         static readonly DateTime YearStart = new DateTime(2024, 4, 1), YearEnd = new DateTime(2025, 3, 31);
         readonly List<string> messages = new List<string>();
 
-        public Issue7Tests(DbFixture db)
+        public ReportTests(DbFixture db)
         {
             DbFixture.SignIn("admin", 1);
             DataCon.NoOfAssets = 100000;
@@ -160,6 +162,34 @@ namespace easyTrack.Tests
         {
             Exception e = Assert.ThrowsAny<Exception>(() => new ImportClass(Path.Combine(Path.GetTempPath(), "assets.xlsx"), true).GetExcelSheetNames());
             Assert.Contains("OleDb", e.Message);
+        }
+
+        [Fact]
+        public void A_picked_theme_is_kept_for_the_user_and_applied_at_the_next_start()
+        {
+            MainForm main = DataCon.MainForm;
+            string start = UserLookAndFeel.Default.SkinName, picked = SkinManager.Default.Skins.Cast<SkinContainer>().Last(s => s.SkinName != start).SkinName;
+            try
+            {
+                using (MainForm first = new MainForm())
+                {
+                    first.LoadTheme();
+                    ToolStripMenuItem theme = first.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == "Help").DropDownItems.Cast<ToolStripMenuItem>().Single(i => i.Text == "Theme");
+                    theme.DropDownItems.Cast<ToolStripMenuItem>().Single(i => i.Text == picked).PerformClick();
+                }
+                Assert.Equal(picked, new Utility().GetUserTheme("admin", "00").Rows[0]["Themename"]);
+                UserLookAndFeel.Default.SetSkinStyle(start);
+                using (MainForm next = new MainForm())
+                {
+                    next.LoadTheme();
+                    Assert.Equal(picked, UserLookAndFeel.Default.SkinName);
+                }
+            }
+            finally
+            {
+                UserLookAndFeel.Default.SetSkinStyle(start);
+                DataCon.MainForm = main;
+            }
         }
 
         [Fact]
@@ -310,7 +340,7 @@ namespace easyTrack.Tests
 
         /// <summary>
         /// The import screen with a master and a sheet chosen and the sheet's rows loaded (reading
-        /// the workbook itself needs OleDb), after its Import button.
+        /// the workbook itself needs OleDb), after its Import button under a MainForm.
         /// </summary>
         frmImport Import(string master, DataTable sheet)
         {
@@ -322,7 +352,7 @@ namespace easyTrack.Tests
             sheets.Properties.Items.Add(sheet.TableName);
             sheets.SelectedIndex = 0;
             form.GetType().GetField("excelData", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, sheet);
-            try { form.SaveData(); }
+            try { using (MainForm main = new MainForm()) form.SaveData(); }
             finally { DataCon.AutoGenerate = auto; }
             return form;
         }

@@ -19,13 +19,13 @@ using static easyTrack.Tests.Gui;
 namespace easyTrack.Tests
 {
     /// <summary>
-    /// Issue 5: the asset register with its pictures, documents, export and labels, the asset,
+    /// The asset register with its pictures, documents, export and labels, the asset,
     /// transfer and verification explorers with their saved layouts, the label formats screen and
     /// check-in/out, through the program's screens opened from MainForm's menu, behind the
     /// licence check.
     /// </summary>
     [Collection("db")]
-    public class Issue5Tests : IDisposable
+    public class AssetTests : IDisposable
     {
         const int Place = 51;
         static bool seeded;
@@ -33,7 +33,7 @@ namespace easyTrack.Tests
         readonly List<string> messages = new List<string>();
         readonly MainForm main;
 
-        public Issue5Tests(DbFixture db)
+        public AssetTests(DbFixture db)
         {
             DbFixture.SignIn("admin", 1);
             Utility.LoadParameters();
