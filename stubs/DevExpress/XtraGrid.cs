@@ -299,11 +299,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                     g.Columns.Insert(i, dc);
                 }
                 dc.HeaderText = c.Caption;
-                dc.Width = Math.Max(c.Width, 5);
-                dc.FillWeight = dc.Width;
+                if (!OptionsView.ColumnAutoWidth) dc.Width = Math.Max(c.Width, 5);
+                dc.FillWeight = Math.Max(c.Width, 5);
                 dc.ReadOnly = g.ReadOnly || IsUnbound(c) || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
                 dc.DefaultCellStyle.WrapMode = c.ColumnEdit is RepositoryItemMemoEdit ? DataGridViewTriState.True : DataGridViewTriState.NotSet;
             }
+            g.PerformLayout();
             control.FilterPanel.Visible = OptionsView.ShowAutoFilterRow;
             control.FilterPanel.Controls.Clear();
             foreach (GridColumn c in filters.Keys.Where(k => !VisibleColumns.Contains(k)).ToList()) { filters[c].Dispose(); filters.Remove(c); }
@@ -332,8 +333,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (dc == null || updates > 0) { if (VisibleColumns.Contains(c)) LayoutChanged(); return; }
             syncing = true;
             dc.HeaderText = c.Caption;
-            dc.Width = Math.Max(c.Width, 5);
-            dc.FillWeight = dc.Width;
+            if (!OptionsView.ColumnAutoWidth) dc.Width = Math.Max(c.Width, 5);
+            dc.FillWeight = Math.Max(c.Width, 5);
+            control.Grid.PerformLayout();
             syncing = false;
             PlaceFilters();
         }
