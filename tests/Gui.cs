@@ -38,6 +38,12 @@ namespace easyTrack.Tests
             return result;
         }
 
+        /// <summary>Shows the dialog, fills it and saves it: it must close with OK.</summary>
+        public static void Save<T>(T dialog, Action<T> fill) where T : Form
+        {
+            Assert.Equal(DialogResult.OK, Dialog(dialog, fill));
+        }
+
         /// <summary>Answers the next modal T when it shows.</summary>
         public static void Answer<T>(Action<T> answer) where T : Form
         {

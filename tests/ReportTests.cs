@@ -15,6 +15,7 @@ using DevExpress.Skins;
 using DevExpress.XtraEditors;
 using Xunit;
 using static easyTrack.Tests.Db;
+using static easyTrack.Tests.Gui;
 
 namespace easyTrack.Tests
 {
@@ -78,7 +79,7 @@ namespace easyTrack.Tests
             int category = AddCategory("I7 Plant", 10);
             AddAsset("I7D1", category, YearStart, 100000);
             AddAsset("I7D2", category, new DateTime(2024, 10, 1), 50000);
-            Assert.Equal(DialogResult.OK, Gui.Dialog(new AssetAddOnDialog { Data = Gui.AssetData("I7D1") }, d => { Gui.Find<TextEdit>(d, "textAdd").Text = "5000"; Gui.Find<DateEdit>(d, "dateTransfer").DateTime = YearStart; }));
+            Save(new AssetAddOnDialog { Data = AssetData("I7D1") }, d => { Find<TextEdit>(d, "textAdd").Text = "5000"; Find<DateEdit>(d, "dateTransfer").DateTime = YearStart; });
 
             ClsDepreciation depreciation = new ClsDepreciation();
             foreach (DataRow asset in new ClsAsset().GetAssetfordepreciation("00", 1).Select("asset_code like 'I7D%'"))
@@ -352,7 +353,7 @@ namespace easyTrack.Tests
             sheets.Properties.Items.Add(sheet.TableName);
             sheets.SelectedIndex = 0;
             form.GetType().GetField("excelData", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, sheet);
-            try { using (MainForm main = new MainForm()) form.SaveData(); }
+            try { using (new MainForm()) form.SaveData(); }
             finally { DataCon.AutoGenerate = auto; }
             return form;
         }

@@ -350,12 +350,5 @@ namespace easyTrack.Tests
             return tree.Nodes.Cast<TreeNode>().Single(n => n.Text == group).Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text.Contains(code));
         }
         #endregion
-
-        #region Screen helpers
-        static void Save<T>(T dialog, Action<T> fill) where T : Form
-        {
-            Assert.Equal(DialogResult.OK, Dialog(dialog, fill));
-        }
-        #endregion
     }
 }
