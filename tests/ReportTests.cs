@@ -13,6 +13,9 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.XtraEditors;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
 using Xunit;
 using static easyTrack.Tests.Db;
 using static easyTrack.Tests.Gui;
@@ -144,25 +147,34 @@ namespace easyTrack.Tests
         public void Import_puts_the_rows_of_a_sheet_into_assets_custodians_and_vendors()
         {
             AddDivisionAndDepartment();
-            frmImport form = Import("Asset", AssetSheet(new object[] { "I7IMP1", "I7 Imported laptop", "General", "General", "Main", "I7 Division", "I7 Department", "Main", "General", "General", "General" }));
+            string file = Workbook("masters.xlsx", new Dictionary<string, object[][]>
+            {
+                ["Vendors"] = VendorSheet(new object[] { "I7 Vendor", "1 Road", "Pune", "020-5555", "India", "411028", "admin", "Maharashtra", "www.example.com", "Ravi", "s@example.com", "Hadapsar" }),
+                ["Assets"] = AssetSheet(new object[] { "I7IMP1", "I7 Imported laptop", "General", "General", "Main", "I7 Division", "I7 Department", "Main", "General", "General", "General" }),
+                ["Custodians"] = CustodianSheet(new object[] { "I7E1", "Ms", "I7 Meena", 1 }),
+            });
+            frmImport form = Import("Asset", file, "Assets$");
             Assert.Equal("Inserted", Field<DataTable>(form, "excelData").Rows[0]["UpdateMsg"]);
             Assert.Equal("1 records imported", Field<LabelControl>(form, "labelControl5").Text);
-            Assert.Equal("I7 Imported laptop", Row(new ClsAsset().GetAssetforasset("00", 1), "I7IMP1")["asset_name"]);
-            form.Dispose();
+            DataRow asset = Row(new ClsAsset().GetAssetforasset("00", 1), "I7IMP1");
+            Assert.Equal(new object[] { "I7 Imported laptop", YearStart, 1500.0 }, new[] { asset["asset_name"], asset["purchase_date"], Convert.ToDouble(asset["purchase_value"]) });
 
-            Import("Custodian", Sheet(8, new object[] { "I7E1", "Ms", "I7 Meena", 1 })).Dispose();
+            Assert.Equal("Inserted", Field<DataTable>(Import("Custodian", file, "Custodians$"), "excelData").Rows[0]["UpdateMsg"]);
             Assert.Contains(new ClsCustodian().GetCustodian("00").Rows.Cast<DataRow>(), r => r["custodian_name"].Equals("I7 Meena"));
-            Import("Vendor", Sheet(14, new object[] { "I7 Vendor", "1 Road", "Pune", "020-5555", "India", "411028", "admin", "Maharashtra", "www.example.com", "Ravi", "s@example.com", "Hadapsar" })).Dispose();
+            Assert.Equal("Inserted", Field<DataTable>(Import("Vendor", file, "Vendors$"), "excelData").Rows[0]["UpdateMsg"]);
             DataRow vendor = Row(new ClsVendor().GetVendor("00"), "I7 Vendor", "vendor_name");
             Assert.Equal(new object[] { "1 Road", "Pune", "", "s@example.com", "India", "411028", "", "www.example.com", "Maharashtra", "Ravi", "" },
                 new[] { "address1", "City", "Phone", "email", "Country", "Pin", "Service_Phone", "webaddress", "State", "Sales_Contact", "Service_Contact" }.Select(c => vendor[c]));
         }
 
         [Fact]
-        public void Reading_a_workbook_gives_the_OleDb_message()
+        public void A_file_that_is_not_a_workbook_shows_its_message_and_lists_no_sheet()
         {
-            Exception e = Assert.ThrowsAny<Exception>(() => new ImportClass(Path.Combine(Path.GetTempPath(), "assets.xlsx"), true).GetExcelSheetNames());
-            Assert.Contains("OleDb", e.Message);
+            string file = Path.Combine(Path.GetTempPath(), "not-a-workbook.xlsx");
+            File.WriteAllText(file, "asset_code,asset_name");
+            frmImport form = Import("Asset", file, "Sheet1$");
+            Assert.Contains("is not an Excel workbook", messages[0]);
+            Assert.Empty(Field<ComboBoxEdit>(form, "cmbSheets").Properties.Items);
         }
 
         [Fact]
@@ -269,17 +281,24 @@ namespace easyTrack.Tests
             AddDivisionAndDepartment();
             object[] good = { "I7IMP2", "I7 Chair", "General", "General", "Main", "I7 Division", "I7 Department", "Main", "General", "General", "General" };
             Func<int, object, object[]> with = (i, v) => { object[] r = (object[])good.Clone(); r[i] = v; return r; };
-            DataTable rows = Field<DataTable>(Import("Asset", AssetSheet(with(2, "No such"), with(4, "No such"), with(5, "No such"), with(6, "No such"),
-                with(7, "No such"), with(8, "No such"), with(9, "No such"), with(10, "No such"), with(1, DBNull.Value))), "excelData");
+            string file = Workbook("checks.xls", new Dictionary<string, object[][]>
+            {
+                ["Checks"] = AssetSheet(with(2, "No such"), with(4, "No such"), with(5, "No such"), with(6, "No such"), with(7, "No such"), with(8, "No such"),
+                    with(9, "No such"), with(10, "No such"), with(1, DBNull.Value)),
+                ["Good"] = AssetSheet(good),
+                ["Custodians"] = CustodianSheet(new object[] { "E0001", "Mr", "Someone", 1 }),
+                ["Vendors"] = VendorSheet(new object[] { "General" }),
+            });
+            DataTable rows = Field<DataTable>(Import("Asset", file, "Checks$"), "excelData");
             Assert.Equal(new[] { "Please check category name", "Please check branch name", "Please check division name", "Please check department name",
                 "Please check building name", "Please check room name", "Please check custodian name", "Please check vendor name", "Asset Name is Null" },
                 rows.Rows.Cast<DataRow>().Select(r => r["UpdateMsg"]));
 
             DataCon.NoOfAssets = (int)new DataCon().RunScalar("select count(*) from tbl_fa_asset where Customer_ID='00' and Company_ID=1");
-            Assert.Equal("Number of assets exceeded as per the license!", Field<DataTable>(Import("Asset", AssetSheet(good)), "excelData").Rows[0]["UpdateMsg"]);
+            Assert.Equal("Number of assets exceeded as per the license!", Field<DataTable>(Import("Asset", file, "Good$"), "excelData").Rows[0]["UpdateMsg"]);
 
-            Assert.Equal("Already Inserted", Field<DataTable>(Import("Custodian", Sheet(8, new object[] { "E0001", "Mr", "Someone", 1 })), "excelData").Rows[0]["UpdateMsg"]);
-            Assert.Equal("Already Inserted", Field<DataTable>(Import("Vendor", Sheet(14, new object[] { "General" })), "excelData").Rows[0]["UpdateMsg"]);
+            Assert.Equal("Already Inserted", Field<DataTable>(Import("Custodian", file, "Custodians$"), "excelData").Rows[0]["UpdateMsg"]);
+            Assert.Equal("Already Inserted", Field<DataTable>(Import("Vendor", file, "Vendors$"), "excelData").Rows[0]["UpdateMsg"]);
         }
         #endregion
 
@@ -325,37 +344,87 @@ namespace easyTrack.Tests
             Assert.Equal("", department.InsertDepartment(Next(department.GetAutoDepartmentId("00")), "I7 Department", "admin", DateTime.Now, "00", ""));
         }
 
-        /// <summary>A sheet as the OleDb reader gives it: columns by position, empty cells DBNull.</summary>
-        static DataTable Sheet(int columns, params object[][] rows)
+        /// <summary>
+        /// A new workbook in the temporary folder, .xls or .xlsx by its name, with each sheet's rows
+        /// as given: the first row names the columns. An empty string or DBNull leaves its cell blank,
+        /// and a date is written as a date cell.
+        /// </summary>
+        static string Workbook(string name, Dictionary<string, object[][]> sheets)
         {
-            DataTable sheet = new DataTable("Sheet1$");
-            for (int i = 0; i < columns; i++) sheet.Columns.Add("F" + (i + 1), typeof(object));
-            foreach (object[] row in rows) sheet.Rows.Add(row.Concat(Enumerable.Repeat((object)DBNull.Value, columns - row.Length)).ToArray());
-            return sheet;
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + "-" + name);
+            IWorkbook book = name.EndsWith(".xls") ? (IWorkbook)new HSSFWorkbook() : new XSSFWorkbook();
+            ICellStyle date = book.CreateCellStyle();
+            date.DataFormat = book.CreateDataFormat().GetFormat("dd-mmm-yyyy");
+            foreach (KeyValuePair<string, object[][]> sheet in sheets)
+            {
+                ISheet page = book.CreateSheet(sheet.Key);
+                for (int r = 0; r < sheet.Value.Length; r++)
+                    for (int c = 0; c < sheet.Value[r].Length; c++)
+                    {
+                        object value = sheet.Value[r][c];
+                        if (value is DBNull || "".Equals(value)) continue;
+                        ICell cell = (page.GetRow(r) ?? page.CreateRow(r)).CreateCell(c);
+                        if (value is string text) cell.SetCellValue(text);
+                        else if (value is DateTime day) { cell.SetCellValue(day); cell.CellStyle = date; }
+                        else cell.SetCellValue(Convert.ToDouble(value));
+                    }
+            }
+            using (FileStream stream = File.Create(file)) book.Write(stream);
+            return file;
         }
 
-        static DataTable AssetSheet(params object[][] rows)
+        /// <summary>Rows under the header row that names the columns the import screen shows.</summary>
+        static object[][] Sheet(string header, object[][] rows)
         {
-            return Sheet(41, rows.Select(r => r.Concat(new object[] { YearStart, "PO-7", 1500.0 }).ToArray()).ToArray());
+            return new object[][] { header.Split(',') }.Concat(rows).ToArray();
+        }
+
+        /// <summary>Asset rows: the given columns up to the vendor, then purchase date, PO number and
+        /// value; the header runs to the 41st column, which the import reads, most of it unnamed.</summary>
+        static object[][] AssetSheet(params object[][] rows)
+        {
+            return Sheet("asset_code,asset_name,Major_cat_id,Minor_cat_id" + new string(',', 8) + "purchase_date,,purchase_value" + new string(',', 27) + "assets",
+                rows.Select(r => r.Concat(new object[] { YearStart, "PO-7", 1500.0 }).ToArray()).ToArray());
+        }
+
+        static object[][] CustodianSheet(params object[][] rows)
+        {
+            return Sheet("Emp_Id,Salutation,custodian_name,dept_id,Contact_number,Email,add_date,remarks", rows);
+        }
+
+        static object[][] VendorSheet(params object[][] rows)
+        {
+            return Sheet("vendor_name,address1,City,Fax,Country,Pin,mod_user,State,webaddress,Sales_Contact,email,Area,add_date,remarks", rows);
         }
 
         /// <summary>
-        /// The import screen with a master and a sheet chosen and the sheet's rows loaded (reading
-        /// the workbook itself needs OleDb), after its Import button under a MainForm.
+        /// The import screen as a person uses it: opened from MainForm's menu, Browse answered with
+        /// the file, the sheet chosen, then the master (which loads the sheet), then Import.
         /// </summary>
-        frmImport Import(string master, DataTable sheet)
+        static frmImport Import(string master, string file, string sheet)
         {
             int auto = DataCon.AutoGenerate;
             DataCon.AutoGenerate = 0;
-            frmImport form = new frmImport("105");
-            ComboBoxEdit masters = Field<ComboBoxEdit>(form, "cmbMasters"), sheets = Field<ComboBoxEdit>(form, "cmbSheets");
-            masters.SelectedIndex = masters.Properties.Items.IndexOf(master);
-            sheets.Properties.Items.Add(sheet.TableName);
-            sheets.SelectedIndex = 0;
-            form.GetType().GetField("excelData", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, sheet);
-            try { using (new MainForm()) form.SaveData(); }
+            try
+            {
+                using (MainForm main = new MainForm())
+                {
+                    main.Show();
+                    frmImport form = Open<frmImport>(main, "frmImport");
+                    Dialog<Form>(() => Click(form, "simpleButton1"), d =>
+                    {
+                        d.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                        d.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                    });
+                    ComboBoxEdit sheets = Find<ComboBoxEdit>(form, "cmbSheets"), masters = Find<ComboBoxEdit>(form, "cmbMasters");
+                    sheets.SelectedIndex = sheets.Properties.Items.IndexOf(sheet);
+                    masters.SelectedIndex = masters.Properties.Items.IndexOf(master);
+                    Click(form, "simpleButton2");
+                    form.Close();
+                    return form;
+                }
+            }
             finally { DataCon.AutoGenerate = auto; }
-            return form;
         }
 
         static Process StartReceiver(string host, int port, string box)
