@@ -80,8 +80,8 @@ namespace System.Data.OleDb
             Connection = connection;
         }
 
-        public string CommandText { get; set; }
-        public OleDbConnection Connection { get; set; }
+        public string CommandText { get; }
+        public OleDbConnection Connection { get; }
         public CommandType CommandType { get; set; }
     }
 
