@@ -3,11 +3,9 @@
 // these types take precedence over System.Data's (warning CS0436). NPOI reads the workbook named by
 // the connection string's Data Source. The schema lists each sheet as "Name$"; SELECT * FROM [Name$]
 // gives the sheet's used range, with HDR=YES its first row as the column names (an empty or repeated
-// one named F and its 1-based position), blank cells as DBNull. A column whose cells are all numbers,
-// all dates, all text or all true/false has that type; a column of mixed cells is read as text.
+// one named F and its 1-based position), then a row per further row of the sheet.
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
@@ -24,7 +22,6 @@ namespace System.Data.OleDb
     public class OleDbConnection : IDisposable
     {
         readonly DbConnectionStringBuilder settings = new DbConnectionStringBuilder();
-        IWorkbook workbook;
 
         public OleDbConnection(string connectionString)
         {
@@ -38,37 +35,26 @@ namespace System.Data.OleDb
                 throw new InvalidOperationException("The ConnectionString property has not been initialized.");
             using (FileStream stream = new FileStream(file.ToString(), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
-                try { workbook = WorkbookFactory.Create(stream); }
+                try { Workbook = WorkbookFactory.Create(stream); }
                 catch (Exception ex) { throw new InvalidOperationException("'" + file + "' is not an Excel workbook: " + ex.Message, ex); }
             }
         }
 
         public DataTable GetOleDbSchemaTable(Guid schema, object[] restrictions)
         {
-            if (schema != OleDbSchemaGuid.Tables)
-                throw new NotSupportedException("Only the Tables schema is served.");
             DataTable tables = new DataTable("Tables");
             tables.Columns.Add("TABLE_NAME", typeof(string));
-            // Listed by name, as schema rowsets are sorted, not in the workbook's order.
-            foreach (string name in Enumerable.Range(0, Workbook.NumberOfSheets).Select(i => Workbook.GetSheetName(i) + "$").OrderBy(n => n, StringComparer.OrdinalIgnoreCase))
-                tables.Rows.Add(name);
+            for (int i = 0; i < Workbook.NumberOfSheets; i++)
+                tables.Rows.Add(Workbook.GetSheetName(i) + "$");
             return tables;
         }
 
-        internal IWorkbook Workbook
-        {
-            get { if (workbook == null) throw new InvalidOperationException("The connection is not open."); return workbook; }
-        }
-
-        internal bool HasHeader
-        {
-            get { return !(settings.TryGetValue("Extended Properties", out object p) && Regex.IsMatch(p.ToString(), @"HDR\s*=\s*NO", RegexOptions.IgnoreCase)); }
-        }
+        internal IWorkbook Workbook { get; private set; }
 
         public void Dispose()
         {
-            if (workbook != null) workbook.Close();
-            workbook = null;
+            if (Workbook != null) Workbook.Close();
+            Workbook = null;
         }
     }
 
@@ -109,15 +95,14 @@ namespace System.Data.OleDb
             if (used.Count == 0) return 0;
             int first = used.Min(r => r.FirstCellNum), width = used.Max(r => r.LastCellNum) - first;
             List<object[]> cells = rows.Select(r => Enumerable.Range(first, width).Select(c => Value(r == null ? null : r.GetCell(c))).ToArray()).ToList();
-            object[] header = command.Connection.HasHeader ? cells[0] : new object[width];
-            if (command.Connection.HasHeader) cells.RemoveAt(0);
+            object[] header = cells[0];
+            cells.RemoveAt(0);
 
             for (int c = 0; c < width; c++)
             {
                 string name = Convert.ToString(header[c]);
                 if (name == "" || table.Columns.Contains(name)) name = "F" + (c + 1);
-                Type[] types = cells.Select(r => r[c]).Where(v => v != DBNull.Value).Select(v => v.GetType()).Distinct().ToArray();
-                table.Columns.Add(name, types.Length == 1 ? types[0] : typeof(string));
+                table.Columns.Add(name, typeof(object));
             }
             foreach (object[] row in cells)
                 table.Rows.Add(row);
