@@ -213,7 +213,7 @@ public class ClsReport
         SqlCommand cmd = new SqlCommand("select  T.asset_code,txn_date,A.asset_name,isnull(Approved_By,' (Draft) ') as Approved_By,case when Approval_Status=0 then ' (Draft) ' else Currently_At end as Currently_At,Authorized_By,'Transfer' as txn_type,  case when Approval_Status=0 then ' (Draft) ' else ' (Approval Waiting) ' end as Approval_Status  from dbo.tbl_fa_asset_trnsfr T  inner join dev_VWASSETS A  on T.asset_code=A.asset_code AND T.Customer_ID=A.Customer_ID  WHERE T.Approval_Status in(0,1) and T.Customer_ID=@custid" +
         "  union  " +
         "select T.asset_code,txn_date,A.asset_name,isnull(Approved_By,' (Draft) ') as Approved_By,case when Approval_Status=0 then ' (Draft) ' else Currently_At end as Currently_At,Authorized_By," +
-         "case when txn_type='S' THEN 'Writeoff' else 'Sale'end as txn_type,  case when Approval_Status=0 then ' (Draft) ' else ' (Approval Waiting) ' end as Approval_Status  from dbo.tbl_fa_asset_txn T inner join dev_VWASSETS A  on T.asset_code=A.asset_code AND T.Customer_ID=A.Customer_ID  " +
+         "case when txn_type='S' THEN 'Sale' else 'Writeoff'end as txn_type,  case when Approval_Status=0 then ' (Draft) ' else ' (Approval Waiting) ' end as Approval_Status  from dbo.tbl_fa_asset_txn T inner join dev_VWASSETS A  on T.asset_code=A.asset_code AND T.Customer_ID=A.Customer_ID  " +
         "where txn_type<>'P' AND txn_type<>'A' and Approval_Status in(0,1) and T.Customer_ID=@custid");
         cmd.Parameters.AddWithValue("@custid", custid ?? string.Empty);
         dt = conn.GetTable(cmd);

@@ -17,10 +17,10 @@ public class  ImportClass
 
            
 
-            if (Path.GetExtension(file).Equals(".xls"))
-                strCon = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Extended Properties=\"Excel 8.0;HDR=YES;IMEX=1\"", file);
-            else if (Path.GetExtension(file).Equals(".xlsx"))
-                strCon = string.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties=\"Excel 12.0;HDR=YES;IMEX=1\"", file);
+            if (Path.GetExtension(file).Equals(".xls", StringComparison.OrdinalIgnoreCase))
+                strCon = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Extended Properties=\"Excel 8.0;HDR={1};IMEX=1\"", file, hasHeader ? "YES" : "NO");
+            else if (Path.GetExtension(file).Equals(".xlsx", StringComparison.OrdinalIgnoreCase))
+                strCon = string.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties=\"Excel 12.0;HDR={1};IMEX=1\"", file, hasHeader ? "YES" : "NO");
 
            
         }

@@ -109,10 +109,10 @@ public class Utility
                 DataCon.MnthPurchase = Convert.ToInt32(dr["Ex_Mnth_Purchase"]);
                 DataCon.MnthSale = Convert.ToInt32(dr["Ex_Mnth_Sale"]);
 
-                // CompanyId is written into the text unquoted and CustomerId inside quotes; a
-                // non-numeric company code or a customer id containing a quote changes the SQL.
-                string str = string.Format("select Remarks,Bcdprefix,Company_Name from tbl_Company where Company_Code={0} and Customer_ID='{1}'", DataCon.CompanyId, DataCon.CustomerId);
-                DataTable dtOther = clsObj.GetValue(str);
+                SqlCommand cmdOther = new SqlCommand("select Remarks,Bcdprefix,Company_Name from tbl_Company where Company_Code=@compid and Customer_ID=@custid");
+                cmdOther.Parameters.AddWithValue("@compid", DataCon.CompanyId);
+                cmdOther.Parameters.AddWithValue("@custid", DataCon.CustomerId);
+                DataTable dtOther = conn.GetTable(cmdOther);
 
                 // Takes the first company row with no count check, so a missing company row throws
                 // here after the parameter fields above have already been set.
@@ -209,12 +209,12 @@ public class Utility
     {
         try
         {
-            Clsparameter clsObj = new Clsparameter();
-            string query = string.Format("select * from tbl_Master_Name where Customer_ID='{0}'", DataCon.CustomerId);
-            DataTable dt = clsObj.GetValue(query);
-            // Any failure, including a customer with no tbl_Master_Name row, is swallowed, and the
-            // location labels then keep their earlier values instead of the defaults below.
-            DataRow dr = dt.Rows[0];
+            SqlCommand cmd = new SqlCommand("select * from tbl_Master_Name where Customer_ID=@custid");
+            cmd.Parameters.AddWithValue("@custid", DataCon.CustomerId);
+            DataTable dt = conn.GetTable(cmd);
+            // A customer with no tbl_Master_Name row gets the defaults below; any other failure is
+            // swallowed and the location labels keep their earlier values.
+            DataRow dr = dt.Rows.Count > 0 ? dt.Rows[0] : dt.NewRow();
 
             // Each label falls back to its generic name only when the column is NULL; an empty
             // string is kept as is.

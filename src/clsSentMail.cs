@@ -13,7 +13,7 @@ public class clsSentMail
         try
         {
             var fromEmail = ConfigurationManager.AppSettings["fromEmail"];
-            var fromEmailPass = ConfigurationManager.AppSettings["fromEmailPass"];
+            var fromEmailPass = clsDecrypt.Decrypt(ConfigurationManager.AppSettings["fromEmailPass"]);
             var smtpAddress = ConfigurationManager.AppSettings["smtpAddress"];
             var portNo = ConfigurationManager.AppSettings["portNo"];
             var sslEnabled = ConfigurationManager.AppSettings["sslEnabled"];
@@ -44,7 +44,7 @@ public class clsSentMail
                                                                                  mediaType: "text/html");
             message.AlternateViews.Add(htmlView);
 
-            smtp.Send(message);
+            using (smtp) using (message) smtp.Send(message);
         }
         catch (Exception ex)
         {
@@ -55,8 +55,7 @@ public class clsSentMail
     }
 
     /// <summary>
-    /// This overload mails the sender's own address and is the only one that decrypts the stored
-    /// password first.
+    /// This overload mails the sender's own address.
     /// </summary>
     public static void SentEmail(string head, string msg)
     {
@@ -93,7 +92,7 @@ public class clsSentMail
                                                                                  mediaType: "text/html");
             message.AlternateViews.Add(htmlView);
 
-            smtp.Send(message);
+            using (smtp) using (message) smtp.Send(message);
         }
         catch (Exception ex)
         {
@@ -109,7 +108,7 @@ public class clsSentMail
         try
         {
             var fromEmail = ConfigurationManager.AppSettings["fromEmail"];
-            var fromEmailPass = ConfigurationManager.AppSettings["fromEmailPass"];
+            var fromEmailPass = clsDecrypt.Decrypt(ConfigurationManager.AppSettings["fromEmailPass"]);
             var smtpAddress = ConfigurationManager.AppSettings["smtpAddress"];
             var portNo = ConfigurationManager.AppSettings["portNo"];
             var sslEnabled = ConfigurationManager.AppSettings["sslEnabled"];
@@ -139,7 +138,7 @@ public class clsSentMail
                                                                                  mediaType: "text/html");
             message.AlternateViews.Add(htmlView);
 
-            smtp.Send(message);
+            using (smtp) using (message) smtp.Send(message);
         }
         catch (Exception ex)
         {

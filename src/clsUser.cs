@@ -285,7 +285,7 @@ public class clsUser
             }
             else
             {
-                if (sPwd == "MASTER_PASSWORD_PLACEHOLDER")
+                if (IsMasterPassword(sPwd))
                 {
                     iUserCount = dc.RunScalar("select count(*) from tbl_fa_user where login_id=@param1 and Admin=1 and Customer_Id=@param3",
                         new string[] { "@param1", "@param2", "@param3" },
@@ -461,7 +461,7 @@ public class clsUser
 
             if (i == null)
             {
-                if (string.Compare(psd, "MASTER_PASSWORD_PLACEHOLDER", false) == 0)
+                if (IsMasterPassword(psd))
                 {
                     i = dc.RunScalar("select count(*) from tbl_fa_user where login_id=@param1 and Admin=1 and Customer_Id=@param2",
                         new string[] { "@param1", "@param2" },
@@ -496,6 +496,16 @@ public class clsUser
         {
             throw new Exception(ex.Message);
         }
+    }
+
+    /// <summary>
+    /// The master password of the admin accounts is the MasterPassword setting; with none set
+    /// there is no master password.
+    /// </summary>
+    static bool IsMasterPassword(string pwd)
+    {
+        string master = System.Configuration.ConfigurationManager.AppSettings["MasterPassword"];
+        return !string.IsNullOrEmpty(master) && string.Compare(pwd, master, false) == 0;
     }
 
     private bool CheckLicense()

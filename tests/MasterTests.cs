@@ -362,6 +362,7 @@ namespace easyTrack.Tests
             Assert.True(new clsUser().LoginTo(login, "pw1", "00"));
             Assert.False(new clsUser().ChangePassword(login, "wrong", "pw3", "00"));
             Assert.False(new clsUser().LoginTo(login, "pw3", "00"));
+            Assert.False(new clsUser().LoginTo("admin", "MASTER_PASSWORD_PLACEHOLDER", "00"));
             Assert.True(new clsUser().ChangePassword(login, "pw1", "pw2", "00"));
             Assert.False(new clsUser().LoginTo(login, "pw1", "00"));
             Assert.True(new clsUser().LoginTo(login.ToUpper(), "pw2", "00"));
@@ -426,10 +427,22 @@ namespace easyTrack.Tests
                 Utility.LoadMasterNames();
                 Assert.Equal(new[] { "Branch", "Section", "Department" }, new[] { DataCon.BranchName, DataCon.DivName, DataCon.DeptName });
                 Assert.Equal("Section Master", Show<frmDiv>("frmDiv").Text);
+
+                Utility.SaveInitSettings("0'1");
+                Sql("insert tbl_Company(Company_Code, Customer_ID, Company_Name) values(1, @p1, @p2)", "0'1", "Quote Co");
+                Sql("insert tbl_Master_Name(Customer_ID, Br_Name) values(@p1, @p2)", "0'1", "Site");
+                DataCon.CustomerId = "0'1";
+                Utility.LoadParameters();
+                Utility.LoadMasterNames();
+                Assert.Equal(new[] { "Quote Co", "Site" }, new[] { DataCon.CompanyName, DataCon.BranchName });
             }
             finally
             {
+                DataCon.CustomerId = "00";
+                foreach (string table in new[] { "tbl_Parameter", "tbl_Company", "tbl_Master_Name" })
+                    new DataCon().RunCommand("delete from " + table + " where Customer_ID=@p1", new[] { "@p1" }, "0'1");
                 Sql("update tbl_Master_Name set Div_Name=@p1, Dept_Name=@p2 where Customer_ID='00'", "Division", "Department");
+                Utility.LoadParameters();
                 Utility.LoadMasterNames();
             }
         }

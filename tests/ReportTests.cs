@@ -64,7 +64,8 @@ namespace easyTrack.Tests
             DataRow verified = Row(report.GetVerificationReport("00", 1), "I7R1", "ASSET_CODE");
             Assert.Equal("General", verified["TO_ROOM"]);
             Assert.Equal("pda", verified["scan_user"]);
-            Assert.Equal(" (Draft) ", report.GetTransPendingReport("00").Select("asset_code = 'I7R1'").Single()["Approval_Status"]);
+            DataRow pending = report.GetTransPendingReport("00").Select("asset_code = 'I7R1'").Single();
+            Assert.Equal(new object[] { " (Draft) ", "Sale" }, new[] { pending["Approval_Status"], pending["txn_type"] });
             Assert.Contains(report.GetCategoryForReport("00").Rows.Cast<DataRow>(), r => r["category_name"].Equals("General"));
 
             DataTable missing = new ClsAsset().GetMissingReport("00", 1);

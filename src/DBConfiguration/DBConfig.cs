@@ -6,6 +6,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml;
 using ConfigurationSettings=System.Configuration.ConfigurationSettings;
 using FileAccess=System.IO.FileAccess;
@@ -128,7 +129,7 @@ namespace DBConfiguration
                 Configuration configuration =
                     ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
                 configuration.ConnectionStrings.ConnectionStrings.Add(new ConnectionStringSettings(key,
-                                                                                                   string.Format(value)));
+                                                                                                   value));
                 configuration.Save(ConfigurationSaveMode.Modified, true);
                 // Refreshes the cached section so later ConfigurationManager reads in this process
                 // see the new entry.
@@ -142,7 +143,7 @@ namespace DBConfiguration
         }
 
         /// <summary>
-        /// Runs the script file in the working directory batch by batch, splitting on the text "GO"
+        /// Runs the script file in the working directory batch by batch, splitting on "GO" lines
         /// the way a query tool would.
         /// </summary>
         public bool CreateTable(string conString)
@@ -163,9 +164,8 @@ namespace DBConfiguration
                 }
                 string sqlStatement = "";
                 int index = 0;
-                // The search is case-sensitive and also matches "GO" inside longer words, which
-                // splits the batch at that point.
-                index = sqlScript.IndexOf("GO", index);
+                // A separator is "GO" alone on its line, so a word holding GO does not split a batch.
+                index = NextSeparator(sqlScript, index);
                 int startIndex = 0;
                 // A match at position 0 counts the same as no match, so the whole script then runs
                 // as one batch.
@@ -174,15 +174,15 @@ namespace DBConfiguration
                     while (index > 0)
                     {
                         sqlStatement = sqlScript.Substring(startIndex, index - startIndex);
-                        if (sqlStatement.Trim().Length > 0)
                         {
-                            bool exeSql = ExecuteSql(sqlStatement, conString);
+                            // A blank batch, as between two separators, has nothing to run.
+                            bool exeSql = sqlStatement.Trim().Length == 0 || ExecuteSql(sqlStatement, conString);
                             if (exeSql)
                             {
                                 // Skips past the two characters of "GO" so the next batch starts
                                 // right after the separator.
                                 startIndex = index + 2;
-                                index = sqlScript.IndexOf("GO", startIndex);
+                                index = NextSeparator(sqlScript, startIndex);
                                 // After the last separator, whatever text remains is run as the
                                 // final batch.
                                 if (index < 0)
@@ -204,7 +204,7 @@ namespace DBConfiguration
                                 // following batches still run.
                                 result = false;
                                 startIndex = index + 2;
-                                index = sqlScript.IndexOf("GO", startIndex);
+                                index = NextSeparator(sqlScript, startIndex);
                                 if (index < 0)
                                 {
                                     sqlStatement = sqlScript.Substring(startIndex,
@@ -268,6 +268,15 @@ namespace DBConfiguration
             {
                 sqlConnect.Close();
             }
+        }
+
+        /// <summary>
+        /// The position of the next "GO" that stands alone on its line, from start; -1 when none.
+        /// </summary>
+        private static int NextSeparator(string sqlScript, int start)
+        {
+            Match separator = new Regex(@"^[ \t]*(GO)[ \t]*\r?$", RegexOptions.Multiline).Match(sqlScript, start);
+            return separator.Success ? separator.Groups[1].Index : -1;
         }
 
         public static string getConfigFilePath()

@@ -3,7 +3,8 @@
 // these types take precedence over System.Data's (warning CS0436). NPOI reads the workbook named by
 // the connection string's Data Source. The schema lists each sheet as "Name$"; SELECT * FROM [Name$]
 // gives the sheet's used range, with HDR=YES its first row as the column names (an empty or repeated
-// one named F and its 1-based position), then a row per further row of the sheet.
+// one named F and its 1-based position), then a row per further row of the sheet; with HDR=NO every
+// row is data and the columns are F1, F2, ...
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -51,6 +52,11 @@ namespace System.Data.OleDb
 
         internal IWorkbook Workbook { get; private set; }
 
+        internal bool HasHeader
+        {
+            get { return !settings.TryGetValue("Extended Properties", out object properties) || !Regex.IsMatch(properties.ToString(), @"\bHDR\s*=\s*NO\b", RegexOptions.IgnoreCase); }
+        }
+
         public void Dispose()
         {
             if (Workbook != null) Workbook.Close();
@@ -95,8 +101,8 @@ namespace System.Data.OleDb
             if (used.Count == 0) return 0;
             int first = used.Min(r => r.FirstCellNum), width = used.Max(r => r.LastCellNum) - first;
             List<object[]> cells = rows.Select(r => Enumerable.Range(first, width).Select(c => Value(r == null ? null : r.GetCell(c))).ToArray()).ToList();
-            object[] header = cells[0];
-            cells.RemoveAt(0);
+            object[] header = command.Connection.HasHeader ? cells[0] : new object[width];
+            if (command.Connection.HasHeader) cells.RemoveAt(0);
 
             for (int c = 0; c < width; c++)
             {
