@@ -159,6 +159,22 @@ namespace easyTrack.Tests
             DataRow asset = Row(new ClsAsset().GetAssetforasset("00", 1), "I7IMP1");
             Assert.Equal(new object[] { "I7 Imported laptop", YearStart, 1500.0 }, new[] { asset["asset_name"], asset["purchase_date"], Convert.ToDouble(asset["purchase_value"]) });
 
+            // A row for three assets gets three auto codes; a highest code that isn't a number stops the row.
+            DataCon.CompanyGenerate = 1; DataCon.CompanyPrefix = "I7Q"; DataCon.ComDigit = 3; DataCon.CategoryGenerate = 0; DataCon.CatSeqDigit = 4;
+            try
+            {
+                object[][] three = AssetSheet(new object[] { "", "I7 Copied desk", "General", "General", "Main", "I7 Division", "I7 Department", "Main", "General", "General", "General" });
+                three[1] = three[1].Concat(Enumerable.Repeat<object>("", 26)).Concat(new object[] { 3 }).ToArray();
+                string copies = Workbook("copies.xlsx", new Dictionary<string, object[][]> { ["Copies"] = three });
+                Assert.Equal("3 records imported", Field<LabelControl>(Import("Asset", copies, "Copies$", 1), "labelControl5").Text);
+                Func<object[]> desks = () => new DataCon().RunQuery("select asset_code from tbl_fa_asset where asset_name=@p1 order by asset_code", new[] { "@p1" }, "I7 Copied desk").Rows.Cast<DataRow>().Select(r => r[0]).ToArray();
+                Assert.Equal(new object[] { "I7Q0001", "I7Q0002", "I7Q0003" }, desks());
+                Sql("insert into tbl_fa_asset (asset_code, asset_name, Customer_ID, Company_ID, Deleted) values ('I7QABCD', 'I7 coded', '00', 1, 0)");
+                Assert.Equal("0 records imported", Field<LabelControl>(Import("Asset", copies, "Copies$", 1), "labelControl5").Text);
+                Assert.Equal(3, desks().Length);
+            }
+            finally { Utility.LoadParameters(); }
+
             Assert.Equal("Inserted", Field<DataTable>(Import("Custodian", file, "Custodians$"), "excelData").Rows[0]["UpdateMsg"]);
             Assert.Contains(new ClsCustodian().GetCustodian("00").Rows.Cast<DataRow>(), r => r["custodian_name"].Equals("I7 Meena"));
             Assert.Equal("Inserted", Field<DataTable>(Import("Vendor", file, "Vendors$"), "excelData").Rows[0]["UpdateMsg"]);
@@ -283,14 +299,14 @@ namespace easyTrack.Tests
             Func<int, object, object[]> with = (i, v) => { object[] r = (object[])good.Clone(); r[i] = v; return r; };
             string file = Workbook("checks.xls", new Dictionary<string, object[][]>
             {
-                ["Checks"] = AssetSheet(with(2, "No such"), with(4, "No such"), with(5, "No such"), with(6, "No such"), with(7, "No such"), with(8, "No such"),
+                ["Checks"] = AssetSheet(with(0, DBNull.Value), with(2, "No such"), with(4, "No such"), with(5, "No such"), with(6, "No such"), with(7, "No such"), with(8, "No such"),
                     with(9, "No such"), with(10, "No such"), with(1, DBNull.Value)),
                 ["Good"] = AssetSheet(good),
                 ["Custodians"] = CustodianSheet(new object[] { "E0001", "Mr", "Someone", 1 }),
                 ["Vendors"] = VendorSheet(new object[] { "General" }),
             });
             DataTable rows = Field<DataTable>(Import("Asset", file, "Checks$"), "excelData");
-            Assert.Equal(new[] { "Please check category name", "Please check branch name", "Please check division name", "Please check department name",
+            Assert.Equal(new[] { "Assetcode cannot be created", "Please check category name", "Please check branch name", "Please check division name", "Please check department name",
                 "Please check building name", "Please check room name", "Please check custodian name", "Please check vendor name", "Asset Name is Null" },
                 rows.Rows.Cast<DataRow>().Select(r => r["UpdateMsg"]));
 
@@ -401,10 +417,10 @@ namespace easyTrack.Tests
         /// The import screen as a person uses it: opened from MainForm's menu, Browse answered with
         /// the file, the sheet chosen, then the master (which loads the sheet), then Import.
         /// </summary>
-        static frmImport Import(string master, string file, string sheet)
+        static frmImport Import(string master, string file, string sheet, int generate = 0)
         {
             int auto = DataCon.AutoGenerate;
-            DataCon.AutoGenerate = 0;
+            DataCon.AutoGenerate = generate;
             try
             {
                 using (MainForm main = new MainForm())

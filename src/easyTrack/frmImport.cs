@@ -292,12 +292,12 @@ namespace easyTrack
                                 }
                                 else
                                 {
-                                    // A missing code in manual mode leaves ExportData at once.
-                                    // Rows after this one get no status, and the form is not
-                                    // reset.
+                                    // A missing code in manual mode leaves the code empty, so
+                                    // the row gets "Assetcode cannot be created" below.
                                     if (excelRow[0] == DBNull.Value)
-                                        return;
-                                    assetCode = excelRow[0].ToString();
+                                        assetCode = string.Empty;
+                                    else
+                                        assetCode = excelRow[0].ToString();
                                 }
                                 // Every lookup must resolve to a non-zero id before anything is
                                 // inserted.
@@ -349,9 +349,8 @@ namespace easyTrack
                                         excelRow["UpdateMsg"] = "Asset Name is Null";
                                     else
                                     {
-                                        // Column 40 gives how many assets the row stands for. Both
-                                        // result branches end the loop after the first insert
-                                        // attempt.
+                                        // Column 40 gives how many assets the row stands for. A
+                                        // failed insert ends the loop with its message.
                                         for (int i = 0; i < noOfAssets; i++)
                                         {
                                             if (autoCodeGeneration == 1)
@@ -385,7 +384,6 @@ namespace easyTrack
                                             {
                                                 count++;
                                                 excelRow["UpdateMsg"] = "Inserted";
-                                                break;
                                             }
                                             else
                                             {
@@ -595,8 +593,8 @@ namespace easyTrack
         #region Data Import
         /// <summary>
         /// Builds the next free asset code from optional parts: a company part, a category part,
-        /// then a sequence of cgaseqdigit digits. Any failure is swallowed and returns the code
-        /// built so far, which may be only the prefix or "".
+        /// then a sequence of cgaseqdigit digits. A failure is thrown to the caller, which writes
+        /// its message on the row.
         /// </summary>
         public string GetAssetCode(int cat)
         {
@@ -630,7 +628,7 @@ namespace easyTrack
                         dt1 = clsassetcategory.GetCategoryAbbreviationByCatid(cat, DataCon.CustomerId);
                         // Abbreviations are padded to three characters, and three is then used as
                         // the category width. For example "IT" becomes "IT0". A missing category
-                        // row throws, and the prefix-only code is returned.
+                        // row throws.
                         string catabbreviation = dt1.Rows[0]["Abbreviation"].ToString();
                         code += catabbreviation.PadRight(3, '0');
                         cgacatdigit = 3;
@@ -657,14 +655,13 @@ namespace easyTrack
                     dt = clsasst.GetMaxassetCode("select MAX(asset_code) from tbl_fa_asset where asset_code like '" + EscapeSql(code) + "%' and Customer_ID='" + DataCon.CustomerId + "' and Len(asset_code)=" + cgaseqdigit);
                 string maxCode = dt.Rows[0][0].ToString();
                 // No existing code gives sequence 1. Otherwise the digits right after the prefix
-                // are parsed. A non-numeric part or a code that is too short throws and ends in
-                // the empty catch.
+                // are parsed. A non-numeric part or a code that is too short throws.
                 int AssetCode = string.Compare(maxCode, "", false) == 0 ? 1 : Convert.ToInt32(maxCode.Substring(len, cgaseqdigit)) + 1;
                 code += AssetCode.ToString().PadLeft(cgaseqdigit, '0');
             }
             catch (Exception)
             {
-
+                throw;
             }
             return code;
         }
