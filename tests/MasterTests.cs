@@ -453,6 +453,11 @@ namespace easyTrack.Tests
                 Assert.Equal(new object[] { "Asha Traders", new DateTime(2025, 4, 1), 300 }, data.RunQuery("select Customer_Name, Start_Date, NoofRecords from FASETUP").Rows[0].ItemArray);
                 Assert.Equal("Ash", data.RunScalar("select Bcdprefix from tbl_Company where Company_Code=1"));
                 Assert.Equal(1, data.RunScalar("select count(*) from tbl_User_CompanyDetails where login_id='admin'"));
+
+                // A connection that can't open ends the transaction with -1 and its message.
+                DataCon refused = new DataCon(licence.Replace(DbFixture.Password, "wrong"));
+                Assert.Equal(-1, refused.RunTransaction(new List<string> { "delete from FASETUP" }));
+                Assert.Contains("Login failed", refused.Err);
             }
             finally { Thread.CurrentThread.CurrentCulture = culture; }
         }

@@ -334,7 +334,7 @@ namespace easyTrack
             }
             catch (Exception ex)
             {
-                tran.Rollback();
+                if (tran?.Connection != null) tran.Rollback();
                 err = ex.Message;
             }
             finally
@@ -367,7 +367,7 @@ namespace easyTrack
             {
                 // After a rollback the return value is whatever sum was reached before the failing
                 // command, not a fixed error code.
-                tran.Rollback();
+                if (tran?.Connection != null) tran.Rollback();
                 err = ex.Message;
             }
             finally
@@ -407,7 +407,7 @@ namespace easyTrack
             {
                 // Unlike the other RunTransaction overloads, a failure here always returns -1.
                 i = -1;
-                tran.Rollback();
+                if (tran?.Connection != null) tran.Rollback();
                 err = ex.Message;
             }
             finally
@@ -512,11 +512,14 @@ namespace easyTrack
                 if (com.Connection.State == ConnectionState.Open) com.Connection.Close();
                 com.Connection.Open();
                 i = com.ExecuteNonQuery();
-                com.Connection.Close();
             }
             catch (Exception e)
             {
                 err = e.Message;
+            }
+            finally
+            {
+                com.Connection.Close();
             }
             return i;
         }
@@ -790,11 +793,14 @@ namespace easyTrack
             {
                 cmd.Connection = OpenConnection();
                 // CloseConnection ties the connection's life to the reader, so the caller must
-                // close the reader to release it. Returns null if opening or executing fails.
+                // close the reader to release it. Returns null if opening or executing fails,
+                // with the connection closed and the message left in Err.
                 return cmd.ExecuteReader(CommandBehavior.CloseConnection);
             }
-            catch
+            catch (Exception ex)
             {
+                err = ex.Message;
+                CloseConnection();
                 return null;
             }
         }
@@ -933,7 +939,7 @@ namespace easyTrack
 
                 finally
                 {
-                    cmd.Connection.Close();
+                    cmd.Connection?.Close();
                 }
             }
         }
@@ -1114,10 +1120,11 @@ namespace easyTrack
             {
                 string ConStr = con.ConnectionString;
                 // Every occurrence of "FATS" in the connection string is replaced, so the backup
-                // runs connected to master rather than the database being backed up.
+                // runs connected to master rather than the database being backed up. The
+                // instance keeps its own connection.
                 ConStr = ConStr.Replace("FATS", "master");
-                con = new SqlConnection(ConStr);
-                BackupDatabase("FATS", con, file);
+                SqlConnection master = new SqlConnection(ConStr);
+                BackupDatabase("FATS", master, file);
             }
             catch
             {
