@@ -62,8 +62,8 @@ namespace easyTrack
 
             cmd.Parameters.AddWithValue("@tccountry", country);
             cmd.Parameters.AddWithValue("@tcstate", state);
-            cmd.Parameters.AddWithValue("@tccity ", city);
-            cmd.Parameters.AddWithValue("@tcpin ", pincode);
+            cmd.Parameters.AddWithValue("@tccity", city);
+            cmd.Parameters.AddWithValue("@tcpin", pincode);
             return conn.ExecuteDB(cmd);
         }
 
