@@ -249,8 +249,9 @@ namespace easyTrack
             // midnight today. The parse depends on the current culture reading "dd/MMM/yyyy".
             DateTime currentDate = Convert.ToDateTime(DateTime.Now.ToString("dd/MMM/yyyy"));
             // Added here rather than at load time, so the status column exists only once an import
-            // has been started.
-            excelData.Columns.Add("UpdateMsg", typeof(string));
+            // has been started. An import run again on the same rows keeps the column it has.
+            if (!excelData.Columns.Contains("UpdateMsg"))
+                excelData.Columns.Add("UpdateMsg", typeof(string));
             switch (cmbMasters.Text)
             {
                 #region Import Asset
@@ -473,6 +474,8 @@ namespace easyTrack
                         foreach (DataRow excelRow in excelData.Rows)
                         {
                             excelRow.BeginEdit();
+                            try
+                            {
                            // A new custodian id is read for each row from GetAutoCustodianId. It
                            // is read even when the row is later skipped as a duplicate.
                            using (SqlDataReader sdr = clscustodian.GetAutoCustodianId(DataCon.CustomerId))
@@ -513,6 +516,13 @@ namespace easyTrack
                                 {
                                     excelRow["UpdateMsg"] = "Already Inserted";
                                 }
+                            }
+                            catch (Exception ex)
+                            {
+                                // As for assets, the message is stored on the row and the import
+                                // goes on with the next row.
+                                excelRow["UpdateMsg"] = ex.Message;
+                            }
                             excelRow.EndEdit();
                             gridControl1.DataSource = excelData;
                         }
@@ -525,6 +535,8 @@ namespace easyTrack
                          foreach (DataRow excelRow in excelData.Rows)
                         {
                             excelRow.BeginEdit();
+                            try
+                            {
                             // A new vendor id is read for each row, as for custodians.
                             using (SqlDataReader sdr = clsvendor.GetAutoVendorId(DataCon.CustomerId))
                             {
@@ -570,6 +582,13 @@ namespace easyTrack
                                 {
                                     excelRow["UpdateMsg"] = "Already Inserted"; 
                                 }
+                            }
+                            catch (Exception ex)
+                            {
+                                // As for assets, the message is stored on the row and the import
+                                // goes on with the next row.
+                                excelRow["UpdateMsg"] = ex.Message;
+                            }
                             excelRow.EndEdit();
                             gridControl1.DataSource = excelData;
                         }
