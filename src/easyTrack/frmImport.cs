@@ -249,8 +249,9 @@ namespace easyTrack
             // midnight today. The parse depends on the current culture reading "dd/MMM/yyyy".
             DateTime currentDate = Convert.ToDateTime(DateTime.Now.ToString("dd/MMM/yyyy"));
             // Added here rather than at load time, so the status column exists only once an import
-            // has been started.
-            excelData.Columns.Add("UpdateMsg", typeof(string));
+            // has been started. An import run again on the same rows keeps the column it has.
+            if (!excelData.Columns.Contains("UpdateMsg"))
+                excelData.Columns.Add("UpdateMsg", typeof(string));
             switch (cmbMasters.Text)
             {
                 #region Import Asset
@@ -292,12 +293,12 @@ namespace easyTrack
                                 }
                                 else
                                 {
-                                    // A missing code in manual mode leaves ExportData at once.
-                                    // Rows after this one get no status, and the form is not
-                                    // reset.
+                                    // A missing code in manual mode leaves the code empty, so
+                                    // the row gets "Assetcode cannot be created" below.
                                     if (excelRow[0] == DBNull.Value)
-                                        return;
-                                    assetCode = excelRow[0].ToString();
+                                        assetCode = string.Empty;
+                                    else
+                                        assetCode = excelRow[0].ToString();
                                 }
                                 // Every lookup must resolve to a non-zero id before anything is
                                 // inserted.
@@ -349,9 +350,8 @@ namespace easyTrack
                                         excelRow["UpdateMsg"] = "Asset Name is Null";
                                     else
                                     {
-                                        // Column 40 gives how many assets the row stands for. Both
-                                        // result branches end the loop after the first insert
-                                        // attempt.
+                                        // Column 40 gives how many assets the row stands for. A
+                                        // failed insert ends the loop with its message.
                                         for (int i = 0; i < noOfAssets; i++)
                                         {
                                             if (autoCodeGeneration == 1)
@@ -385,7 +385,6 @@ namespace easyTrack
                                             {
                                                 count++;
                                                 excelRow["UpdateMsg"] = "Inserted";
-                                                break;
                                             }
                                             else
                                             {
@@ -475,6 +474,8 @@ namespace easyTrack
                         foreach (DataRow excelRow in excelData.Rows)
                         {
                             excelRow.BeginEdit();
+                            try
+                            {
                            // A new custodian id is read for each row from GetAutoCustodianId. It
                            // is read even when the row is later skipped as a duplicate.
                            using (SqlDataReader sdr = clscustodian.GetAutoCustodianId(DataCon.CustomerId))
@@ -515,6 +516,13 @@ namespace easyTrack
                                 {
                                     excelRow["UpdateMsg"] = "Already Inserted";
                                 }
+                            }
+                            catch (Exception ex)
+                            {
+                                // As for assets, the message is stored on the row and the import
+                                // goes on with the next row.
+                                excelRow["UpdateMsg"] = ex.Message;
+                            }
                             excelRow.EndEdit();
                             gridControl1.DataSource = excelData;
                         }
@@ -527,6 +535,8 @@ namespace easyTrack
                          foreach (DataRow excelRow in excelData.Rows)
                         {
                             excelRow.BeginEdit();
+                            try
+                            {
                             // A new vendor id is read for each row, as for custodians.
                             using (SqlDataReader sdr = clsvendor.GetAutoVendorId(DataCon.CustomerId))
                             {
@@ -572,6 +582,13 @@ namespace easyTrack
                                 {
                                     excelRow["UpdateMsg"] = "Already Inserted"; 
                                 }
+                            }
+                            catch (Exception ex)
+                            {
+                                // As for assets, the message is stored on the row and the import
+                                // goes on with the next row.
+                                excelRow["UpdateMsg"] = ex.Message;
+                            }
                             excelRow.EndEdit();
                             gridControl1.DataSource = excelData;
                         }
@@ -595,8 +612,8 @@ namespace easyTrack
         #region Data Import
         /// <summary>
         /// Builds the next free asset code from optional parts: a company part, a category part,
-        /// then a sequence of cgaseqdigit digits. Any failure is swallowed and returns the code
-        /// built so far, which may be only the prefix or "".
+        /// then a sequence of cgaseqdigit digits. A failure is thrown to the caller, which writes
+        /// its message on the row.
         /// </summary>
         public string GetAssetCode(int cat)
         {
@@ -630,7 +647,7 @@ namespace easyTrack
                         dt1 = clsassetcategory.GetCategoryAbbreviationByCatid(cat, DataCon.CustomerId);
                         // Abbreviations are padded to three characters, and three is then used as
                         // the category width. For example "IT" becomes "IT0". A missing category
-                        // row throws, and the prefix-only code is returned.
+                        // row throws.
                         string catabbreviation = dt1.Rows[0]["Abbreviation"].ToString();
                         code += catabbreviation.PadRight(3, '0');
                         cgacatdigit = 3;
@@ -657,14 +674,13 @@ namespace easyTrack
                     dt = clsasst.GetMaxassetCode("select MAX(asset_code) from tbl_fa_asset where asset_code like '" + EscapeSql(code) + "%' and Customer_ID='" + DataCon.CustomerId + "' and Len(asset_code)=" + cgaseqdigit);
                 string maxCode = dt.Rows[0][0].ToString();
                 // No existing code gives sequence 1. Otherwise the digits right after the prefix
-                // are parsed. A non-numeric part or a code that is too short throws and ends in
-                // the empty catch.
+                // are parsed. A non-numeric part or a code that is too short throws.
                 int AssetCode = string.Compare(maxCode, "", false) == 0 ? 1 : Convert.ToInt32(maxCode.Substring(len, cgaseqdigit)) + 1;
                 code += AssetCode.ToString().PadLeft(cgaseqdigit, '0');
             }
             catch (Exception)
             {
-
+                throw;
             }
             return code;
         }
