@@ -135,6 +135,7 @@ namespace easyTrack.Tests
         {
             string role = Unique("I3 Role"), login = Unique("i3r").Replace(" ", "");
             frmRole f = Show<frmRole>("frmRole");
+            Assert.Equal(new bool?[] { null, false, false }, Rights(f, 104));
             Press(main.iNew);
             Find<TextEdit>(f, "textName").Text = role;
             Grant(f, 104, true, true, true);
@@ -149,7 +150,8 @@ namespace easyTrack.Tests
             Assert.Equal(new bool?[] { true, false, false }, Rights(f, 102));
             Assert.Equal(false, Rights(f, 103)[0]);
             Press(main.iEdit);
-            Grant(f, 104, true, true, false);
+            Grant(f, 104, true, true);
+            Editing(f, 104, "AllowDelete", false);
             Press(main.iSave);
             Press(main.iNew);
             Find<TextEdit>(f, "textName").Text = role.ToLower();
@@ -171,6 +173,12 @@ namespace easyTrack.Tests
             screen = Show<frmDiv>("frmDiv");
             Assert.Equal(new[] { false, true, false }, new[] { main.iNew.Enabled, main.iOpen.Enabled, main.iDelete.Enabled });
             screen.Close();
+            foreach (string url in new[] { "frmDept", "frmRole", "frmBarcodelbl" })
+            {
+                screen = Show<Form>(url);
+                Assert.Equal(new[] { false, false, false }, new[] { main.iNew.Enabled, main.iEdit.Enabled, main.iDelete.Enabled });
+                screen.Close();
+            }
 
             DbFixture.SignIn("admin", 1);
             f = Show<frmRole>("frmRole");
@@ -517,6 +525,15 @@ namespace easyTrack.Tests
         {
             DataGridViewRow row = Menu(f, menu);
             for (int i = 0; i < boxes.Length; i++) row.Cells[new[] { "checkColumn", "AllowMaint", "AllowDelete" }[i]].Value = boxes[i];
+        }
+
+        /// <summary>Sets a menu's box as a click leaves it: the cell still in edit mode.</summary>
+        static void Editing(frmRole f, int menu, string box, bool value)
+        {
+            DataGridView grid = Find<DataGridView>(f, "dataGridView1");
+            grid.CurrentCell = Menu(f, menu).Cells[box];
+            grid.BeginEdit(false);
+            ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = value;
         }
 
         static bool?[] Rights(frmRole f, int menu)

@@ -305,8 +305,8 @@ namespace easyTrack
             try
             {
                 // Role rights are applied after the state switch so they can turn off buttons the
-                // switch has turned on. If the menu row is missing or not numeric, the catch
-                // leaves the state-based buttons as they are.
+                // switch has turned on. If the menu row is missing or not numeric, New, Clone,
+                // Edit and Delete are all turned off.
                 DataTable dt = clsMenu.GetMenuByRole(string.Concat(DataCon.Role), string.Concat(this.Tag));
                 DataRow dr = dt.Rows[0];
                 int allownew = int.Parse(dr["AllowMaint"].ToString());
@@ -327,6 +327,10 @@ namespace easyTrack
             }
             catch (Exception)
             {
+                DataCon.MainForm.iNew.Enabled = false;
+                DataCon.MainForm.iClone.Enabled = false;
+                DataCon.MainForm.iEdit.Enabled = false;
+                DataCon.MainForm.iDelete.Enabled = false;
             }
         }
 

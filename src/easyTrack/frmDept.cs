@@ -595,7 +595,8 @@ namespace easyTrack
             try
             {
                 // Role permissions are applied after the mode switch, so they can only disable
-                // buttons and never enable them. The menu row is looked up by the form's Tag.
+                // buttons and never enable them. The menu row is looked up by the form's Tag. If it
+                // is missing or a value does not parse, New, Clone, Edit and Delete are all off.
                 DataTable DT = clsMenu.GetMenuByRole(string.Concat(DataCon.Role), string.Concat(Tag));
                 DataRow dr = DT.Rows[0];
 
@@ -616,6 +617,10 @@ namespace easyTrack
             }
             catch (Exception)
             {
+                DataCon.MainForm.iNew.Enabled = false;
+                DataCon.MainForm.iClone.Enabled = false;
+                DataCon.MainForm.iEdit.Enabled = false;
+                DataCon.MainForm.iDelete.Enabled = false;
             }
         }
 

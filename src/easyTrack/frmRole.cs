@@ -228,13 +228,17 @@ namespace easyTrack
             string LogStatus = string.Empty;
 
             // The name mask allows only letters, digits, "&" and spaces, up to 50 characters. This
-            // check catches an empty name.
-            if (string.Compare(textName.Text, "", false) == 0)
+            // check catches an empty or blank name.
+            if (string.Compare(textName.Text.Trim(), "", false) == 0)
             {
                 XtraMessageBox.Show("Enter the Role", "Role Master", MessageBoxButtons.OK, MessageBoxIcon.None);
                 textName.Focus();
                 return;
             }
+
+            // Commits any checkbox edit still in progress in the menu grid, so that the rights
+            // written below include it.
+            dataGridView1.EndEdit();
 
             if (DataCon.RoleFlag == 1)
             {
@@ -248,9 +252,11 @@ namespace easyTrack
 
                     // The new role id comes from the first column of the first row returned. It is
                     // stored in catid so the menu rows below and later edits use the same id.
-                    SqlDataReader dtReader = obj.GetRoleId(DataCon.CustomerId);
-                    dtReader.Read();
-                    catid = dtReader[0].ToString();
+                    using (SqlDataReader dtReader = obj.GetRoleId(DataCon.CustomerId))
+                    {
+                        dtReader.Read();
+                        catid = dtReader[0].ToString();
+                    }
 
                     status = obj.InsertRole(int.Parse(catid),
                                         textName.Text.Trim(),
@@ -260,9 +266,10 @@ namespace easyTrack
                                         DataCon.CustomerId,
                                         0);
 
-                // Menu rights are written before the insert status is checked, so they are saved
-                // even when the insert returns a message.
-                UpdateMenuForRole(int.Parse(catid));
+                // Menu rights are written only for a role that was inserted, and a failure to write
+                // them becomes the status.
+                if (status.Equals(""))
+                    status = UpdateMenuForRole(int.Parse(catid));
                 LogStatus = string.Format("New Role :{0} Created Successfully", textName.Text);
             }
             else
@@ -274,11 +281,10 @@ namespace easyTrack
                                     DataCon.CustomerId,
                                     0,
                                     DataCon.UserId);
-                UpdateMenuForRole(int.Parse(catid));
+                if (status.Equals(""))
+                    status = UpdateMenuForRole(int.Parse(catid));
                 LogStatus = string.Format("Role :{0} Updated Successfully", textName.Text);
             }
-            // Commits any checkbox edit still in progress in the menu grid.
-            dataGridView1.EndEdit();
 
             // An empty status string means success. Any other text is shown to the user as the
             // error.
@@ -335,8 +341,8 @@ namespace easyTrack
         #region Load Menu and Permission
 
         /// <summary>
-        /// Builds one grid row per menu item. Each visible value is padded with two leading spaces,
-        /// and MENUID is trimmed again before use.
+        /// Builds one grid row per menu item. Each text value is padded with two leading spaces,
+        /// and MENUID is trimmed again before use. The check boxes hold the query's bit values.
         /// </summary>
         private void LoadMenus()
         {
@@ -374,8 +380,8 @@ namespace easyTrack
                     }
                     else
                     {
-                        dgv.Rows[i].Cells["AllowMaint"].Value = "  " + dr["AllowMaint"].ToString().Trim();
-                        dgv.Rows[i].Cells["AllowDelete"].Value = "  " + dr["AllowDelete"].ToString().Trim();
+                        dgv.Rows[i].Cells["AllowMaint"].Value = dr["AllowMaint"];
+                        dgv.Rows[i].Cells["AllowDelete"].Value = dr["AllowDelete"];
                     }
                 }
             }
@@ -444,14 +450,14 @@ namespace easyTrack
         /// <summary>
         /// Replaces all menu rights for the role. Existing rows are deleted first, then one row is
         /// inserted for each ticked menu, with 1 or 0 for maintain and delete. A null maintain or
-        /// delete cell, as set for non-master menus, is stored as 0. Any exception is shown in a
-        /// message box, so later rows may not be written.
+        /// delete cell, as set for non-master menus, is stored as 0. Returns "" on success, or the
+        /// first error, after which no more rows are written.
         /// </summary>
-        private void UpdateMenuForRole(int role_id)
+        private string UpdateMenuForRole(int role_id)
         {
             try
             {
-                obj.DeleteRoleMenu(role_id);
+                string status = obj.DeleteRoleMenu(role_id);
                 foreach (DataGridViewRow dgvr in dataGridView1.Rows)
                 {
                     int mid, allowmaint = 0, allowdelete = 0;
@@ -475,13 +481,15 @@ namespace easyTrack
                             else
                                 allowdelete = 0;
                         }
-                        obj.InsertRoleMenu(role_id, mid, allowmaint, allowdelete);
+                        if (status.Equals(""))
+                            status = obj.InsertRoleMenu(role_id, mid, allowmaint, allowdelete);
                     }
                 }
+                return status;
             }
             catch (Exception e1)
             {
-                XtraMessageBox.Show(e1.Message ,"Role Master", MessageBoxButtons.OK, MessageBoxIcon.None);
+                return e1.Message;
             }
         }
 
@@ -624,8 +632,8 @@ namespace easyTrack
 
             try
             {
-                // If the user has no row for this menu, or the values do not parse, the exception
-                // is swallowed and the flag-based buttons stay as set above.
+                // If the user has no row for this menu, or the values do not parse, New, Clone,
+                // Edit and Delete are all turned off.
                 DataTable dt = clsMenu.GetMenuByRole(DataCon.Role + "", this.Tag + "");
                 DataRow dr = dt.Rows[0];
                 int maint = int.Parse(dr["AllowMaint"].ToString());
@@ -645,6 +653,10 @@ namespace easyTrack
             }
             catch (Exception)
             {
+                DataCon.MainForm.iNew.Enabled = false;
+                DataCon.MainForm.iClone.Enabled = false;
+                DataCon.MainForm.iEdit.Enabled = false;
+                DataCon.MainForm.iDelete.Enabled = false;
             }
         }
 
