@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -58,6 +59,7 @@ namespace easyTrack.Tests
             int id = Id(new ClsStatus().GetStatus("00"), "Status_name", name + " ", "status_id");
             Add(f, name.ToUpper());
             Assert.Equal("Duplicate status exists", messages.Last());
+            Assert.Equal(ConnectionState.Closed, State(f));
             Press(main.iCan);
 
             Pick(f, "Status_name", name + " ");
@@ -506,6 +508,15 @@ namespace easyTrack.Tests
             DataGridViewCellMouseEventArgs e = new DataGridViewCellMouseEventArgs(0, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
             typeof(DataGridView).GetMethod("OnCellMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid.Controls.OfType<DataGridView>().Single(), new object[] { e });
             Press(main.iOpen);
+        }
+
+        /// <summary>The connection of the screen's data class.</summary>
+        static ConnectionState State(Form f)
+        {
+            const BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
+            object data = f.GetType().GetField("obj", field).GetValue(f);
+            object con = data.GetType().GetField("conn", field).GetValue(data);
+            return ((SqlConnection)typeof(DataCon).GetField("con", field).GetValue(con)).State;
         }
 
         /// <summary>Delete is refused while an asset uses the row, and done once it is free.</summary>

@@ -133,9 +133,11 @@ namespace easyTrack
                 // no rows ISNULL gives 100, so the first label is 101, and with 150 as the highest
                 // it is 151. Nothing here stops the result from passing 199.
                 sQry = "SELECT ISNULL(MAX(LabelId),100)+1 FROM dbo.dev_tbl_Label WHERE  LabelId BETWEEN 101 AND 199";
-                SqlDataReader objSql = obj.GetAutoLabelId(sQry);
-                objSql.Read();
-                catid = objSql[0].ToString();
+                using (SqlDataReader objSql = obj.GetAutoLabelId(sQry))
+                {
+                    objSql.Read();
+                    catid = objSql[0].ToString();
+                }
                 // The label name is trimmed and every single quote is doubled so that it can sit
                 // inside the SQL string literal. The id is parsed back to an int before it is
                 // joined into the statement.

@@ -443,9 +443,11 @@ namespace easyTrack
 
                 // The new id is read from the first column of the first row returned for this
                 // customer.
-                SqlDataReader dr = obj.GetAutoDepartmentId(DataCon.CustomerId);
-                dr.Read();
-                catid = dr[0].ToString();
+                using (SqlDataReader dr = obj.GetAutoDepartmentId(DataCon.CustomerId))
+                {
+                    dr.Read();
+                    catid = dr[0].ToString();
+                }
                 sError = obj.InsertDepartment(int.Parse(catid), textName.Text,
                     DataCon.UserId, DateTime.Now, DataCon.CustomerId, textRem.Text);
                 sMsg = string.Format("New "+DataCon.DeptName+" :{0} Created  Successfully", textName.Text);

@@ -222,11 +222,13 @@ namespace easyTrack
                 if (DataCon.DivFlag == 1 || DataCon.DivFlag == 4) // Insert Mode
                 {
                     // Get Auto Id
-                    SqlDataReader oReader = obj.GetAutoDivisionId(DataCon.CustomerId);
-                    // The first column of the first row is the id for the new division. A clone
-                    // also takes a fresh id here instead of reusing the selected one.
-                    oReader.Read();
-                    catid = oReader[0].ToString();                    
+                    using (SqlDataReader oReader = obj.GetAutoDivisionId(DataCon.CustomerId))
+                    {
+                        // The first column of the first row is the id for the new division. A
+                        // clone also takes a fresh id here instead of reusing the selected one.
+                        oReader.Read();
+                        catid = oReader[0].ToString();
+                    }
 
                     sRes = obj.InsertDivision(int.Parse(catid), textName.Text, DataCon.UserId, DateTime.Now, DataCon.CustomerId, textRem.Text);
                     strRes = string.Format("New " + DataCon.DivName + " :{0} Created Successfully", textName.Text);

@@ -229,9 +229,11 @@ namespace easyTrack
                 {
                     // The new id is read from the first column of the first row, before the
                     // duplicate check.
-                    SqlDataReader dr = obj.GetAutoStatusId();
-                    dr.Read();
-                    catid = dr[0].ToString();
+                    using (SqlDataReader dr = obj.GetAutoStatusId())
+                    {
+                        dr.Read();
+                        catid = dr[0].ToString();
+                    }
 
                     // The trimmed name is used only for this check; the untrimmed text is what
                     // gets stored.
