@@ -425,7 +425,7 @@ namespace easyTrack
         {
             string sError = string.Empty;
             string sMsg = string.Empty;
-            if (string.Compare(textName.Text, "", false) == 0)
+            if (string.Compare(textName.Text.Trim(), "", false) == 0)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Name is mandatory", DataCon.DeptName);
                 textName.Focus();

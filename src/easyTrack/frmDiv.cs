@@ -201,7 +201,7 @@ namespace easyTrack
         {
             string sRes = string.Empty;
             string strRes = string.Empty;
-            if (string.Compare(this.textName.Text, "", false) == 0)     // Check Empty Part
+            if (string.Compare(this.textName.Text.Trim(), "", false) == 0)     // Check Empty Part
             {
                 XtraMessageBox.Show("Name is mandatory", DataCon.DivName);                
                 textName.Focus();

@@ -218,7 +218,7 @@ namespace easyTrack
             String Event = string.Empty;
 
 
-            if (string.Compare(textName.Text, "", false) == 0)
+            if (string.Compare(textName.Text.Trim(), "", false) == 0)
             {
                 XtraMessageBox.Show("Name is mandatory", "Status Master");
                 textName.Focus();
@@ -235,7 +235,7 @@ namespace easyTrack
                         catid = dr[0].ToString();
                     }
 
-                    // The trimmed name is used only for this check; the untrimmed text is what
+                    // The trimmed name is used only for the checks; the untrimmed text is what
                     // gets stored.
                     if (obj.CheckStatusDuplicate(textName.Text.Trim()))
                     {
