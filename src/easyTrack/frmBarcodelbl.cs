@@ -118,9 +118,9 @@ namespace easyTrack
         {
             string result = string.Empty;
             string strLogMsg = string.Empty;
-            // An empty name stops the save and leaves bSave unchanged, so a close that is waiting
-            // on the save is cancelled.
-            if (string.Compare(txtLblName.Text, "", false) == 0)
+            // An empty or blank name stops the save and leaves bSave unchanged, so a close that
+            // is waiting on the save is cancelled.
+            if (string.Compare(txtLblName.Text.Trim(), "", false) == 0)
             {
                 XtraMessageBox.Show("Name is mandatory", "Barcode Label Settings");
                 txtLblName.Focus();
@@ -131,12 +131,17 @@ namespace easyTrack
             {
                 // Both the insert and the clone take the next free id in the 101 to 199 band: with
                 // no rows ISNULL gives 100, so the first label is 101, and with 150 as the highest
-                // it is 151. Nothing here stops the result from passing 199.
+                // it is 151. With 199 taken the band is full and no label is added.
                 sQry = "SELECT ISNULL(MAX(LabelId),100)+1 FROM dbo.dev_tbl_Label WHERE  LabelId BETWEEN 101 AND 199";
                 using (SqlDataReader objSql = obj.GetAutoLabelId(sQry))
                 {
                     objSql.Read();
                     catid = objSql[0].ToString();
+                }
+                if (int.Parse(catid) > 199)
+                {
+                    XtraMessageBox.Show("No more labels can be added", "Barcode Label Settings");
+                    return;
                 }
                 // The label name is trimmed and every single quote is doubled so that it can sit
                 // inside the SQL string literal. The id is parsed back to an int before it is
