@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -58,6 +59,7 @@ namespace easyTrack.Tests
             int id = Id(new ClsStatus().GetStatus("00"), "Status_name", name + " ", "status_id");
             Add(f, name.ToUpper());
             Assert.Equal("Duplicate status exists", messages.Last());
+            Assert.Equal(ConnectionState.Closed, State(f));
             Press(main.iCan);
 
             Pick(f, "Status_name", name + " ");
@@ -135,6 +137,7 @@ namespace easyTrack.Tests
         {
             string role = Unique("I3 Role"), login = Unique("i3r").Replace(" ", "");
             frmRole f = Show<frmRole>("frmRole");
+            Assert.Equal(new bool?[] { null, false, false }, Rights(f, 104));
             Press(main.iNew);
             Find<TextEdit>(f, "textName").Text = role;
             Grant(f, 104, true, true, true);
@@ -149,7 +152,8 @@ namespace easyTrack.Tests
             Assert.Equal(new bool?[] { true, false, false }, Rights(f, 102));
             Assert.Equal(false, Rights(f, 103)[0]);
             Press(main.iEdit);
-            Grant(f, 104, true, true, false);
+            Grant(f, 104, true, true);
+            Editing(f, 104, "AllowDelete", false);
             Press(main.iSave);
             Press(main.iNew);
             Find<TextEdit>(f, "textName").Text = role.ToLower();
@@ -171,6 +175,12 @@ namespace easyTrack.Tests
             screen = Show<frmDiv>("frmDiv");
             Assert.Equal(new[] { false, true, false }, new[] { main.iNew.Enabled, main.iOpen.Enabled, main.iDelete.Enabled });
             screen.Close();
+            foreach (string url in new[] { "frmDept", "frmRole", "frmBarcodelbl" })
+            {
+                screen = Show<Form>(url);
+                Assert.Equal(new[] { false, false, false }, new[] { main.iNew.Enabled, main.iEdit.Enabled, main.iDelete.Enabled });
+                screen.Close();
+            }
 
             DbFixture.SignIn("admin", 1);
             f = Show<frmRole>("frmRole");
@@ -518,6 +528,15 @@ namespace easyTrack.Tests
             Press(main.iOpen);
         }
 
+        /// <summary>The connection of the screen's data class.</summary>
+        static ConnectionState State(Form f)
+        {
+            const BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
+            object data = f.GetType().GetField("obj", field).GetValue(f);
+            object con = data.GetType().GetField("conn", field).GetValue(data);
+            return ((SqlConnection)typeof(DataCon).GetField("con", field).GetValue(con)).State;
+        }
+
         /// <summary>Delete is refused while an asset uses the row, and done once it is free.</summary>
         void Delete(Form f, string field, string name, string column, int id, string refused)
         {
@@ -535,6 +554,15 @@ namespace easyTrack.Tests
         {
             DataGridViewRow row = Menu(f, menu);
             for (int i = 0; i < boxes.Length; i++) row.Cells[new[] { "checkColumn", "AllowMaint", "AllowDelete" }[i]].Value = boxes[i];
+        }
+
+        /// <summary>Sets a menu's box as a click leaves it: the cell still in edit mode.</summary>
+        static void Editing(frmRole f, int menu, string box, bool value)
+        {
+            DataGridView grid = Find<DataGridView>(f, "dataGridView1");
+            grid.CurrentCell = Menu(f, menu).Cells[box];
+            grid.BeginEdit(false);
+            ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = value;
         }
 
         static bool?[] Rights(frmRole f, int menu)

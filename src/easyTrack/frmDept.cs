@@ -425,7 +425,7 @@ namespace easyTrack
         {
             string sError = string.Empty;
             string sMsg = string.Empty;
-            if (string.Compare(textName.Text, "", false) == 0)
+            if (string.Compare(textName.Text.Trim(), "", false) == 0)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Name is mandatory", DataCon.DeptName);
                 textName.Focus();
@@ -443,9 +443,11 @@ namespace easyTrack
 
                 // The new id is read from the first column of the first row returned for this
                 // customer.
-                SqlDataReader dr = obj.GetAutoDepartmentId(DataCon.CustomerId);
-                dr.Read();
-                catid = dr[0].ToString();
+                using (SqlDataReader dr = obj.GetAutoDepartmentId(DataCon.CustomerId))
+                {
+                    dr.Read();
+                    catid = dr[0].ToString();
+                }
                 sError = obj.InsertDepartment(int.Parse(catid), textName.Text,
                     DataCon.UserId, DateTime.Now, DataCon.CustomerId, textRem.Text);
                 sMsg = string.Format("New "+DataCon.DeptName+" :{0} Created  Successfully", textName.Text);
@@ -595,7 +597,8 @@ namespace easyTrack
             try
             {
                 // Role permissions are applied after the mode switch, so they can only disable
-                // buttons and never enable them. The menu row is looked up by the form's Tag.
+                // buttons and never enable them. The menu row is looked up by the form's Tag. If it
+                // is missing or a value does not parse, New, Clone, Edit and Delete are all off.
                 DataTable DT = clsMenu.GetMenuByRole(string.Concat(DataCon.Role), string.Concat(Tag));
                 DataRow dr = DT.Rows[0];
 
@@ -616,6 +619,10 @@ namespace easyTrack
             }
             catch (Exception)
             {
+                DataCon.MainForm.iNew.Enabled = false;
+                DataCon.MainForm.iClone.Enabled = false;
+                DataCon.MainForm.iEdit.Enabled = false;
+                DataCon.MainForm.iDelete.Enabled = false;
             }
         }
 

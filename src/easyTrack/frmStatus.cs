@@ -218,7 +218,7 @@ namespace easyTrack
             String Event = string.Empty;
 
 
-            if (string.Compare(textName.Text, "", false) == 0)
+            if (string.Compare(textName.Text.Trim(), "", false) == 0)
             {
                 XtraMessageBox.Show("Name is mandatory", "Status Master");
                 textName.Focus();
@@ -229,11 +229,13 @@ namespace easyTrack
                 {
                     // The new id is read from the first column of the first row, before the
                     // duplicate check.
-                    SqlDataReader dr = obj.GetAutoStatusId();
-                    dr.Read();
-                    catid = dr[0].ToString();
+                    using (SqlDataReader dr = obj.GetAutoStatusId())
+                    {
+                        dr.Read();
+                        catid = dr[0].ToString();
+                    }
 
-                    // The trimmed name is used only for this check; the untrimmed text is what
+                    // The trimmed name is used only for the checks; the untrimmed text is what
                     // gets stored.
                     if (obj.CheckStatusDuplicate(textName.Text.Trim()))
                     {
