@@ -272,6 +272,7 @@ namespace easyTrack.Tests
             string code = AddAssets(f, "I5 Camera", 1, null).Single();
             f.Close();
 
+            Assert.NotNull(ClsGrid.BuildGrid(ClsGrid.GenerateTemplate(new List<string> { "asset_code", "remarks" }), true, true));
             frmAsetsChkInOut movement = Open<frmAsetsChkInOut>("Transactions", "Check In / Check Out");
             RadioGroup kind = Find<RadioGroup>(movement, "radioCheckInOut");
             foreach (int state in new[] { 0, 1 })

@@ -17,9 +17,8 @@ namespace easyTrack
     {
         /// <summary>
         /// Maps known field names to captions and visibility. A field name not listed here still
-        /// gets a row, but its Caption, FieldName and Visible stay DBNull, and BuildGrid then fails
-        /// on Boolean.Parse because DBNull prints as an empty string. Comparisons are exact and
-        /// case-sensitive, so "Asset_Code" would not match "asset_code".
+        /// gets a visible row with the name as its caption. Comparisons are exact and
+        /// case-sensitive, so "Asset_Code" would not match "asset_code" and keeps its own name.
         /// </summary>
         public static DataTable GenerateTemplate(List<string> fields)
         {
@@ -29,6 +28,9 @@ namespace easyTrack
             foreach (string val in fields)
             {
                 dr = template.NewRow();
+                dr["Caption"] = val;
+                dr["FieldName"] = val;
+                dr["Visible"] = true;
                 if (val.Equals("asset_code") || val.Equals("stockbarcode"))
                 {
                     dr["Caption"] = "Asset Code";
