@@ -107,6 +107,9 @@ namespace easyTrack.Tests
             Assert.Equal("I5 Laptop", Find<TextEdit>(f, "textName").Text);
             CheckedListBoxControl docs = Find<CheckedListBoxControl>(f, "checkedListBoxControl1");
             Assert.Equal("I5 Manual", docs.Items[0].Description);
+            Focus(f, codes[0]);
+            main.iOpen.PerformClick();
+            Assert.Equal(1, docs.Items.Count);
             Image shown = null;
             Dialog(() => ((ToolStripMenuItem)Find<PictureEdit>(f, "pictureEdit1").Properties.ContextMenuStrip.Items[0]).PerformClick(), (ImagePreviewDialog d) => shown = Find<PictureEdit>(d, "pictureEdit1").Image);
             Assert.Equal(Color.Red.ToArgb(), ((Bitmap)shown).GetPixel(5, 5).ToArgb());

@@ -370,9 +370,10 @@ namespace easyTrack
                 }
                 textLife.Text = (gridView1.GetFocusedRowCellValue("Life") != null && gridView1.GetFocusedRowCellValue("Life") != DBNull.Value) ? gridView1.GetFocusedRowCellValue("Life") + "" : "0";
                 // Single quotes in the code are doubled because the value is embedded in SQL text.
-                // Every linked document is listed pre-checked.
+                // The list is emptied first, then every linked document is listed pre-checked.
                 DataTable dt = clsasset.GetRepDate(string.Format("select doc.Doc_Id,Doc_Name from tbl_fa_asset_doc doc join tbl_fa_doc_gallery gal on doc.Doc_Id=gal.Doc_Id where asset_code='{0}'",code.Replace("'", "''")));
                  CheckedListBoxItem cbi;
+                 checkedListBoxControl1.Items.Clear();
                  foreach (DataRow dr in dt.Rows)
                  {
                      cbi = new CheckedListBoxItem(dr["Doc_Id"] + "", dr["Doc_Name"] + "", CheckState.Checked, true);
