@@ -121,7 +121,10 @@ namespace easyTrack.Tests
             frmAssetMaster f = Open<frmAssetMaster>("Masters", "Asset Master");
             string code = AddAssets(f, "I5 Printer", 1, null).Single();
             Focus(f, code);
+            int shown = messages.Count;
+            DataCon.UDF = null;
             main.iOpen.PerformClick();
+            Assert.Equal(shown, messages.Count);
             main.iEdit.PerformClick();
             Assert.False(Find<TextEdit>(f, "textCode").Enabled);
             Find<TextEdit>(f, "textName").Text = "I5 Colour Printer";

@@ -142,7 +142,7 @@ namespace easyTrack
                 this.gridView1.Columns[s].Visible = Values.Value == 1 ? true : false;
             }
 
-            for (int i = 0; i < DataCon.UDF.Count; i++)
+            for (int i = 0; DataCon.UDF != null && i < DataCon.UDF.Count; i++)
             {
                 // Builds the column name from a one-based, two-digit index: i = 0 gives "Udf01"
                 // and i = 11 gives "Udf12". Only Udf01 to Udf12 exist in the grid, so DataCon.UDF

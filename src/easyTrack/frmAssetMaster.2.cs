@@ -418,7 +418,7 @@ namespace easyTrack
                  // Column 0 is ImageId, so field i reads column i+1. For example, i = 3 gives
                  // control "text03" and column Udf04. The loop stops at the first empty value, and
                  // the boxes after it keep their previous text.
-                 for(int i=0;i<DataCon.UDF.Count;i++)
+                 for(int i=0;DataCon.UDF != null && i<DataCon.UDF.Count;i++)
                  {
                      nn = i.ToString().PadLeft(2, '0');
                      t = (TextEdit)groupControl6.Controls["text"+nn];

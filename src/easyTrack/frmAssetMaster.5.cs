@@ -175,7 +175,7 @@ namespace easyTrack
                     break;
                 gridView1.Columns[c.ColumnName].Visible = Convert.ToInt32(dr[c]) == 1;
             }
-            for (int n = 0; n < DataCon.UDF.Count; n++)
+            for (int n = 0; DataCon.UDF != null && n < DataCon.UDF.Count; n++)
                 gridView1.Columns["Udf" + (n + 1).ToString().PadLeft(2, '0')].Caption = DataCon.UDF[n].Key;
         }
 
