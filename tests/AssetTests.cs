@@ -350,7 +350,13 @@ namespace easyTrack.Tests
         public void Local_value_install_date_and_lists_follow_the_fields_they_hang_on()
         {
             Sql("insert into tbl_Currency (Currency_Code, Customer_ID, Currency_Name, Currency_dec, Currency_Rate) values ('I5D', '00', 'I5 Dollar', 2, 3.75)");
+            foreach (var owner in new[] { Tuple.Create("I5-MAIN-OWN", "00", 1), Tuple.Create("I5-MAIN-CUST", "07", 1), Tuple.Create("I5-MAIN-COMP", "00", 2) })
+                Sql("insert into tbl_fa_asset (asset_code, asset_name, sub_asset, Customer_ID, Company_ID, Deleted) values (@p1, 'I5 main', 'N', @p2, @p3, 0)", owner.Item1, owner.Item2, owner.Item3);
             frmAssetMaster f = Open<frmAssetMaster>("Masters", "Asset Master");
+            string[] mains = ((DataTable)Find<GridLookUpEdit>(f, "mainAssetLookup").Properties.DataSource).Rows.Cast<DataRow>().Select(r => r["asset_code"].ToString()).ToArray();
+            Assert.Contains("I5-MAIN-OWN", mains);
+            Assert.DoesNotContain("I5-MAIN-CUST", mains);
+            Assert.DoesNotContain("I5-MAIN-COMP", mains);
             main.iNew.PerformClick();
             Find<LookUpEdit>(f, "currencyLookup").EditValue = "I5D";
             Find<TextEdit>(f, "textPurchaseVal2").Text = "100";
@@ -363,6 +369,13 @@ namespace easyTrack.Tests
             Control refresh = Descendants(f).OfType<PictureEdit>().Single(c => "vendor".Equals(c.Tag));
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(refresh, new object[] { EventArgs.Empty });
             Assert.Contains(((DataTable)Find<LookUpEdit>(f, "venLookUp").Properties.DataSource).Rows.Cast<DataRow>(), r => r["vendor_name"].Equals("I5 Vendor"));
+
+            // A customer with a single branch gets that branch picked.
+            DataCon.CustomerId = "07";
+            Sql("insert into tbl_fa_asset_grid (Customer_Id) values ('07')");
+            Sql("insert into tbl_fa_Branch (Branch_Code, Customer_ID, Branch_Name) values (57, '07', 'I5 Only Branch')");
+            main.iNew.PerformClick();
+            Assert.Equal(57, Convert.ToInt32(Find<LookUpEdit>(f, "branchLookUp").EditValue));
         }
 
         [Fact]

@@ -514,14 +514,14 @@ namespace easyTrack
         #region "Lookup"
 
         /// <summary>
-        /// Returns 1 as the edit value when the source holds exactly one row. Otherwise it returns
-        /// null, leaving the lookup empty. The DataSource must already be a DataTable, or the cast
-        /// yields null and Rows throws.
+        /// Returns the row's ValueMember value as the edit value when the source holds exactly one
+        /// row. Otherwise it returns null, leaving the lookup empty. The DataSource must already be
+        /// a DataTable, or the cast yields null and Rows throws.
         /// </summary>
         private object SetSelection(LookUpEdit lookup)
         {
             if ((lookup.Properties.DataSource as System.Data.DataTable).Rows.Count == 1)
-                return 1;
+                return (lookup.Properties.DataSource as System.Data.DataTable).Rows[0][lookup.Properties.ValueMember];
             else return null;
         }
         /// <summary>
@@ -631,10 +631,13 @@ namespace easyTrack
             statusLookup.Properties.ValueMember = "status_id";
             statusLookup.EditValue = SetSelection(statusLookup);
 
-            DataTable dtAssets = clsasset.GetRepDate(
-                "select a.asset_code,a.asset_name,a.sub_asset from tbl_fa_asset a where a.sub_asset<>'Y'");
+            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(
+                "select a.asset_code,a.asset_name,a.sub_asset from tbl_fa_asset a where a.sub_asset<>'Y' and a.Customer_ID=@tccustid and a.Company_ID=@tncompid");
+            cmd.Parameters.AddWithValue("@tccustid", DataCon.CustomerId);
+            cmd.Parameters.AddWithValue("@tncompid", DataCon.CompanyId);
+            DataTable dtAssets = new DataCon().GetTable(cmd);
             // A blank first row with a null code lets the user choose no main asset. The query
-            // lists only assets whose sub_asset is not "Y".
+            // lists only this customer's and company's assets whose sub_asset is not "Y".
             DataRow dr = dtAssets.NewRow();
             dr["asset_code"]=DBNull.Value;
             dr["asset_name"]="";
