@@ -118,6 +118,7 @@ namespace easyTrack
             // Throws if tbl_fa_asset_grid has no row for the current customer, so every customer
             // must have one settings row.
             DataRow dr = details.Rows[0];
+            ColList.Clear();
             foreach (DataColumn c in details.Columns)
             {
                 // The key column is skipped because it is not a grid column and holds no
@@ -193,7 +194,7 @@ namespace easyTrack
             // Clears the list of saved layouts because New mode does not pick an existing one.
             this.lookupFormat.Properties.DataSource = null;
             // Restores the layout captured at load time and discards any layout the user opened.
-            byte[] ms1 = Encoding.ASCII.GetBytes(IntialLayout);
+            byte[] ms1 = Encoding.UTF8.GetBytes(IntialLayout);
             MemoryStream ms = new MemoryStream(ms1);
             this.gridView1.RestoreLayoutFromStream(ms);
         }
@@ -300,7 +301,7 @@ namespace easyTrack
             // When no layout text is returned, the grid keeps its current layout.
             if (layout != null)
             {
-                byte[] ms1 = Encoding.ASCII.GetBytes(layout.ToString());
+                byte[] ms1 = Encoding.UTF8.GetBytes(layout.ToString());
                 MemoryStream ms = new MemoryStream(ms1);
                 this.gridView1.RestoreLayoutFromStream(ms);
             }
