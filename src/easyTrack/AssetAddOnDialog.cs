@@ -62,11 +62,13 @@ namespace easyTrack
                         SqlDataReader dr = obj2.GetRefno();
                         dr.Read();
                         int id = int.Parse(dr[0].ToString());
+                        dr.Close();
 
 
                         dr = obj2.GetTxnId(DataCon.CustomerId);
                         dr.Read();
                         int tr = int.Parse(dr[0].ToString());
+                        dr.Close();
 
 
                         // UpdateAssetAddonvalue has already run once above, so this runs it a
