@@ -230,7 +230,7 @@ namespace easyTrack
                 }
 
                 //approval dialog form
-                ApprovalUserDialog d = new ApprovalUserDialog();
+                using ApprovalUserDialog d = new ApprovalUserDialog();
 
                 // Any result other than OK, including Cancel, forwards nothing and only shows the
                 // message below.
