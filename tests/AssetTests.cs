@@ -113,6 +113,16 @@ namespace easyTrack.Tests
             Image shown = null;
             Dialog(() => ((ToolStripMenuItem)Find<PictureEdit>(f, "pictureEdit1").Properties.ContextMenuStrip.Items[0]).PerformClick(), (ImagePreviewDialog d) => shown = Find<PictureEdit>(d, "pictureEdit1").Image);
             Assert.Equal(Color.Red.ToArgb(), ((Bitmap)shown).GetPixel(5, 5).ToArgb());
+
+            string plain = AddAssets(f, "I5 Stool", 1, null).Single();
+            foreach (string code in new[] { codes[0], plain })
+            {
+                Focus(f, code);
+                main.iOpen.PerformClick();
+            }
+            main.iEdit.PerformClick();
+            main.iSave.PerformClick();
+            Assert.Equal(DBNull.Value, Field("select ImageId from tbl_fa_asset where asset_code=@p1", plain));
         }
 
         [Fact]

@@ -248,6 +248,10 @@ namespace easyTrack
                     DevExpress.XtraEditors.XtraMessageBox.Show("Select an asset to open", "Asset Master");
                     return;
                 }
+                // The fields, documents and picture of the asset shown before are cleared, so a
+                // value the opened row lacks stays empty; the local currency is kept.
+                ClearAllFields();
+                textCurrency.Text = DataCon.Currency;
                 // code is kept for EditData, CloneData and DeleteData. Each of them refuses to act
                 // while it is null.
                 code = gridView1.GetFocusedRowCellValue("asset_code").ToString();
@@ -370,10 +374,9 @@ namespace easyTrack
                 }
                 textLife.Text = (gridView1.GetFocusedRowCellValue("Life") != null && gridView1.GetFocusedRowCellValue("Life") != DBNull.Value) ? gridView1.GetFocusedRowCellValue("Life") + "" : "0";
                 // Single quotes in the code are doubled because the value is embedded in SQL text.
-                // The list is emptied first, then every linked document is listed pre-checked.
+                // Every linked document is listed pre-checked.
                 DataTable dt = clsasset.GetRepDate(string.Format("select doc.Doc_Id,Doc_Name from tbl_fa_asset_doc doc join tbl_fa_doc_gallery gal on doc.Doc_Id=gal.Doc_Id where asset_code='{0}'",code.Replace("'", "''")));
                  CheckedListBoxItem cbi;
-                 checkedListBoxControl1.Items.Clear();
                  foreach (DataRow dr in dt.Rows)
                  {
                      cbi = new CheckedListBoxItem(dr["Doc_Id"] + "", dr["Doc_Name"] + "", CheckState.Checked, true);
@@ -384,7 +387,7 @@ namespace easyTrack
                  insuranceCheck.Checked = false;
                  DataRow dr1;
                  // Only the first insurance row is shown. With no row, the check stays off and the
-                 // insurance fields keep their current values.
+                 // insurance fields stay empty.
                  if (dt != null && dt.Rows.Count > 0)
                  {
                      dr1 = dt.Rows[0];
@@ -417,7 +420,7 @@ namespace easyTrack
                  string s;
                  // Column 0 is ImageId, so field i reads column i+1. For example, i = 3 gives
                  // control "text03" and column Udf04. The loop stops at the first empty value, and
-                 // the boxes after it keep their previous text.
+                 // the boxes after it stay empty.
                  for(int i=0;DataCon.UDF != null && i<DataCon.UDF.Count;i++)
                  {
                      nn = i.ToString().PadLeft(2, '0');
