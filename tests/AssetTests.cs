@@ -79,6 +79,7 @@ namespace easyTrack.Tests
         {
             string picture = Path.Combine(Path.GetTempPath(), "i5-photo.png");
             using (Bitmap b = new Bitmap(40, 30)) { using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.Red); b.Save(picture, ImageFormat.Png); }
+            DataCon.UDF = new List<KeyValuePair<string, string>> { new KeyValuePair<string, string>("Colour", "0"), new KeyValuePair<string, string>("Wood", "0") };
             frmAssetMaster f = Open<frmAssetMaster>("Masters", "Asset Master");
             string[] codes = AddAssets(f, "I5 Laptop", 2, () =>
             {
@@ -114,12 +115,13 @@ namespace easyTrack.Tests
             Dialog(() => ((ToolStripMenuItem)Find<PictureEdit>(f, "pictureEdit1").Properties.ContextMenuStrip.Items[0]).PerformClick(), (ImagePreviewDialog d) => shown = Find<PictureEdit>(d, "pictureEdit1").Image);
             Assert.Equal(Color.Red.ToArgb(), ((Bitmap)shown).GetPixel(5, 5).ToArgb());
 
-            string plain = AddAssets(f, "I5 Stool", 1, null).Single();
+            string plain = AddAssets(f, "I5 Stool", 1, () => Find<TextEdit>(f, "text01").Text = "Oak").Single();
             foreach (string code in new[] { codes[0], plain })
             {
                 Focus(f, code);
                 main.iOpen.PerformClick();
             }
+            Assert.Equal("Oak", Find<TextEdit>(f, "text01").Text);
             main.iEdit.PerformClick();
             main.iSave.PerformClick();
             Assert.Equal(DBNull.Value, Field("select ImageId from tbl_fa_asset where asset_code=@p1", plain));

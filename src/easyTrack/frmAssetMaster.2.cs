@@ -419,15 +419,15 @@ namespace easyTrack
                  TextEdit t;
                  string s;
                  // Column 0 is ImageId, so field i reads column i+1. For example, i = 3 gives
-                 // control "text03" and column Udf04. The loop stops at the first empty value, and
-                 // the boxes after it stay empty.
+                 // control "text03" and column Udf04. An empty value leaves its box empty and the
+                 // loop goes on to the next field.
                  for(int i=0;DataCon.UDF != null && i<DataCon.UDF.Count;i++)
                  {
                      nn = i.ToString().PadLeft(2, '0');
                      t = (TextEdit)groupControl6.Controls["text"+nn];
                      s= dr1[i+1] + "";
                      if (s.Equals(""))
-                         break;
+                         continue;
                     t.Text = dr1[i + 1] + "";
                  }
             }
