@@ -79,6 +79,7 @@ namespace easyTrack.Tests
         {
             string picture = Path.Combine(Path.GetTempPath(), "i5-photo.png");
             using (Bitmap b = new Bitmap(40, 30)) { using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.Red); b.Save(picture, ImageFormat.Png); }
+            DataCon.UDF = new List<KeyValuePair<string, string>> { new KeyValuePair<string, string>("Colour", "0"), new KeyValuePair<string, string>("Wood", "0") };
             frmAssetMaster f = Open<frmAssetMaster>("Masters", "Asset Master");
             string[] codes = AddAssets(f, "I5 Laptop", 2, () =>
             {
@@ -107,9 +108,23 @@ namespace easyTrack.Tests
             Assert.Equal("I5 Laptop", Find<TextEdit>(f, "textName").Text);
             CheckedListBoxControl docs = Find<CheckedListBoxControl>(f, "checkedListBoxControl1");
             Assert.Equal("I5 Manual", docs.Items[0].Description);
+            Focus(f, codes[0]);
+            main.iOpen.PerformClick();
+            Assert.Equal(1, docs.Items.Count);
             Image shown = null;
             Dialog(() => ((ToolStripMenuItem)Find<PictureEdit>(f, "pictureEdit1").Properties.ContextMenuStrip.Items[0]).PerformClick(), (ImagePreviewDialog d) => shown = Find<PictureEdit>(d, "pictureEdit1").Image);
             Assert.Equal(Color.Red.ToArgb(), ((Bitmap)shown).GetPixel(5, 5).ToArgb());
+
+            string plain = AddAssets(f, "I5 Stool", 1, () => Find<TextEdit>(f, "text01").Text = "Oak").Single();
+            foreach (string code in new[] { codes[0], plain })
+            {
+                Focus(f, code);
+                main.iOpen.PerformClick();
+            }
+            Assert.Equal("Oak", Find<TextEdit>(f, "text01").Text);
+            main.iEdit.PerformClick();
+            main.iSave.PerformClick();
+            Assert.Equal(DBNull.Value, Field("select ImageId from tbl_fa_asset where asset_code=@p1", plain));
         }
 
         [Fact]
@@ -118,7 +133,10 @@ namespace easyTrack.Tests
             frmAssetMaster f = Open<frmAssetMaster>("Masters", "Asset Master");
             string code = AddAssets(f, "I5 Printer", 1, null).Single();
             Focus(f, code);
+            int shown = messages.Count;
+            DataCon.UDF = null;
             main.iOpen.PerformClick();
+            Assert.Equal(shown, messages.Count);
             main.iEdit.PerformClick();
             Assert.False(Find<TextEdit>(f, "textCode").Enabled);
             Find<TextEdit>(f, "textName").Text = "I5 Colour Printer";
@@ -272,6 +290,7 @@ namespace easyTrack.Tests
             string code = AddAssets(f, "I5 Camera", 1, null).Single();
             f.Close();
 
+            Assert.NotNull(ClsGrid.BuildGrid(ClsGrid.GenerateTemplate(new List<string> { "asset_code", "remarks" }), true, true));
             frmAsetsChkInOut movement = Open<frmAsetsChkInOut>("Transactions", "Check In / Check Out");
             RadioGroup kind = Find<RadioGroup>(movement, "radioCheckInOut");
             foreach (int state in new[] { 0, 1 })
@@ -343,7 +362,13 @@ namespace easyTrack.Tests
         public void Local_value_install_date_and_lists_follow_the_fields_they_hang_on()
         {
             Sql("insert into tbl_Currency (Currency_Code, Customer_ID, Currency_Name, Currency_dec, Currency_Rate) values ('I5D', '00', 'I5 Dollar', 2, 3.75)");
+            foreach (var owner in new[] { Tuple.Create("I5-MAIN-OWN", "00", 1), Tuple.Create("I5-MAIN-CUST", "07", 1), Tuple.Create("I5-MAIN-COMP", "00", 2) })
+                Sql("insert into tbl_fa_asset (asset_code, asset_name, sub_asset, Customer_ID, Company_ID, Deleted) values (@p1, 'I5 main', 'N', @p2, @p3, 0)", owner.Item1, owner.Item2, owner.Item3);
             frmAssetMaster f = Open<frmAssetMaster>("Masters", "Asset Master");
+            string[] mains = ((DataTable)Find<GridLookUpEdit>(f, "mainAssetLookup").Properties.DataSource).Rows.Cast<DataRow>().Select(r => r["asset_code"].ToString()).ToArray();
+            Assert.Contains("I5-MAIN-OWN", mains);
+            Assert.DoesNotContain("I5-MAIN-CUST", mains);
+            Assert.DoesNotContain("I5-MAIN-COMP", mains);
             main.iNew.PerformClick();
             Find<LookUpEdit>(f, "currencyLookup").EditValue = "I5D";
             Find<TextEdit>(f, "textPurchaseVal2").Text = "100";
@@ -356,6 +381,13 @@ namespace easyTrack.Tests
             Control refresh = Descendants(f).OfType<PictureEdit>().Single(c => "vendor".Equals(c.Tag));
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(refresh, new object[] { EventArgs.Empty });
             Assert.Contains(((DataTable)Find<LookUpEdit>(f, "venLookUp").Properties.DataSource).Rows.Cast<DataRow>(), r => r["vendor_name"].Equals("I5 Vendor"));
+
+            // A customer with a single branch gets that branch picked.
+            DataCon.CustomerId = "07";
+            Sql("insert into tbl_fa_asset_grid (Customer_Id) values ('07')");
+            Sql("insert into tbl_fa_Branch (Branch_Code, Customer_ID, Branch_Name) values (57, '07', 'I5 Only Branch')");
+            main.iNew.PerformClick();
+            Assert.Equal(57, Convert.ToInt32(Find<LookUpEdit>(f, "branchLookUp").EditValue));
         }
 
         [Fact]

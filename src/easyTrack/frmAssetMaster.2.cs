@@ -248,6 +248,10 @@ namespace easyTrack
                     DevExpress.XtraEditors.XtraMessageBox.Show("Select an asset to open", "Asset Master");
                     return;
                 }
+                // The fields, documents and picture of the asset shown before are cleared, so a
+                // value the opened row lacks stays empty; the local currency is kept.
+                ClearAllFields();
+                textCurrency.Text = DataCon.Currency;
                 // code is kept for EditData, CloneData and DeleteData. Each of them refuses to act
                 // while it is null.
                 code = gridView1.GetFocusedRowCellValue("asset_code").ToString();
@@ -383,7 +387,7 @@ namespace easyTrack
                  insuranceCheck.Checked = false;
                  DataRow dr1;
                  // Only the first insurance row is shown. With no row, the check stays off and the
-                 // insurance fields keep their current values.
+                 // insurance fields stay empty.
                  if (dt != null && dt.Rows.Count > 0)
                  {
                      dr1 = dt.Rows[0];
@@ -415,15 +419,15 @@ namespace easyTrack
                  TextEdit t;
                  string s;
                  // Column 0 is ImageId, so field i reads column i+1. For example, i = 3 gives
-                 // control "text03" and column Udf04. The loop stops at the first empty value, and
-                 // the boxes after it keep their previous text.
-                 for(int i=0;i<DataCon.UDF.Count;i++)
+                 // control "text03" and column Udf04. An empty value leaves its box empty and the
+                 // loop goes on to the next field.
+                 for(int i=0;DataCon.UDF != null && i<DataCon.UDF.Count;i++)
                  {
                      nn = i.ToString().PadLeft(2, '0');
                      t = (TextEdit)groupControl6.Controls["text"+nn];
                      s= dr1[i+1] + "";
                      if (s.Equals(""))
-                         break;
+                         continue;
                     t.Text = dr1[i + 1] + "";
                  }
             }
