@@ -65,9 +65,8 @@ namespace easyTrack
                 object fileBytes = gridlayout.GetLayoutFormat();
                 if (fileBytes != null)
                 {
-                    // The stored layout is read as ASCII text, so any non-ASCII characters in it
-                    // arrive as '?'.
-                    byte[] byteArray = Encoding.ASCII.GetBytes(fileBytes.ToString());
+                    // The stored layout text goes back as UTF-8, the encoding the grid saves it in.
+                    byte[] byteArray = Encoding.UTF8.GetBytes(fileBytes.ToString());
                     MemoryStream strm = new MemoryStream(byteArray);
                     gridView1.RestoreLayoutFromStream(strm);
                 }

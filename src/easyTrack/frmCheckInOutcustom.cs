@@ -81,9 +81,8 @@ namespace easyTrack
                 object o2 = gridlayout.GetLayoutFormat();
                 if (o2 != null)
                 {
-                    // The stored layout is encoded as ASCII, so any non-ASCII characters in it
-                    // become '?' before the layout is restored.
-                    Byte[] byteArray = Encoding.ASCII.GetBytes(o2.ToString());
+                    // The stored layout text goes back as UTF-8, the encoding the grid saves it in.
+                    Byte[] byteArray = Encoding.UTF8.GetBytes(o2.ToString());
                     MemoryStream ms = new MemoryStream(byteArray);
                     // This runs after LoadGrid in Load, so the restored layout is applied to
                     // columns that are already bound.

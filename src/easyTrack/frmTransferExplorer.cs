@@ -161,7 +161,7 @@ namespace easyTrack
             // Reloads the snapshot taken on Load, undoing any layout opened or changed since.
             // Clearing the lookup's data source first leaves Save with no Menu_id and with Mode
             // "New", so it inserts rather than updates.
-            byte[] bytes = System.Text.Encoding.ASCII.GetBytes(IntialLayout);
+            byte[] bytes = System.Text.Encoding.UTF8.GetBytes(IntialLayout);
             MemoryStream xmlMemStream = new MemoryStream(bytes);
             gridView1.RestoreLayoutFromStream(xmlMemStream);     
         }
@@ -270,9 +270,8 @@ namespace easyTrack
             object s = gridlayout.GetLayoutFormat();
             if (s != null)
             {
-                // Restored as ASCII bytes, so any non-ASCII character in a stored layout, such as
-                // in a caption, turns into '?'.
-                byte[] bytes = System.Text.Encoding.ASCII.GetBytes(s.ToString());
+                // Restored as UTF-8 bytes, the encoding the grid saves its layout in.
+                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(s.ToString());
                 MemoryStream xmlMemStream = new MemoryStream(bytes);
                 gridView1.RestoreLayoutFromStream(xmlMemStream);      
             }

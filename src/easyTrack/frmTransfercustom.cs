@@ -74,9 +74,8 @@ namespace easyTrack
                 // With no stored layout, the designer column order and widths remain.
                 if (ObjLayoutFormat != null)
                 {
-                    // The stored layout is read as ASCII text, so any non-ASCII character becomes
-                    // '?' before it is restored.
-                    Byte[] streamArray = System.Text.Encoding.ASCII.GetBytes(ObjLayoutFormat.ToString());
+                    // The stored layout text goes back as UTF-8, the encoding the grid saves it in.
+                    Byte[] streamArray = System.Text.Encoding.UTF8.GetBytes(ObjLayoutFormat.ToString());
                     MemoryStream zipFileMemoryStream = new MemoryStream(streamArray);
                     gridView1.RestoreLayoutFromStream(zipFileMemoryStream);
                 }

@@ -176,7 +176,7 @@ namespace easyTrack
 
             // Restores the layout captured by SetIntialLayOut when the form loaded, discarding any
             // opened layout.
-            var str = System.Text.Encoding.ASCII.GetBytes(IntialLayout);
+            var str = System.Text.Encoding.UTF8.GetBytes(IntialLayout);
             MemoryStream ms = new MemoryStream(str);
             gridView1.RestoreLayoutFromStream(ms);
           
@@ -292,7 +292,7 @@ namespace easyTrack
             if (olayout != null)
             {
 
-                var str = System.Text.Encoding.ASCII.GetBytes(olayout.ToString());
+                var str = System.Text.Encoding.UTF8.GetBytes(olayout.ToString());
                 MemoryStream ms = new MemoryStream(str);
                 gridView1.RestoreLayoutFromStream(ms);
 

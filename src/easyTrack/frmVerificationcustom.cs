@@ -74,10 +74,9 @@ namespace easyTrack
                 var layoutvalue = gridlayout.GetLayoutFormat();
                 if (layoutvalue != null)
                 {
-                    // The stored layout text is turned into ASCII bytes for
-                    // RestoreLayoutFromStream, so any non-ASCII character in it becomes '?' before
-                    // the grid reads it.
-                    byte[] byteArray = Encoding.ASCII.GetBytes(layoutvalue.ToString());
+                    // The stored layout text is turned into UTF-8 bytes for
+                    // RestoreLayoutFromStream, the encoding the grid saves it in.
+                    byte[] byteArray = Encoding.UTF8.GetBytes(layoutvalue.ToString());
                     MemoryStream stream = new MemoryStream(byteArray);
                     gridView1.RestoreLayoutFromStream(stream);
                 }
