@@ -50,11 +50,11 @@ namespace easyTrack
             DataCon.MainForm.iApprove.Enabled = false;
             Mode = "New";
             lookupFormat.Enabled = false;
-            // Must run after LoadGrid and before any saved layout is restored, so IntialLayout
-            // holds the designer layout with columns already best-fitted; New restores this
-            // snapshot.
-            SetIntialLayOut();
             LoadNames();
+            // Must run after LoadGrid and LoadNames and before any saved layout is restored, so
+            // IntialLayout holds the designer layout with columns already best-fitted and
+            // captioned; New restores this snapshot.
+            SetIntialLayOut();
         }
 
         private void frmTransferExplorer_Activated(object sender, EventArgs e)

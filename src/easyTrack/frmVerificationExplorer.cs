@@ -56,10 +56,10 @@ namespace easyTrack
             Mode = "New";
             lookupFormat.Enabled= false;
 
-            // Runs after LoadGrid, so the captured default includes the best-fit column widths,
-            // and before LoadNames, so the captions set there are applied after the capture.
-            SetIntialLayOut();
             LoadNames();
+            // Runs after LoadGrid and LoadNames, so the captured default includes the best-fit
+            // column widths and the captions set there.
+            SetIntialLayOut();
         }
 
         /// <summary>
