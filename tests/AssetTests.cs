@@ -236,6 +236,7 @@ namespace easyTrack.Tests
             frmTransferExplorer transfers = Open<frmTransferExplorer>("Explorer", "Transfer Explorer");
             string field = View(transfers).Columns.First(c => c.Visible && c.FieldName != "asset_code").FieldName;
             SaveLayout(transfers, "I5 Transfers", field);
+            OpenAndSaveUnpicked(transfers, "I5 Transfers B");
             transfers.Close();
             frmTransfercustom transferReport = Open<frmTransfercustom>("Explorer", "I5 Transfers");
             Assert.False(View(transferReport).Columns[field].Visible);
@@ -243,6 +244,7 @@ namespace easyTrack.Tests
 
             frmVerificationExplorer verification = Open<frmVerificationExplorer>("Explorer", "Verification Explorer");
             SaveLayout(verification, "I5 Verified", "scan_user");
+            OpenAndSaveUnpicked(verification, "I5 Verified B");
             verification.Close();
             frmVerificationcustom verificationReport = Open<frmVerificationcustom>("Explorer", "I5 Verified");
             Assert.False(View(verificationReport).Columns["scan_user"].Visible);
@@ -404,6 +406,15 @@ namespace easyTrack.Tests
             View(explorer).Columns[hide].Visible = false;
             Find<TextEdit>(explorer, "textLayoutName").Text = name;
             Click(explorer, "btn_save");
+        }
+
+        /// <summary>Open, then Save under a new name with no layout picked: it is stored as new.</summary>
+        void OpenAndSaveUnpicked(Form explorer, string name)
+        {
+            Click(explorer, "btn_open");
+            Find<TextEdit>(explorer, "textLayoutName").Text = name;
+            Click(explorer, "btn_save");
+            Assert.Equal(1, Field("select count(*) from tbl_fa_grid_layout where Layout_Name=@p1", name));
         }
 
         /// <summary>Export on the toolbar as CSV; the file written.</summary>

@@ -231,8 +231,9 @@ namespace easyTrack
                 gridlayout.Layout_Format = text;
 
                 // Mode is "Edit" only after Open is pressed; saving a new name while a layout is
-                // selected in Edit mode updates that record, name included.
-                if (Mode == "New")
+                // selected in Edit mode updates that record, name included. With no layout
+                // selected there is nothing to update, so it is saved as a new one.
+                if (Mode == "New" || lookupFormat.EditValue == null)
                 {
                     gridlayout.flag = 1;
                     gridlayout.GridLayoutOperations();

@@ -244,8 +244,9 @@ namespace easyTrack
 
 
                 // Mode is "New" after load or the New button and "Edit" after Open, so it picks
-                // flag 1 to insert or flag 4 to update the same named layout.
-                if (Mode == "New")
+                // flag 1 to insert or flag 4 to update the layout picked in the lookup; with none
+                // picked there is nothing to update, so it inserts.
+                if (Mode == "New" || lookupFormat.EditValue == null)
                 {
                     gridlayout.flag = 1;
                     gridlayout.GridLayoutOperations();
