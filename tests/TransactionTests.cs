@@ -175,6 +175,12 @@ namespace easyTrack.Tests
             DataRow done = Row("select Service_Cost, Remarks, Done_Date from tbl_fa_maintenance where asset_code=@p1", code);
             Assert.Equal(new object[] { 45.5, "oil changed", DateTime.Today }, done.ItemArray);
             Assert.Null(Entry("Maintenance due", code));
+
+            code = NewAsset();
+            Sql("insert into tbl_fa_maintenance (asset_code, Contact, Service_Type, Customer_ID) values (@p1, 'Mohan', 'Repair', '00')", code);
+            main.LoadWorkspace();
+            Dialog(() => main.OpenWorkspaceEntry(Entry("Maintenance due", code)), (frmEditMaint f) => contact = Find<TextEdit>(f, "textContact").Text);
+            Assert.Equal("Mohan", contact);
         }
 
         [Fact]

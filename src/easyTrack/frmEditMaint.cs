@@ -621,9 +621,8 @@ namespace easyTrack
                 this.textFax.Text = amtable_data.Rows[0]["Fax"].ToString();
                 this.textRem.Text = amtable_data.Rows[0]["Remarks"].ToString();
                 this.textServiceType.Text = amtable_data.Rows[0]["Service_Type"].ToString();
-                // The date goes through its string form, so an empty Service_Date makes
-                // Convert.ToDateTime throw. Load has no catch for that.
-                this.textServiceDate.Text = Convert.ToDateTime(amtable_data.Rows[0]["Service_Date"].ToString()).ToString("dd/MMM/yyyy");
+                // The date goes through its string form; an empty Service_Date leaves the field empty.
+                this.textServiceDate.Text = amtable_data.Rows[0]["Service_Date"].ToString() == "" ? "" : Convert.ToDateTime(amtable_data.Rows[0]["Service_Date"].ToString()).ToString("dd/MMM/yyyy");
             }
         }
 
