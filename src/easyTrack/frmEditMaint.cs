@@ -243,6 +243,7 @@ namespace easyTrack
             this.custodianLookUp.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.custodianLookUp.Properties.NullText = "Select";
+            this.custodianLookUp.Properties.ReadOnly = true;
             this.custodianLookUp.Properties.View = this.gridLookUpEdit1View;
             this.custodianLookUp.Size = new System.Drawing.Size(214, 20);
             this.custodianLookUp.TabIndex = 1;
