@@ -290,6 +290,8 @@ namespace easyTrack.Tests
             movement.Close();
 
             frmCheckInOutcustom history = Open<frmCheckInOutcustom>("Transactions", "Check In / Check Out History");
+            new frmCheckInOutcustom(history.Tag.ToString()).LoadForm();
+            Assert.Same(history, DataCon.ActiveForm);
             DataRow[] rows = ((DataTable)Grid(history).DataSource).Select("Asset_Code = '" + code + "'", "Txn_Id");
             Assert.Equal(new[] { "Check Out", "Check In" }, rows.Select(r => r["CheckStatus"].ToString()));
             Assert.Equal(new[] { "to site", "back" }, rows.Select(r => r["Remark"].ToString()));

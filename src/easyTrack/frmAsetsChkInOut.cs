@@ -67,7 +67,7 @@ namespace easyTrack
                     Show();
                 }
                 else
-                    DataCon.ActiveForm = this;
+                    DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
             
         }
         public void NewData()

@@ -95,14 +95,14 @@ namespace easyTrack
         public void LoadForm()
         {
             // The static flag lets only one instance be shown as an MDI child; later calls just
-            // make this form active. The flag is cleared again when the form closes.
+            // make the open form active. The flag is cleared again when the form closes.
             if (i == 0)
             {
                 i = 1;
                 this.MdiParent = DataCon.MainForm;
                 this.Show();
             }
-            else DataCon.ActiveForm = this;
+            else DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
         }
 
         public void NewData()

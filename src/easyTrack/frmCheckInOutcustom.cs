@@ -115,7 +115,7 @@ namespace easyTrack
 
         /// <summary>
         /// Shows the form as an MDI child the first time. If a copy is already open, it only sets
-        /// DataCon.ActiveForm.
+        /// DataCon.ActiveForm to that copy.
         /// </summary>
         public void LoadForm()
         {
@@ -127,7 +127,7 @@ namespace easyTrack
                     Show();
                 }
                 else
-                    DataCon.ActiveForm = this;
+                    DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
             
         }
         public void NewData()

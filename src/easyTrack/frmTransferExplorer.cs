@@ -89,7 +89,7 @@ namespace easyTrack
 
         /// <summary>
         /// The first call attaches the form to the main MDI window and shows it; later calls, while
-        /// the flag is still 1, only make this instance the active form.
+        /// the flag is still 1, only make the open instance the active form.
         /// </summary>
         public void LoadForm()
         {
@@ -101,7 +101,7 @@ namespace easyTrack
             }
             else
             {
-                DataCon.ActiveForm = this;
+                DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
             }
         }
 

@@ -113,7 +113,7 @@ namespace easyTrack
         public void LoadForm()
         {
             // The static i is shared by every instance: 0 means none is shown, and closing the
-            // form resets it. A second call only activates the form instead of showing it again.
+            // form resets it. A second call only marks the open form active.
             if (i == 0)
             {
                 i = 1;
@@ -121,7 +121,7 @@ namespace easyTrack
                 this.Show();
             }
             else
-                DataCon.ActiveForm = this;
+                DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
         }
         public void NewData()
         {

@@ -17,7 +17,7 @@ namespace easyTrack
 
         /// <summary>
         /// Shared by every instance: 0 means no window is shown yet, so LoadForm shows a new one;
-        /// otherwise LoadForm only marks this window as active. Closing resets it to 0.
+        /// otherwise LoadForm only marks the open window as active. Closing resets it to 0.
         /// </summary>
         private static int i = 0;
         GridColumn gc;
@@ -116,7 +116,7 @@ namespace easyTrack
             }
 
             else
-                DataCon.ActiveForm = this;
+                DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
         }
 
         public void NewData()

@@ -118,7 +118,7 @@ namespace easyTrack
 
         /// <summary>
         /// The static i shared by all instances makes the first call attach to the main form and
-        /// show it; later calls only make this window active, until FormClosing sets i back to 0.
+        /// show it; later calls only make the open window active, until FormClosing sets i back to 0.
         /// </summary>
         public void LoadForm()
         {
@@ -130,7 +130,7 @@ namespace easyTrack
             }
             else
             {
-                DataCon.ActiveForm = this;
+                DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
             }
         }
 
