@@ -142,12 +142,11 @@ namespace easyTrack
                     object asscode = (selection.GetSelectedRow(i) as DataRowView)["asset_code"];
                     object cid = (selection.GetSelectedRow(i) as DataRowView)["custodian_id"];
                    
-                    // Only the message from the last row's save is kept. Messages from earlier
-                    // rows are overwritten.
-                    str = clsasset.SaveCheckInOutStatus(max, asscode.ToString(), txndt, c_in_out, textRemarks.Text, DataCon.CustomerId, DataCon.UserId, 2, Convert.ToInt32(cid));
+                    // The messages of all rows' saves are kept, so a failure on any row is shown.
+                    str += clsasset.SaveCheckInOutStatus(max, asscode.ToString(), txndt, c_in_out, textRemarks.Text, DataCon.CustomerId, DataCon.UserId, 2, Convert.ToInt32(cid));
                 }
                
-                // An empty message means the save worked. In that case the grid reloads, which
+                // An empty message means every row saved. In that case the grid reloads, which
                 // also clears the ticks.
                 if (str != "")
                 {
