@@ -65,9 +65,8 @@ namespace easyTrack
                 object fileBytes = gridlayout.GetLayoutFormat();
                 if (fileBytes != null)
                 {
-                    // The stored layout is read as ASCII text, so any non-ASCII characters in it
-                    // arrive as '?'.
-                    byte[] byteArray = Encoding.ASCII.GetBytes(fileBytes.ToString());
+                    // The stored layout text goes back as UTF-8, the encoding the grid saves it in.
+                    byte[] byteArray = Encoding.UTF8.GetBytes(fileBytes.ToString());
                     MemoryStream strm = new MemoryStream(byteArray);
                     gridView1.RestoreLayoutFromStream(strm);
                 }
@@ -96,14 +95,14 @@ namespace easyTrack
         public void LoadForm()
         {
             // The static flag lets only one instance be shown as an MDI child; later calls just
-            // make this form active. The flag is cleared again when the form closes.
+            // make the open form active. The flag is cleared again when the form closes.
             if (i == 0)
             {
                 i = 1;
                 this.MdiParent = DataCon.MainForm;
                 this.Show();
             }
-            else DataCon.ActiveForm = this;
+            else DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
         }
 
         public void NewData()

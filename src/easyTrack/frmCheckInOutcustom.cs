@@ -81,9 +81,8 @@ namespace easyTrack
                 object o2 = gridlayout.GetLayoutFormat();
                 if (o2 != null)
                 {
-                    // The stored layout is encoded as ASCII, so any non-ASCII characters in it
-                    // become '?' before the layout is restored.
-                    Byte[] byteArray = Encoding.ASCII.GetBytes(o2.ToString());
+                    // The stored layout text goes back as UTF-8, the encoding the grid saves it in.
+                    Byte[] byteArray = Encoding.UTF8.GetBytes(o2.ToString());
                     MemoryStream ms = new MemoryStream(byteArray);
                     // This runs after LoadGrid in Load, so the restored layout is applied to
                     // columns that are already bound.
@@ -116,7 +115,7 @@ namespace easyTrack
 
         /// <summary>
         /// Shows the form as an MDI child the first time. If a copy is already open, it only sets
-        /// DataCon.ActiveForm.
+        /// DataCon.ActiveForm to that copy.
         /// </summary>
         public void LoadForm()
         {
@@ -128,7 +127,7 @@ namespace easyTrack
                     Show();
                 }
                 else
-                    DataCon.ActiveForm = this;
+                    DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
             
         }
         public void NewData()

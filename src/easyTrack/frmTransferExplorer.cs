@@ -50,11 +50,11 @@ namespace easyTrack
             DataCon.MainForm.iApprove.Enabled = false;
             Mode = "New";
             lookupFormat.Enabled = false;
-            // Must run after LoadGrid and before any saved layout is restored, so IntialLayout
-            // holds the designer layout with columns already best-fitted; New restores this
-            // snapshot.
-            SetIntialLayOut();
             LoadNames();
+            // Must run after LoadGrid and LoadNames and before any saved layout is restored, so
+            // IntialLayout holds the designer layout with columns already best-fitted and
+            // captioned; New restores this snapshot.
+            SetIntialLayOut();
         }
 
         private void frmTransferExplorer_Activated(object sender, EventArgs e)
@@ -89,7 +89,7 @@ namespace easyTrack
 
         /// <summary>
         /// The first call attaches the form to the main MDI window and shows it; later calls, while
-        /// the flag is still 1, only make this instance the active form.
+        /// the flag is still 1, only make the open instance the active form.
         /// </summary>
         public void LoadForm()
         {
@@ -101,7 +101,7 @@ namespace easyTrack
             }
             else
             {
-                DataCon.ActiveForm = this;
+                DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
             }
         }
 
@@ -161,7 +161,7 @@ namespace easyTrack
             // Reloads the snapshot taken on Load, undoing any layout opened or changed since.
             // Clearing the lookup's data source first leaves Save with no Menu_id and with Mode
             // "New", so it inserts rather than updates.
-            byte[] bytes = System.Text.Encoding.ASCII.GetBytes(IntialLayout);
+            byte[] bytes = System.Text.Encoding.UTF8.GetBytes(IntialLayout);
             MemoryStream xmlMemStream = new MemoryStream(bytes);
             gridView1.RestoreLayoutFromStream(xmlMemStream);     
         }
@@ -231,8 +231,9 @@ namespace easyTrack
                 gridlayout.Layout_Format = text;
 
                 // Mode is "Edit" only after Open is pressed; saving a new name while a layout is
-                // selected in Edit mode updates that record, name included.
-                if (Mode == "New")
+                // selected in Edit mode updates that record, name included. With no layout
+                // selected there is nothing to update, so it is saved as a new one.
+                if (Mode == "New" || lookupFormat.EditValue == null)
                 {
                     gridlayout.flag = 1;
                     gridlayout.GridLayoutOperations();
@@ -270,9 +271,8 @@ namespace easyTrack
             object s = gridlayout.GetLayoutFormat();
             if (s != null)
             {
-                // Restored as ASCII bytes, so any non-ASCII character in a stored layout, such as
-                // in a caption, turns into '?'.
-                byte[] bytes = System.Text.Encoding.ASCII.GetBytes(s.ToString());
+                // Restored as UTF-8 bytes, the encoding the grid saves its layout in.
+                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(s.ToString());
                 MemoryStream xmlMemStream = new MemoryStream(bytes);
                 gridView1.RestoreLayoutFromStream(xmlMemStream);      
             }

@@ -74,9 +74,8 @@ namespace easyTrack
                 // With no stored layout, the designer column order and widths remain.
                 if (ObjLayoutFormat != null)
                 {
-                    // The stored layout is read as ASCII text, so any non-ASCII character becomes
-                    // '?' before it is restored.
-                    Byte[] streamArray = System.Text.Encoding.ASCII.GetBytes(ObjLayoutFormat.ToString());
+                    // The stored layout text goes back as UTF-8, the encoding the grid saves it in.
+                    Byte[] streamArray = System.Text.Encoding.UTF8.GetBytes(ObjLayoutFormat.ToString());
                     MemoryStream zipFileMemoryStream = new MemoryStream(streamArray);
                     gridView1.RestoreLayoutFromStream(zipFileMemoryStream);
                 }
@@ -114,7 +113,7 @@ namespace easyTrack
         public void LoadForm()
         {
             // The static i is shared by every instance: 0 means none is shown, and closing the
-            // form resets it. A second call only activates the form instead of showing it again.
+            // form resets it. A second call only marks the open form active.
             if (i == 0)
             {
                 i = 1;
@@ -122,7 +121,7 @@ namespace easyTrack
                 this.Show();
             }
             else
-                DataCon.ActiveForm = this;
+                DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
         }
         public void NewData()
         {

@@ -17,7 +17,7 @@ namespace easyTrack
 
         /// <summary>
         /// Shared by every instance: 0 means no window is shown yet, so LoadForm shows a new one;
-        /// otherwise LoadForm only marks this window as active. Closing resets it to 0.
+        /// otherwise LoadForm only marks the open window as active. Closing resets it to 0.
         /// </summary>
         private static int i = 0;
         GridColumn gc;
@@ -56,10 +56,10 @@ namespace easyTrack
             Mode = "New";
             lookupFormat.Enabled= false;
 
-            // Runs after LoadGrid, so the captured default includes the best-fit column widths,
-            // and before LoadNames, so the captions set there are applied after the capture.
-            SetIntialLayOut();
             LoadNames();
+            // Runs after LoadGrid and LoadNames, so the captured default includes the best-fit
+            // column widths and the captions set there.
+            SetIntialLayOut();
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace easyTrack
             }
 
             else
-                DataCon.ActiveForm = this;
+                DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
         }
 
         public void NewData()
@@ -176,7 +176,7 @@ namespace easyTrack
 
             // Restores the layout captured by SetIntialLayOut when the form loaded, discarding any
             // opened layout.
-            var str = System.Text.Encoding.ASCII.GetBytes(IntialLayout);
+            var str = System.Text.Encoding.UTF8.GetBytes(IntialLayout);
             MemoryStream ms = new MemoryStream(str);
             gridView1.RestoreLayoutFromStream(ms);
           
@@ -244,8 +244,9 @@ namespace easyTrack
 
 
                 // Mode is "New" after load or the New button and "Edit" after Open, so it picks
-                // flag 1 to insert or flag 4 to update the same named layout.
-                if (Mode == "New")
+                // flag 1 to insert or flag 4 to update the layout picked in the lookup; with none
+                // picked there is nothing to update, so it inserts.
+                if (Mode == "New" || lookupFormat.EditValue == null)
                 {
                     gridlayout.flag = 1;
                     gridlayout.GridLayoutOperations();
@@ -292,7 +293,7 @@ namespace easyTrack
             if (olayout != null)
             {
 
-                var str = System.Text.Encoding.ASCII.GetBytes(olayout.ToString());
+                var str = System.Text.Encoding.UTF8.GetBytes(olayout.ToString());
                 MemoryStream ms = new MemoryStream(str);
                 gridView1.RestoreLayoutFromStream(ms);
 

@@ -74,10 +74,9 @@ namespace easyTrack
                 var layoutvalue = gridlayout.GetLayoutFormat();
                 if (layoutvalue != null)
                 {
-                    // The stored layout text is turned into ASCII bytes for
-                    // RestoreLayoutFromStream, so any non-ASCII character in it becomes '?' before
-                    // the grid reads it.
-                    byte[] byteArray = Encoding.ASCII.GetBytes(layoutvalue.ToString());
+                    // The stored layout text is turned into UTF-8 bytes for
+                    // RestoreLayoutFromStream, the encoding the grid saves it in.
+                    byte[] byteArray = Encoding.UTF8.GetBytes(layoutvalue.ToString());
                     MemoryStream stream = new MemoryStream(byteArray);
                     gridView1.RestoreLayoutFromStream(stream);
                 }
@@ -119,7 +118,7 @@ namespace easyTrack
 
         /// <summary>
         /// The static i shared by all instances makes the first call attach to the main form and
-        /// show it; later calls only make this window active, until FormClosing sets i back to 0.
+        /// show it; later calls only make the open window active, until FormClosing sets i back to 0.
         /// </summary>
         public void LoadForm()
         {
@@ -131,7 +130,7 @@ namespace easyTrack
             }
             else
             {
-                DataCon.ActiveForm = this;
+                DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
             }
         }
 
