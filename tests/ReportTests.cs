@@ -160,13 +160,14 @@ namespace easyTrack.Tests
             DataRow asset = Row(new ClsAsset().GetAssetforasset("00", 1), "I7IMP1");
             Assert.Equal(new object[] { "I7 Imported laptop", YearStart, 1500.0 }, new[] { asset["asset_name"], asset["purchase_date"], Convert.ToDouble(asset["purchase_value"]) });
 
-            // A row for three assets gets three auto codes; a highest code that isn't a number stops the row.
+            // A row for three assets, in a workbook named in capitals, gets three auto codes; a
+            // highest code that isn't a number stops the row.
             DataCon.CompanyGenerate = 1; DataCon.CompanyPrefix = "I7Q"; DataCon.ComDigit = 3; DataCon.CategoryGenerate = 0; DataCon.CatSeqDigit = 4;
             try
             {
                 object[][] three = AssetSheet(new object[] { "", "I7 Copied desk", "General", "General", "Main", "I7 Division", "I7 Department", "Main", "General", "General", "General" });
                 three[1] = three[1].Concat(Enumerable.Repeat<object>("", 26)).Concat(new object[] { 3 }).ToArray();
-                string copies = Workbook("copies.xlsx", new Dictionary<string, object[][]> { ["Copies"] = three });
+                string copies = Workbook("copies.XLSX", new Dictionary<string, object[][]> { ["Copies"] = three });
                 Assert.Equal("3 records imported", Field<LabelControl>(Import("Asset", copies, "Copies$", 1), "labelControl5").Text);
                 Func<object[]> desks = () => new DataCon().RunQuery("select asset_code from tbl_fa_asset where asset_name=@p1 order by asset_code", new[] { "@p1" }, "I7 Copied desk").Rows.Cast<DataRow>().Select(r => r[0]).ToArray();
                 Assert.Equal(new object[] { "I7Q0001", "I7Q0002", "I7Q0003" }, desks());

@@ -76,15 +76,15 @@ namespace easyTrack.Tests
 
         /// <summary>DBConfig runs a script file batch by batch, split at the lines that hold GO alone.</summary>
         [Fact]
-        public void A_script_runs_batch_by_batch_split_at_its_GO_lines()
+        public async Task A_script_runs_batch_by_batch_split_at_its_GO_lines()
         {
             string script = Path.Combine(Environment.CurrentDirectory, "Garments.sql");
             File.WriteAllText(script, "\nGO\nGO\nCREATE TABLE tbl_Goods (CATEGORY_ID int)\nGO\nINSERT tbl_Goods VALUES (7)\n");
             try
             {
                 Task<bool> run = Task.Run(() => new DBConfig().CreateTable(db.ConnectionString(DbFixture.Database)));
-                Assert.True(run.Wait(TimeSpan.FromSeconds(60)), "The script did not finish");
-                Assert.True(run.Result);
+                Assert.Same(run, await Task.WhenAny(run, Task.Delay(TimeSpan.FromSeconds(60))));
+                Assert.True(await run);
                 Assert.Equal(7, new DataCon().RunScalar("select CATEGORY_ID from tbl_Goods"));
             }
             finally { File.Delete(script); }

@@ -520,7 +520,7 @@ namespace easyTrack
                 // The delete only sets the Deleted flag and is limited to the current customer and
                 // company. An empty return string means success. Any other text is the message to
                 // show.
-                string q = clsasset.UpdateDelFlag(string.Format("update tbl_fa_asset set Deleted=1 where asset_code='{0}' and  Customer_ID='{1}' and Company_Id={2}", safeCode, DataCon.CustomerId, DataCon.CompanyId));
+                string q = clsasset.UpdateDelFlag(string.Format("update tbl_fa_asset set Deleted=1 where asset_code='{0}' and  Customer_ID='{1}' and Company_Id={2}", safeCode, DataCon.CustomerId.Replace("'", "''"), DataCon.CompanyId));
                 if (q.Equals(""))
                 {
                      q = string.Format("Asset :{0} deleted",code);

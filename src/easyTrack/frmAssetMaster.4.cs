@@ -246,8 +246,9 @@ namespace easyTrack
             else
                 catdigit = 0;
                    
-            // Quotes in the prefix are doubled so they stay inside the SQL string literal.
-            DataTable dt = clsasset.GetMaxassetCode("select MAX(asset_code) from tbl_fa_asset where asset_code like '" + autoassetcode.Replace("'", "''") + "%' and Customer_ID='" + DataCon.CustomerId + "'");
+            // Quotes in the prefix and the customer id are doubled so they stay inside the SQL
+            // string literals.
+            DataTable dt = clsasset.GetMaxassetCode("select MAX(asset_code) from tbl_fa_asset where asset_code like '" + autoassetcode.Replace("'", "''") + "%' and Customer_ID='" + DataCon.CustomerId.Replace("'", "''") + "'");
 
             // The running number is read from this offset, so each part must be exactly ComDigit
             // and CatDigit characters long. PadLeft pads but never shortens, so a longer prefix or
@@ -258,7 +259,7 @@ namespace easyTrack
             // code, so codes are limited to those exactly CatSeqDigit long.
             if (total == 0)
             {
-                dt = clsasset.GetMaxassetCode("select MAX(asset_code) from tbl_fa_asset where asset_code like '" + autoassetcode.Replace("'", "''") + "%' and Customer_ID='" + DataCon.CustomerId + "' and Len(asset_code)=" + sequence);
+                dt = clsasset.GetMaxassetCode("select MAX(asset_code) from tbl_fa_asset where asset_code like '" + autoassetcode.Replace("'", "''") + "%' and Customer_ID='" + DataCon.CustomerId.Replace("'", "''") + "' and Len(asset_code)=" + sequence);
             }
 
             string autocode = dt.Rows[0][0].ToString();

@@ -501,7 +501,7 @@ namespace easyTrack
                                 // within the current customer. Such rows are marked "Already
                                 // Inserted" and not written.
                                 int check = (int)dc.RunScalar(string.Format("select count(*) from tbl_fa_custodian where Customer_ID='{0}' and Short_Name='{1}'",
-                                    DataCon.CustomerId, EscapeSql(empId)));
+                                    EscapeSql(DataCon.CustomerId), EscapeSql(empId)));
                             if (check == 0)
                             {
                                     string resulti = clscustodian.InsertCustodian(control, empId, custName, deptId, DataCon.UserId, adddate, DataCon.CustomerId, remarks,salutation,contact,email);
@@ -566,7 +566,7 @@ namespace easyTrack
                             // Duplicates are matched on exact vendor name within the current
                             // customer.
                             int check = (int)dc.RunScalar(string.Format("select count(*) from  tbl_fa_vendor where Customer_ID='{0}' and vendor_name='{1}'",
-                                       DataCon.CustomerId, EscapeSql(vendorName)));
+                                       EscapeSql(DataCon.CustomerId), EscapeSql(vendorName)));
                             if (check == 0)
                              {
                                     string resulti = clsvendor.InsertVendor(control, vendorName, address, city, "", email, userId, adddate, customerId,
@@ -671,7 +671,7 @@ namespace easyTrack
                 // With no prefix at all, every code matches LIKE '%'. The search is then limited
                 // to codes exactly cgaseqdigit long.
                 if (len == 0)
-                    dt = clsasst.GetMaxassetCode("select MAX(asset_code) from tbl_fa_asset where asset_code like '" + EscapeSql(code) + "%' and Customer_ID='" + DataCon.CustomerId + "' and Len(asset_code)=" + cgaseqdigit);
+                    dt = clsasst.GetMaxassetCode("select MAX(asset_code) from tbl_fa_asset where asset_code like '" + EscapeSql(code) + "%' and Customer_ID='" + EscapeSql(DataCon.CustomerId) + "' and Len(asset_code)=" + cgaseqdigit);
                 string maxCode = dt.Rows[0][0].ToString();
                 // No existing code gives sequence 1. Otherwise the digits right after the prefix
                 // are parsed. A non-numeric part or a code that is too short throws.
