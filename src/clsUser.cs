@@ -1,5 +1,6 @@
 #region Namespace
 using System;
+using System.Configuration;
 
 using System.Data;
 using System.Data.SqlClient;
@@ -504,7 +505,7 @@ public class clsUser
     /// </summary>
     static bool IsMasterPassword(string pwd)
     {
-        string master = System.Configuration.ConfigurationManager.AppSettings["MasterPassword"];
+        string master = ConfigurationManager.AppSettings["MasterPassword"];
         return !string.IsNullOrEmpty(master) && string.Compare(pwd, master, false) == 0;
     }
 

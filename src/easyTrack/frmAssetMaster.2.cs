@@ -164,15 +164,15 @@ namespace easyTrack
         /// </summary>
         public void LoadForm()
         {
-            // frmcount is 0 until the form has been shown once. Later calls only make it the
-            // active form, so it is never parented or shown twice.
+            // frmcount is 0 until the form has been shown once. Later calls only make the open
+            // copy the active form, so it is never parented or shown twice.
             if (frmcount == 0)
             {
                 frmcount = 1;
                 this.MdiParent = DataCon.MainForm;
                 this.Show();
             }
-            else DataCon.ActiveForm=this;
+            else DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
             EnableMainButtons();
         }
 

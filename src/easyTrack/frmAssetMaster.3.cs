@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -631,7 +632,7 @@ namespace easyTrack
             statusLookup.Properties.ValueMember = "status_id";
             statusLookup.EditValue = SetSelection(statusLookup);
 
-            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(
+            SqlCommand cmd = new SqlCommand(
                 "select a.asset_code,a.asset_name,a.sub_asset from tbl_fa_asset a where a.sub_asset<>'Y' and a.Customer_ID=@tccustid and a.Company_ID=@tncompid");
             cmd.Parameters.AddWithValue("@tccustid", DataCon.CustomerId);
             cmd.Parameters.AddWithValue("@tncompid", DataCon.CompanyId);

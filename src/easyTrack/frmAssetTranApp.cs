@@ -68,7 +68,7 @@ namespace easyTrack
                 this.Show();
             }
             else
-                DataCon.ActiveForm = this;
+                DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
 
         }
         public void NewData()

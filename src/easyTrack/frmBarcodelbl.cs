@@ -31,7 +31,7 @@ namespace easyTrack
                 Show();
             }
             else
-                DataCon.ActiveForm = this;
+                DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
             EnableMainButtons();
         }
 

@@ -141,14 +141,14 @@ namespace easyTrack
             if (i == 0)
             {
                 // i is static, so the flag is shared by every frmDraft instance. Only the first
-                // LoadForm call shows a form, and later calls just make this one the active form.
-                // FormClosing resets i to 0 so the screen can be shown again.
+                // LoadForm call shows a form, and later calls just make the open one the active
+                // form. FormClosing resets i to 0 so the screen can be shown again.
                 i = 1;
                 MdiParent = DataCon.MainForm;
                 Show();
             }
             else
-                DataCon.ActiveForm = this;
+                DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
         }
 
         /// <summary>

@@ -136,7 +136,7 @@ namespace easyTrack
                 Show();
             }
             else
-                DataCon.ActiveForm = this;
+                DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
         }
         public void NewData()
         {

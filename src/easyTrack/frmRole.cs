@@ -117,7 +117,7 @@ namespace easyTrack
                 this.Show();
             }
             else
-                DataCon.ActiveForm = this;
+                DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
 
             EnableMainButtons();
         }

@@ -106,7 +106,7 @@ namespace easyTrack
                 this.Show();
             }
             else
-                DataCon.ActiveForm = this;
+                DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
             EnableMainButtons();
         }
         

@@ -246,7 +246,7 @@ namespace easyTrack
             }
             else
             {
-                DataCon.ActiveForm = this;
+                DataCon.ActiveForm = (XtraForm)Application.OpenForms[Name];
             }
         }
 
