@@ -31,8 +31,8 @@ namespace DBConfiguration
         {
             try
             {
-                string conStr = ConfigurationSettings.AppSettings[key];
-                if (conStr == null)
+                string value = ConfigurationSettings.AppSettings[key];
+                if (value == null)
                 {
                     return false;
                 }
@@ -246,9 +246,9 @@ namespace DBConfiguration
         /// Runs one batch on its own connection, which is opened and closed for each call; any
         /// error becomes false.
         /// </summary>
-        private bool ExecuteSql(string sSql, string conn)
+        private bool ExecuteSql(string sSql, string conString)
         {
-            SqlConnection sqlConnect = new SqlConnection(conn);
+            SqlConnection sqlConnect = new SqlConnection(conString);
 
             try
             {
@@ -314,9 +314,7 @@ namespace DBConfiguration
         {
             try
             {
-                string aString = ConfigurationManager.ConnectionStrings[key].ConnectionString;
-
-                return aString;
+                return ConfigurationManager.ConnectionStrings[key].ConnectionString;
             }
             catch (Exception ex)
             {
@@ -329,8 +327,7 @@ namespace DBConfiguration
         /// </summary>
         public string ReadSetting(string key)
         {
-            string result = ConfigurationSettings.AppSettings[key];
-            return result;
+            return ConfigurationSettings.AppSettings[key];
         }
 
         public void RemoveSetting(string key)
