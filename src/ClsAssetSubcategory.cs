@@ -17,8 +17,7 @@ public class ClsAssetSubcategory
             cmd.CommandText = "dev_spGetAssetSubcategory";
             cmd.Parameters.AddWithValue("@tccustid", custid);
 
-            DataTable dt = conn.GetTable(cmd);
-            return dt;
+            return conn.GetTable(cmd);
         }
 
         /// <summary>
@@ -32,7 +31,6 @@ public class ClsAssetSubcategory
             cmd.Parameters.AddWithValue("@tccustid", custid);
             cmd.Parameters.AddWithValue("@tncatid", catid);
 
-            DataTable dt = conn.GetTable(cmd);
-            return dt;
+            return conn.GetTable(cmd);
         }
     }

@@ -14,8 +14,7 @@ public class ClsCat3
             cmd.CommandText = "dev_spGetAssetSubSubcategory";
             cmd.Parameters.AddWithValue("@tccustid", custid);
 
-            DataTable dt = conn.GetTable(cmd);
-            return dt;
+            return conn.GetTable(cmd);
         }
 
         public DataTable GetAssetSubCategoryChange(string custid,int subcatid)
@@ -26,8 +25,7 @@ public class ClsCat3
             cmd.Parameters.AddWithValue("@tccustid", custid);
             cmd.Parameters.AddWithValue("@tnsubcatid", subcatid);
 
-            DataTable dt = conn.GetTable(cmd);
-            return dt;
+            return conn.GetTable(cmd);
         }
 
         public SqlDataReader GetAutoAssetSubSubcatId()
@@ -36,8 +34,7 @@ public class ClsCat3
             cmd.CommandType = CommandType.StoredProcedure;
             cmd.CommandText = "dev_spGetAutoAssetSubSubCatId";
 
-            SqlDataReader sdr = conn.ExecuteReader(cmd);
-            return sdr;
+            return conn.ExecuteReader(cmd);
 
         }
 
@@ -51,8 +48,7 @@ public class ClsCat3
             cmd.Parameters.AddWithValue("@tclogaction", logaction);
             cmd.Parameters.AddWithValue("@tccustid", custid);
 
-            string flag = conn.ExecuteDB(cmd);
-            return flag;
+            return conn.ExecuteDB(cmd);
 
         }
 
@@ -69,8 +65,7 @@ public class ClsCat3
            cmd.Parameters.AddWithValue("@tcremarks", rmk);
            cmd.Parameters.AddWithValue("@tnsubcatid", Subcatid);
 
-           string flag = conn.ExecuteDB(cmd);
-           return flag;
+           return conn.ExecuteDB(cmd);
 
        }
 
@@ -87,8 +82,7 @@ public class ClsCat3
            cmd.Parameters.AddWithValue("@tcremarks", rmk);
            cmd.Parameters.AddWithValue("@tnsubcatid", Subcatid);
 
-           string flag = conn.ExecuteDB(cmd);
-           return flag;
+           return conn.ExecuteDB(cmd);
 
         }
 
@@ -100,8 +94,7 @@ public class ClsCat3
            cmd.Parameters.AddWithValue("@tnsubsubcatid", SubSubcatid);
            cmd.Parameters.AddWithValue("@tccustid", custid);
 
-           string flag = conn.ExecuteDB(cmd);
-           return flag;
+           return conn.ExecuteDB(cmd);
        }
 
        public DataTable GetAssetWithSubSubCategory(int Subsubcatid, string custid)
@@ -112,8 +105,7 @@ public class ClsCat3
            cmd.Parameters.AddWithValue("@tnSubsubCatid", Subsubcatid);
            cmd.Parameters.AddWithValue("@tccustid", custid);
 
-           DataTable dt = conn.GetTable(cmd);
-           return dt;
+           return conn.GetTable(cmd);
 
        }
 
@@ -124,8 +116,7 @@ public class ClsCat3
            cmd.CommandText = "dev_spGetassetSubCategoryName";
            cmd.Parameters.AddWithValue("@tccustid", subcustid);
 
-           DataTable dt = conn.GetTable(cmd);
-           return dt;
+           return conn.GetTable(cmd);
        }
 
        public DataTable GetSubSubCat(string sql)
@@ -134,8 +125,7 @@ public class ClsCat3
            cmd.CommandType = CommandType.Text;
            cmd.CommandText = sql;
 
-           DataTable dt = conn.GetTable(cmd);
-           return dt;
+           return conn.GetTable(cmd);
        }
 
        public bool CheckCat3Duplicate(string name)

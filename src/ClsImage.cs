@@ -94,8 +94,7 @@ using easyTrack;
         public static Image byteArrayToImage(byte[] byteArrayIn)
         {
             MemoryStream ms = new MemoryStream(byteArrayIn);
-            Image returnImage = Image.FromStream(ms);
-            return returnImage;
+            return Image.FromStream(ms);
         }
 
         /// <summary>

@@ -194,20 +194,17 @@ public class ClsReport
         // This local DataCon hides the field of the same name, so each of these queries uses its
         // own connection object.
         DataCon conn = new DataCon();
-        DataTable dt = new DataTable();
         // DISTINCT applies to the whole row, but Customer_ID is fixed by the filter, so one row
         // comes back per yearid.
         SqlCommand cmd = new SqlCommand("select distinct(yearid),Customer_ID from tbl_fa_IT_Depreciation where Customer_ID=@custid");
         // A null customer id is sent as an empty string. That returns no rows instead of a
         // missing-parameter error.
         cmd.Parameters.AddWithValue("@custid", custid ?? string.Empty);
-        dt = conn.GetTable(cmd);
-        return dt;
+        return conn.GetTable(cmd);
     }
     public DataTable GetTransPendingReport(string custid)
     {
         DataCon conn = new DataCon();
-        DataTable dt = new DataTable();
         // Returns pending transfers, sales and write-offs in one table, so both SELECTs must keep
         // the same column count and order. UNION also drops duplicate rows.
         SqlCommand cmd = new SqlCommand("select  T.asset_code,txn_date,A.asset_name,isnull(Approved_By,' (Draft) ') as Approved_By,case when Approval_Status=0 then ' (Draft) ' else Currently_At end as Currently_At,Authorized_By,'Transfer' as txn_type,  case when Approval_Status=0 then ' (Draft) ' else ' (Approval Waiting) ' end as Approval_Status  from dbo.tbl_fa_asset_trnsfr T  inner join dev_VWASSETS A  on T.asset_code=A.asset_code AND T.Customer_ID=A.Customer_ID  WHERE T.Approval_Status in(0,1) and T.Customer_ID=@custid" +
@@ -216,8 +213,7 @@ public class ClsReport
          "case when txn_type='S' THEN 'Sale' else 'Writeoff'end as txn_type,  case when Approval_Status=0 then ' (Draft) ' else ' (Approval Waiting) ' end as Approval_Status  from dbo.tbl_fa_asset_txn T inner join dev_VWASSETS A  on T.asset_code=A.asset_code AND T.Customer_ID=A.Customer_ID  " +
         "where txn_type<>'P' AND txn_type<>'A' and Approval_Status in(0,1) and T.Customer_ID=@custid");
         cmd.Parameters.AddWithValue("@custid", custid ?? string.Empty);
-        dt = conn.GetTable(cmd);
-        return dt;
+        return conn.GetTable(cmd);
     }
     /// <summary>
     /// Both IT depreciation views are filtered by customer and company. SELECT * passes through
@@ -226,22 +222,18 @@ public class ClsReport
     public DataTable GetITDeperSummaryReport(string custid, int Companyid)
     {
         DataCon conn = new DataCon();
-        DataTable dt = new DataTable();
         SqlCommand cmd = new SqlCommand("select * from VWITDEPRECIATION_Summary where Customer_ID=@custid And Company_ID=@compid");
         cmd.Parameters.AddWithValue("@custid", custid ?? string.Empty);
         cmd.Parameters.AddWithValue("@compid", Companyid);
-        dt = conn.GetTable(cmd);
-        return dt;
+        return conn.GetTable(cmd);
     }
     public DataTable GetITDeperFixedSchReport(string custid, int Companyid)
     {
         DataCon conn = new DataCon();
-        DataTable dt = new DataTable();
         SqlCommand cmd = new SqlCommand("select * from VWITDEPRECIATION_Sch_Report where Customer_ID=@custid And Company_ID=@compid");
         cmd.Parameters.AddWithValue("@custid", custid ?? string.Empty);
         cmd.Parameters.AddWithValue("@compid", Companyid);
-        dt = conn.GetTable(cmd);
-        return dt;
+        return conn.GetTable(cmd);
     }
     #endregion
     #endregion
