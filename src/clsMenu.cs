@@ -10,20 +10,16 @@ class clsMenu
 {
 	public static DataTable TopMenu()
 	{
-		DataTable dt = new DataTable();
 		DataCon objDataCon = new DataCon();
 		// Top-level menus are the rows with no parent, so a row whose PARENTID is set never shows
 		// here.
-		dt = objDataCon.GetTable("Select * from dev_tbl_fa_menu where PARENTID is null");
-		return dt;
+		return objDataCon.GetTable("Select * from dev_tbl_fa_menu where PARENTID is null");
 	}
 
 	public static DataTable GetTopConfigMenuOnly()
 	{
-		DataTable dt = new DataTable();
 		DataCon objDataCon = new DataCon();
-		dt = objDataCon.GetTable("Select * from dev_tbl_fa_menu where MENUID=4");
-		return dt;
+		return objDataCon.GetTable("Select * from dev_tbl_fa_menu where MENUID=4");
 	}
 
     /// <summary>
@@ -39,16 +35,14 @@ class clsMenu
 	//All menu items for assigning permission to roles
 	public static DataTable MenuItems()
 	{
-		DataTable dt = new DataTable();
 		DataCon objDataCon = new DataCon();
 		// Master rows get AllowMaint and AllowDelete as bit 0 and all other rows get NULL, so a
 		// grid can offer those flags only for master screens. The inner join drops children whose
 		// parent row is missing.
-		dt = objDataCon.GetTable("Select child.MENUID,child.DESCRIPTION,convert(bit,case child.Master when 1 then 0 else NULL end) as AllowMaint,"
+		return objDataCon.GetTable("Select child.MENUID,child.DESCRIPTION,convert(bit,case child.Master when 1 then 0 else NULL end) as AllowMaint,"
 			+ "convert(bit,case child.Master when 1 then 0 else null end) as AllowDelete,child.Master,parent.DESCRIPTION as ParentMenu " 
 			+ "from dev_tbl_fa_menu child join dev_tbl_fa_menu parent on child.PARENTID=parent.MENUID where child.PARENTID is not null "
 			+ "and child.FormUrl is not null order by child.MENUID");
-		return dt;
 	}
 
 
@@ -60,9 +54,7 @@ class clsMenu
         + "m.MENUID=r.MENUID where PARENTID=@parentId and ROLE_ID=@roleId ");
         cmd.CommandType = CommandType.Text;
         cmd.Parameters.AddWithValue("@parentId", parentId ?? string.Empty);
-        // A null DataCon.Role becomes an empty string, so a missing role matches no row and the
-        // menu comes back empty.
-        cmd.Parameters.AddWithValue("@roleId", (object)DataCon.Role ?? string.Empty);
+        cmd.Parameters.AddWithValue("@roleId", DataCon.Role);
         DataCon dc = new DataCon();
         return dc.GetTable(cmd);
 	}
