@@ -215,7 +215,7 @@ public class Clsparameter
     public bool CheckCurrencyDuplicate(string name)
     {
         DataCon conn = new DataCon();
-        int m = (int) conn.RunScalar("select count(*) from tbl_Currency where Currency_Code='" + (name ?? "").Replace("'", "''") + "'");
-        return m > 0 ? true : false;    
+        int count = (int) conn.RunScalar("select count(*) from tbl_Currency where Currency_Code='" + (name ?? "").Replace("'", "''") + "'");
+        return count > 0 ? true : false;    
     }
 }
