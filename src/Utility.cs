@@ -116,11 +116,11 @@ public class Utility
 
                 // Takes the first company row with no count check, so a missing company row throws
                 // here after the parameter fields above have already been set.
-                DataRow o = dtOther.Rows[0];
+                DataRow company = dtOther.Rows[0];
 
-                DataCon.CompanyShort = o["Remarks"] != DBNull.Value ? o["Remarks"].ToString() : "";
-                DataCon.CompanyPrefix = o["Bcdprefix"] != DBNull.Value ? o["Bcdprefix"].ToString() : "";
-                DataCon.CompanyName = o["Company_Name"] != DBNull.Value ? o["Company_Name"].ToString() : "";
+                DataCon.CompanyShort = company["Remarks"] != DBNull.Value ? company["Remarks"].ToString() : "";
+                DataCon.CompanyPrefix = company["Bcdprefix"] != DBNull.Value ? company["Bcdprefix"].ToString() : "";
+                DataCon.CompanyName = company["Company_Name"] != DBNull.Value ? company["Company_Name"].ToString() : "";
 
                 DataCon.UDF = new List<KeyValuePair<string, string>>();
 
