@@ -109,12 +109,12 @@ public class ClsCat3
 
        }
 
-       public DataTable GetSubCategoryName(string subcustid)
+       public DataTable GetSubCategoryName(string custid)
        {
            SqlCommand cmd = new SqlCommand();
            cmd.CommandType = CommandType.StoredProcedure;
            cmd.CommandText = "dev_spGetassetSubCategoryName";
-           cmd.Parameters.AddWithValue("@tccustid", subcustid);
+           cmd.Parameters.AddWithValue("@tccustid", custid);
 
            return conn.GetTable(cmd);
        }

@@ -119,12 +119,12 @@ namespace pis
             return conn.GetTable(objcmd);
         }
 
-        public DataTable GetSubCategoryName(string subcustid)
+        public DataTable GetSubCategoryName(string custid)
         {
             SqlCommand objcmd = new SqlCommand();
             objcmd.CommandType=CommandType.StoredProcedure;
             objcmd.CommandText="dev_spGetassetSubCategoryName4";
-            objcmd.Parameters.AddWithValue("@tccustid", subcustid);
+            objcmd.Parameters.AddWithValue("@tccustid", custid);
             return conn.GetTable(objcmd);
         }
 
