@@ -757,8 +757,7 @@ namespace easyTrack
             SqlCommand cmd = new SqlCommand(); //create a new database command object
             cmd.CommandText = sql; // añadir a la propiedad texto del comando el SQL
             cmd.CommandType = CommandType.Text; // decirle que es de tipo texto
-            DataTable dt = GetTable(cmd); //call over-loaded method to return the data
-            return dt; //return the populated DataTable
+            return GetTable(cmd); //call over-loaded method to return the data
         }
 
         public DataTable GetTable(SqlCommand cmd)
@@ -783,8 +782,7 @@ namespace easyTrack
             SqlCommand cmd = new SqlCommand(); //create a new database command object
             cmd.CommandText = sql; // añadir a la propiedad texto del comando el SQL
             cmd.CommandType = CommandType.Text; // decirle que es de tipo texto
-            string err = ExecuteDB(cmd); //call over-load to execute database
-            return err;
+            return ExecuteDB(cmd); //call over-load to execute database
         }
 
         public SqlDataReader ExecuteReader(SqlCommand cmd)
