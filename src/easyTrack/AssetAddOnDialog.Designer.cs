@@ -207,7 +207,7 @@ namespace easyTrack
             this.Name = "AssetAddOnDialog";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Asset AddOn Dialog";
-            this.Load += new System.EventHandler(this.AssetDisposalDialog_Load);
+            this.Load += new System.EventHandler(this.AssetAddOnDialog_Load);
             this.xtraScrollableControl1.ResumeLayout(false);
             this.xtraScrollableControl1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dateTransfer.Properties.VistaTimeProperties)).EndInit();

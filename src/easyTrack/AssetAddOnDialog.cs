@@ -26,7 +26,7 @@ namespace easyTrack
         /// Only the first row of Data is read, so a non-null Data with no rows throws here; a null
         /// Data leaves the code and name boxes empty.
         /// </summary>
-        private void AssetDisposalDialog_Load(object sender, EventArgs e)
+        private void AssetAddOnDialog_Load(object sender, EventArgs e)
         {
             if (Data != null)
             {
