@@ -20,7 +20,7 @@ namespace easyTrack
             get { return ab; }
             set { ab = value; }
         }
-        ClsAssetaddon obj2 = new ClsAssetaddon();
+        ClsAssetaddon txn = new ClsAssetaddon();
 
         /// <summary>
         /// Only the first row of Data is read, so a non-null Data with no rows throws here; a null
@@ -46,7 +46,7 @@ namespace easyTrack
                 double s5 = double.Parse(textAdd.Text);
                 string s1 = textCode.Text.Trim();
 
-                DataTable dtm = obj2.GetAssetCodeWithAddonvalue(s5, s1);
+                DataTable dtm = txn.GetAssetCodeWithAddonvalue(s5, s1);
                 // The first column of the first row must be a boxed int; any other type makes this
                 // cast throw.
                 int datacnt = (int)dtm.Rows[0].ItemArray[0];
@@ -56,16 +56,16 @@ namespace easyTrack
                     // Formatting as dd/MMM/yyyy and parsing back drops the time part, so the log
                     // and transaction carry a midnight date.
                     DateTime dat = Convert.ToDateTime(DateTime.Now.ToString("dd/MMM/yyyy"));
-                    q = obj2.UpdateAssetAddonvalue(s5, s1);
+                    q = txn.UpdateAssetAddonvalue(s5, s1);
                     if (q.Equals(""))
                     {
-                        SqlDataReader dr = obj2.GetRefno();
+                        SqlDataReader dr = txn.GetRefno();
                         dr.Read();
                         int id = int.Parse(dr[0].ToString());
                         dr.Close();
 
 
-                        dr = obj2.GetTxnId(DataCon.CustomerId);
+                        dr = txn.GetTxnId(DataCon.CustomerId);
                         dr.Read();
                         int tr = int.Parse(dr[0].ToString());
                         dr.Close();
@@ -73,8 +73,8 @@ namespace easyTrack
 
                         // UpdateAssetAddonvalue has already run once above, so this runs it a
                         // second time before the transaction is inserted.
-                        q = obj2.UpdateAssetAddonvalue(s5, s1);
-                        q = obj2.InsertTxn(s1, id, "A", dateTransfer.DateTime, s5, textRem.Text, DataCon.UserId, dat, DataCon.CustomerId, DataCon.UserId, 0, tr, DataCon.UserId, 1, 1);
+                        q = txn.UpdateAssetAddonvalue(s5, s1);
+                        q = txn.InsertTxn(s1, id, "A", dateTransfer.DateTime, s5, textRem.Text, DataCon.UserId, dat, DataCon.CustomerId, DataCon.UserId, 0, tr, DataCon.UserId, 1, 1);
                         if (q.Equals(""))
                         {
                             string h = "AddOn added to Asset  :" + s1;

@@ -21,7 +21,7 @@ namespace easyTrack
 
         public DataTable Data { get; set; }
         public bool EditMode { get; set; }
-        ClsAssetaddon obj2 = new ClsAssetaddon();
+        ClsAssetaddon txn = new ClsAssetaddon();
 
         private void AssetSaleDialog_Load(object sender, EventArgs e)
         {
@@ -47,16 +47,16 @@ namespace easyTrack
                 if (EditMode)
                 {
                     int id = Convert.ToInt32(Data.Rows[0]["ID"]);
-                    q = obj2.UpdateTxndrft(s1, id, "S", dateTransfer.DateTime, s5, textRem.Text, DataCon.UserId, dat, DataCon.CustomerId, DataCon.UserId, 0, id, DataCon.UserId, 1, 0);
+                    q = txn.UpdateTxndrft(s1, id, "S", dateTransfer.DateTime, s5, textRem.Text, DataCon.UserId, dat, DataCon.CustomerId, DataCon.UserId, 0, id, DataCon.UserId, 1, 0);
                 }
                 else
                 {
-                    if (obj2.ChkTransaction(s1, DataCon.CustomerId).Rows.Count > 0)
+                    if (txn.ChkTransaction(s1, DataCon.CustomerId).Rows.Count > 0)
                         throw new ApplicationException("Asset :" + s1 + " already has a disposal or write-off");
                     int refno, id;
-                    using (SqlDataReader dr = obj2.GetRefno()) { dr.Read(); refno = Convert.ToInt32(dr[0]); }
-                    using (SqlDataReader dr = obj2.GetTxnId(DataCon.CustomerId)) { dr.Read(); id = Convert.ToInt32(dr[0]); }
-                    q = obj2.InsertTxn(s1, refno, "S", dateTransfer.DateTime, s5, textRem.Text, DataCon.UserId, dat, DataCon.CustomerId, DataCon.UserId, 0, id, DataCon.UserId, 1, 0);
+                    using (SqlDataReader dr = txn.GetRefno()) { dr.Read(); refno = Convert.ToInt32(dr[0]); }
+                    using (SqlDataReader dr = txn.GetTxnId(DataCon.CustomerId)) { dr.Read(); id = Convert.ToInt32(dr[0]); }
+                    q = txn.InsertTxn(s1, refno, "S", dateTransfer.DateTime, s5, textRem.Text, DataCon.UserId, dat, DataCon.CustomerId, DataCon.UserId, 0, id, DataCon.UserId, 1, 0);
                 }
                 if (!q.Equals(""))
                     throw new ApplicationException(q);
