@@ -43,10 +43,10 @@ namespace easyTrack
                 string q = string.Empty;
                 // Throws on empty or non-numeric text; the catch below shows the parse message
                 // instead of saving.
-                double s5 = double.Parse(textAdd.Text);
-                string s1 = textCode.Text.Trim();
+                double addonValue = double.Parse(textAdd.Text);
+                string assetCode = textCode.Text.Trim();
 
-                DataTable dtm = txn.GetAssetCodeWithAddonvalue(s5, s1);
+                DataTable dtm = txn.GetAssetCodeWithAddonvalue(addonValue, assetCode);
                 // The first column of the first row must be a boxed int; any other type makes this
                 // cast throw.
                 int datacnt = (int)dtm.Rows[0].ItemArray[0];
@@ -56,28 +56,28 @@ namespace easyTrack
                     // Formatting as dd/MMM/yyyy and parsing back drops the time part, so the log
                     // and transaction carry a midnight date.
                     DateTime dat = Convert.ToDateTime(DateTime.Now.ToString("dd/MMM/yyyy"));
-                    q = txn.UpdateAssetAddonvalue(s5, s1);
+                    q = txn.UpdateAssetAddonvalue(addonValue, assetCode);
                     if (q.Equals(""))
                     {
                         SqlDataReader dr = txn.GetRefno();
                         dr.Read();
-                        int id = int.Parse(dr[0].ToString());
+                        int refno = int.Parse(dr[0].ToString());
                         dr.Close();
 
 
                         dr = txn.GetTxnId(DataCon.CustomerId);
                         dr.Read();
-                        int tr = int.Parse(dr[0].ToString());
+                        int txnId = int.Parse(dr[0].ToString());
                         dr.Close();
 
 
                         // UpdateAssetAddonvalue has already run once above, so this runs it a
                         // second time before the transaction is inserted.
-                        q = txn.UpdateAssetAddonvalue(s5, s1);
-                        q = txn.InsertTxn(s1, id, "A", dateTransfer.DateTime, s5, textRem.Text, DataCon.UserId, dat, DataCon.CustomerId, DataCon.UserId, 0, tr, DataCon.UserId, 1, 1);
+                        q = txn.UpdateAssetAddonvalue(addonValue, assetCode);
+                        q = txn.InsertTxn(assetCode, refno, "A", dateTransfer.DateTime, addonValue, textRem.Text, DataCon.UserId, dat, DataCon.CustomerId, DataCon.UserId, 0, txnId, DataCon.UserId, 1, 1);
                         if (q.Equals(""))
                         {
-                            string h = "AddOn added to Asset  :" + s1;
+                            string h = "AddOn added to Asset  :" + assetCode;
                             DataCon.LogEvent(dat, DataCon.UserId,h , DataCon.CustomerId);
                             XtraMessageBox.Show(h, "Asset AddOn");
                         }

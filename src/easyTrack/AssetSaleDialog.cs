@@ -41,26 +41,26 @@ namespace easyTrack
             try
             {
                 string q;
-                string s1 = textCode.Text.Trim();
-                double s5 = double.Parse(textAmount.Text);
+                string assetCode = textCode.Text.Trim();
+                double amount = double.Parse(textAmount.Text);
                 DateTime dat = Convert.ToDateTime(DateTime.Now.ToString("dd/MMM/yyyy"));
                 if (EditMode)
                 {
                     int id = Convert.ToInt32(Data.Rows[0]["ID"]);
-                    q = txn.UpdateTxndrft(s1, id, "S", dateTransfer.DateTime, s5, textRem.Text, DataCon.UserId, dat, DataCon.CustomerId, DataCon.UserId, 0, id, DataCon.UserId, 1, 0);
+                    q = txn.UpdateTxndrft(assetCode, id, "S", dateTransfer.DateTime, amount, textRem.Text, DataCon.UserId, dat, DataCon.CustomerId, DataCon.UserId, 0, id, DataCon.UserId, 1, 0);
                 }
                 else
                 {
-                    if (txn.ChkTransaction(s1, DataCon.CustomerId).Rows.Count > 0)
-                        throw new ApplicationException("Asset :" + s1 + " already has a disposal or write-off");
+                    if (txn.ChkTransaction(assetCode, DataCon.CustomerId).Rows.Count > 0)
+                        throw new ApplicationException("Asset :" + assetCode + " already has a disposal or write-off");
                     int refno, id;
                     using (SqlDataReader dr = txn.GetRefno()) { dr.Read(); refno = Convert.ToInt32(dr[0]); }
                     using (SqlDataReader dr = txn.GetTxnId(DataCon.CustomerId)) { dr.Read(); id = Convert.ToInt32(dr[0]); }
-                    q = txn.InsertTxn(s1, refno, "S", dateTransfer.DateTime, s5, textRem.Text, DataCon.UserId, dat, DataCon.CustomerId, DataCon.UserId, 0, id, DataCon.UserId, 1, 0);
+                    q = txn.InsertTxn(assetCode, refno, "S", dateTransfer.DateTime, amount, textRem.Text, DataCon.UserId, dat, DataCon.CustomerId, DataCon.UserId, 0, id, DataCon.UserId, 1, 0);
                 }
                 if (!q.Equals(""))
                     throw new ApplicationException(q);
-                string h = "Disposal of Asset :" + s1 + " saved as draft";
+                string h = "Disposal of Asset :" + assetCode + " saved as draft";
                 DataCon.LogEvent(dat, DataCon.UserId, h, DataCon.CustomerId);
                 XtraMessageBox.Show(h, "Asset Disposal");
                 DialogResult = DialogResult.OK;

@@ -89,27 +89,27 @@ namespace easyTrack
             try
             {
                 string q;
-                string s1 = textCode.Text.Trim();
+                string assetCode = textCode.Text.Trim();
                 int[] fr = Ids(From), to = Ids(To);
                 DateTime dat = Convert.ToDateTime(DateTime.Now.ToString("dd/MMM/yyyy"));
                 if (EditMode)
                 {
                     DataRow dr = Data.Rows[0];
-                    q = transfer.UpdateAssetTransfer(dr["txn_ref"].ToString(), s1, dateTransfer.DateTime, fr[1], fr[2], fr[3], fr[4], fr[5], to[1], to[2], to[3], to[4], to[5],
+                    q = transfer.UpdateAssetTransfer(dr["txn_ref"].ToString(), assetCode, dateTransfer.DateTime, fr[1], fr[2], fr[3], fr[4], fr[5], to[1], to[2], to[3], to[4], to[5],
                         textRem.Text, "N", DataCon.UserId, dat, DataCon.CustomerId, DataCon.UserId, fr[0], to[0], Convert.ToInt32(dr["ID"]), DataCon.UserId, 1, 0);
                 }
                 else
                 {
-                    if (transfer.ChkTransaction(s1, DataCon.CustomerId).Rows.Count > 0)
-                        throw new ApplicationException("Asset :" + s1 + " already has a transfer waiting for approval");
+                    if (transfer.ChkTransaction(assetCode, DataCon.CustomerId).Rows.Count > 0)
+                        throw new ApplicationException("Asset :" + assetCode + " already has a transfer waiting for approval");
                     int id;
                     using (SqlDataReader dr = transfer.GetTransId(DataCon.CustomerId)) { dr.Read(); id = Convert.ToInt32(dr[0]); }
-                    q = transfer.InsertAssetTransfer(frmVerifyAssets.GetTxnRefNo(), s1, dateTransfer.DateTime, fr[1], fr[2], fr[3], fr[4], fr[5], to[1], to[2], to[3], to[4], to[5],
+                    q = transfer.InsertAssetTransfer(frmVerifyAssets.GetTxnRefNo(), assetCode, dateTransfer.DateTime, fr[1], fr[2], fr[3], fr[4], fr[5], to[1], to[2], to[3], to[4], to[5],
                         textRem.Text, "N", DataCon.UserId, dat, DataCon.CustomerId, DataCon.UserId, fr[0], to[0], id, DataCon.UserId, 1, 0);
                 }
                 if (!q.Equals(""))
                     throw new ApplicationException(q);
-                string h = "Transfer of Asset :" + s1 + " saved as draft";
+                string h = "Transfer of Asset :" + assetCode + " saved as draft";
                 DataCon.LogEvent(dat, DataCon.UserId, h, DataCon.CustomerId);
                 XtraMessageBox.Show(h, "Asset Transfer");
                 DialogResult = DialogResult.OK;
