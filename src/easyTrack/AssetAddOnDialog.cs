@@ -77,9 +77,9 @@ namespace easyTrack
                         q = txn.InsertTxn(assetCode, refno, "A", dateTransfer.DateTime, addonValue, textRem.Text, DataCon.UserId, dat, DataCon.CustomerId, DataCon.UserId, 0, txnId, DataCon.UserId, 1, 1);
                         if (q.Equals(""))
                         {
-                            string h = "AddOn added to Asset  :" + assetCode;
-                            DataCon.LogEvent(dat, DataCon.UserId,h , DataCon.CustomerId);
-                            XtraMessageBox.Show(h, "Asset AddOn");
+                            string msg = "AddOn added to Asset  :" + assetCode;
+                            DataCon.LogEvent(dat, DataCon.UserId, msg, DataCon.CustomerId);
+                            XtraMessageBox.Show(msg, "Asset AddOn");
                         }
                         else
                             throw new ApplicationException(q);

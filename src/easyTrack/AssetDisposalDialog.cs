@@ -55,9 +55,9 @@ namespace easyTrack
                 }
                 if (!q.Equals(""))
                     throw new ApplicationException(q);
-                string h = "Write-off of Asset :" + assetCode + " saved as draft";
-                DataCon.LogEvent(dat, DataCon.UserId, h, DataCon.CustomerId);
-                XtraMessageBox.Show(h, "Asset Write-Off");
+                string msg = "Write-off of Asset :" + assetCode + " saved as draft";
+                DataCon.LogEvent(dat, DataCon.UserId, msg, DataCon.CustomerId);
+                XtraMessageBox.Show(msg, "Asset Write-Off");
                 DialogResult = DialogResult.OK;
             }
             catch (Exception ex)

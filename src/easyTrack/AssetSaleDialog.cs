@@ -60,9 +60,9 @@ namespace easyTrack
                 }
                 if (!q.Equals(""))
                     throw new ApplicationException(q);
-                string h = "Disposal of Asset :" + assetCode + " saved as draft";
-                DataCon.LogEvent(dat, DataCon.UserId, h, DataCon.CustomerId);
-                XtraMessageBox.Show(h, "Asset Disposal");
+                string msg = "Disposal of Asset :" + assetCode + " saved as draft";
+                DataCon.LogEvent(dat, DataCon.UserId, msg, DataCon.CustomerId);
+                XtraMessageBox.Show(msg, "Asset Disposal");
                 DialogResult = DialogResult.OK;
             }
             catch (Exception ex)

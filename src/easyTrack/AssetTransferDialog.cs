@@ -109,9 +109,9 @@ namespace easyTrack
                 }
                 if (!q.Equals(""))
                     throw new ApplicationException(q);
-                string h = "Transfer of Asset :" + assetCode + " saved as draft";
-                DataCon.LogEvent(dat, DataCon.UserId, h, DataCon.CustomerId);
-                XtraMessageBox.Show(h, "Asset Transfer");
+                string msg = "Transfer of Asset :" + assetCode + " saved as draft";
+                DataCon.LogEvent(dat, DataCon.UserId, msg, DataCon.CustomerId);
+                XtraMessageBox.Show(msg, "Asset Transfer");
                 DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
