@@ -14,11 +14,11 @@ namespace easyTrack
             InitializeComponent();
         }
 
-        DataTable ab;
+        DataTable data;
         public DataTable Data
         {
-            get { return ab; }
-            set { ab = value; }
+            get { return data; }
+            set { data = value; }
         }
         ClsAssetaddon txn = new ClsAssetaddon();
 

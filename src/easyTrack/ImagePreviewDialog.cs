@@ -10,12 +10,12 @@ namespace easyTrack
         {
             InitializeComponent();
         }
-        Image dd;
+        Image picture;
 
         public Image Picture
         {
-            get { return dd; }
-            set { dd = value; }
+            get { return picture; }
+            set { picture = value; }
         }
         private void Image_Preview_Dialog_Load(object sender, EventArgs e)
         {
