@@ -10,7 +10,7 @@ namespace easyTrack
     public partial class frmBarcodelbl : DevExpress.XtraEditors.XtraForm, IAction, IExport
     {
         private static int i;
-        private string catid;
+        private string labelid;
         private bool? bSave;
 
         public void LoadGrid()
@@ -48,19 +48,19 @@ namespace easyTrack
         {
             // This reads the focused grid row. The double-click handler checks for a null row
             // before calling it, but ResetForm's clone path does not.
-            catid = gridView1.GetFocusedRowCellValue("LabelId").ToString();
+            labelid = gridView1.GetFocusedRowCellValue("LabelId").ToString();
             txtLblName.Text = gridView1.GetFocusedRowCellValue("LabelName").ToString();
             // The format name shown in textRem follows LabelFormat<id>.tx, for example
             // LabelFormat105.tx.
-            textRem.Text = "LabelFormat" + catid + ".tx";
+            textRem.Text = "LabelFormat" + labelid + ".tx";
             DataCon.BacodeLbl = 2;
         }
 
         public void EditData()
         {
-            // Edit, clone and delete all need a label chosen through SelectData, and catid is null
+            // Edit, clone and delete all need a label chosen through SelectData, and labelid is null
             // until that happens or after ResetForm clears it.
-            if (catid == null)
+            if (labelid == null)
             {
                 XtraMessageBox.Show("Select a Label", "Barcode Label Settings");
                 return;
@@ -73,7 +73,7 @@ namespace easyTrack
 
         public void CloneData()
         {
-            if (catid == null)
+            if (labelid == null)
             {
                 XtraMessageBox.Show("Select a Label", "Barcode Label Settings");
                 return;
@@ -87,7 +87,7 @@ namespace easyTrack
 
         public void DeleteData()
         {
-            if (catid == null)
+            if (labelid == null)
             {
                 XtraMessageBox.Show("Select a Label", "Barcode Label Settings");
                 return;
@@ -95,9 +95,9 @@ namespace easyTrack
             if (XtraMessageBox.Show("Are you sure want to delete Label  : " + txtLblName.Text + "?", "Barcode Label Settings",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
-            // catid is parsed to an int before it is joined into the SQL, so only a numeric id can
+            // labelid is parsed to an int before it is joined into the SQL, so only a numeric id can
             // reach the statement.
-            string sQry = "DELETE FROM dev_tbl_Label WHERE LabelId=" + int.Parse(catid);
+            string sQry = "DELETE FROM dev_tbl_Label WHERE LabelId=" + int.Parse(labelid);
             string MsgTxt = obj.LabelOperation(sQry);
             string strLogMsg = string.Format(DataCon.DeptName + " : {0} Deleted  Successfully", txtLblName.Text);
             // LabelOperation returns an empty string when it succeeds. Any other text is shown to
@@ -136,9 +136,9 @@ namespace easyTrack
                 using (SqlDataReader objSql = obj.GetAutoLabelId(sQry))
                 {
                     objSql.Read();
-                    catid = objSql[0].ToString();
+                    labelid = objSql[0].ToString();
                 }
-                if (int.Parse(catid) > 199)
+                if (int.Parse(labelid) > 199)
                 {
                     XtraMessageBox.Show("No more labels can be added", "Barcode Label Settings");
                     return;
@@ -146,13 +146,13 @@ namespace easyTrack
                 // The label name is trimmed and every single quote is doubled so that it can sit
                 // inside the SQL string literal. The id is parsed back to an int before it is
                 // joined into the statement.
-                sQry = "INSERT INTO dbo.dev_tbl_Label(LabelId,LabelName) VALUES (" + int.Parse(catid) + ",'" + txtLblName.Text.Trim().Replace("'", "''") + "')";
+                sQry = "INSERT INTO dbo.dev_tbl_Label(LabelId,LabelName) VALUES (" + int.Parse(labelid) + ",'" + txtLblName.Text.Trim().Replace("'", "''") + "')";
                 result = obj.LabelOperation(sQry);
                 strLogMsg = string.Format("New Barcode Label :{0} Created  Successfully", txtLblName.Text);
             }
             else
             {
-                sQry = "UPDATE dev_tbl_Label SET LabelName='" + txtLblName.Text.Trim().Replace("'", "''") + "' WHERE LabelId=" + int.Parse(catid);
+                sQry = "UPDATE dev_tbl_Label SET LabelName='" + txtLblName.Text.Trim().Replace("'", "''") + "' WHERE LabelId=" + int.Parse(labelid);
                 result = obj.LabelOperation(sQry);
                 strLogMsg = string.Format("Barcode Label :{0} Updated  Successfully", txtLblName.Text);
             }
@@ -164,7 +164,7 @@ namespace easyTrack
                 DataCon.BacodeLbl = 3;
                 // The format name is made from the id, so label 101 reads LabelFormat101.tx.
                 // SelectData builds the same name.
-                textRem.Text = "LabelFormat" + int.Parse(catid) + ".tx";
+                textRem.Text = "LabelFormat" + int.Parse(labelid) + ".tx";
                 bSave = true;
                 ResetForm();
             }
@@ -188,7 +188,7 @@ namespace easyTrack
                     case 5:
                         DataCon.BacodeLbl = 0;
                         ClearAllFields();
-                        catid = null;
+                        labelid = null;
                         bSave = null;
                         LoadGrid();
                         break;

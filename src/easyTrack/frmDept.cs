@@ -23,7 +23,7 @@ namespace easyTrack
         /// already shown.
         /// </summary>
         static int i;
-        string catid = null;
+        string deptid = null;
         /// <summary>
         /// null means no edit was started, false means an edit is pending, and true means the last
         /// save succeeded.
@@ -348,17 +348,17 @@ namespace easyTrack
 
         public void SelectData()
         {
-            catid = gridView1.GetFocusedRowCellValue("department_id").ToString();
+            deptid = gridView1.GetFocusedRowCellValue("department_id").ToString();
             textName.Text=gridView1.GetFocusedRowCellValue("department_name").ToString();
             // A null Remarks cell is shown as an empty string.
             textRem.Text = gridView1.GetFocusedRowCellValue("Remarks") == null ? "" : gridView1.GetFocusedRowCellValue("Remarks").ToString();
-            // Flag 2 marks a selected record, which Edit, Clone and Delete require through catid.
+            // Flag 2 marks a selected record, which Edit, Clone and Delete require through deptid.
             DataCon.DeptFlag = 2;
         }
         
         public void EditData()
         {
-            if (catid == null)
+            if (deptid == null)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Select a " + DataCon.DeptName, DataCon.DeptName);
                 return;
@@ -372,7 +372,7 @@ namespace easyTrack
 
         public void CloneData()
         {
-            if (catid == null)
+            if (deptid == null)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Select a " + DataCon.DeptName, DataCon.DeptName);
                 return;
@@ -386,13 +386,13 @@ namespace easyTrack
 
         public void DeleteData()
         {
-            if (catid == null)
+            if (deptid == null)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Select a "+DataCon.DeptName, DataCon.DeptName);
                 return;
             }
             // Deletion is refused while any asset row still references this department.
-            using (DataTable value = obj.GetAssetWithDepartment(Convert.ToInt32(catid)))
+            using (DataTable value = obj.GetAssetWithDepartment(Convert.ToInt32(deptid)))
             {
                 if (value.Rows.Count > 0)
                 {
@@ -406,7 +406,7 @@ namespace easyTrack
             if (iResult == DialogResult.No)
                 return;
 
-            string sError = obj.DeleteDepartment(int.Parse(catid), DataCon.CustomerId);
+            string sError = obj.DeleteDepartment(int.Parse(deptid), DataCon.CustomerId);
             string sMsg = string.Format(DataCon.DeptName+" : {0} Deleted  Successfully", textName.Text);
             // An empty error string means success, and only then is the event logged and the form
             // reset.
@@ -432,7 +432,7 @@ namespace easyTrack
                 return;
             }
 
-            // Only New (1) and Clone (4) insert a row. Edit (3) updates the record held in catid.
+            // Only New (1) and Clone (4) insert a row. Edit (3) updates the record held in deptid.
             if (DataCon.DeptFlag == 1 || DataCon.DeptFlag == 4)
             {
                 if (obj.CheckDepartmentDuplicate(textName.Text.Trim()))
@@ -446,15 +446,15 @@ namespace easyTrack
                 using (SqlDataReader dr = obj.GetAutoDepartmentId(DataCon.CustomerId))
                 {
                     dr.Read();
-                    catid = dr[0].ToString();
+                    deptid = dr[0].ToString();
                 }
-                sError = obj.InsertDepartment(int.Parse(catid), textName.Text,
+                sError = obj.InsertDepartment(int.Parse(deptid), textName.Text,
                     DataCon.UserId, DateTime.Now, DataCon.CustomerId, textRem.Text);
                 sMsg = string.Format("New "+DataCon.DeptName+" :{0} Created  Successfully", textName.Text);
             }
             else
             {
-                sError = obj.UpdateDepartment(int.Parse(catid),
+                sError = obj.UpdateDepartment(int.Parse(deptid),
                     textName.Text, DataCon.UserId, DateTime.Now, DataCon.CustomerId, textRem.Text);
                 sMsg = string.Format(DataCon.DeptName+" :{0} Updated  Successfully", textName.Text);
             }
@@ -462,7 +462,7 @@ namespace easyTrack
             {
                 obj.LogEvent(DateTime.Now, DataCon.UserId, sMsg, DataCon.CustomerId);
                 // On success the flag is forced to 3 for every mode, so ResetForm reloads the grid
-                // and falls back to 2 (selected). catid keeps the new id, so a following Edit
+                // and falls back to 2 (selected). deptid keeps the new id, so a following Edit
                 // targets the record just inserted.
                 DataCon.DeptFlag = 3;
                 bSave = true;
@@ -486,7 +486,7 @@ namespace easyTrack
                     case 5:
                         DataCon.DeptFlag = 0;
                         ClearAllFields();
-                        catid = null;
+                        deptid = null;
                         bSave = null;
                         LoadGrid();
                         break;

@@ -10,7 +10,7 @@ namespace easyTrack
     public partial class frmDiv : DevExpress.XtraEditors.XtraForm, IAction, IExport
     {
 
-        string catid = null;
+        string divid = null;
         ClsDivision obj = new ClsDivision();
         /// <summary>
         /// Null when nothing is pending, false while a new, edit or clone is unsaved, and true
@@ -126,7 +126,7 @@ namespace easyTrack
             }
             else
             {
-                catid = gridView1.GetFocusedRowCellValue("division_id").ToString();
+                divid = gridView1.GetFocusedRowCellValue("division_id").ToString();
                 textName.Text = gridView1.GetFocusedRowCellValue("division_name").ToString();
                 textRem.Text = gridView1.GetFocusedRowCellValue("Remarks") == null ? "" : gridView1.GetFocusedRowCellValue("Remarks").ToString();
                 DataCon.DivFlag = 2;    // For Select Data
@@ -135,7 +135,7 @@ namespace easyTrack
 
         public void EditData()
         {
-            if (catid == null)
+            if (divid == null)
                 XtraMessageBox.Show("Select a " + DataCon.DivName, DataCon.DivName);
             else
             {
@@ -148,7 +148,7 @@ namespace easyTrack
 
         public void CloneData()
         {
-            if (catid == null)
+            if (divid == null)
                 XtraMessageBox.Show("Select a " + DataCon.DivName, DataCon.DivName);
             else
             {
@@ -160,13 +160,13 @@ namespace easyTrack
 
         public void DeleteData()
         {
-            if (catid == null)
+            if (divid == null)
                 XtraMessageBox.Show("Select a " + DataCon.DivName, DataCon.DivName);
             else
             {
                 // The reference check runs before the confirmation, so the user is never asked to
                 // confirm a delete that would be refused.
-                using (DataTable dt = obj.GetAssetWithDivision(Convert.ToInt32(catid)))
+                using (DataTable dt = obj.GetAssetWithDivision(Convert.ToInt32(divid)))
                 {
                     if (dt.Rows.Count > 0)
                     {
@@ -180,7 +180,7 @@ namespace easyTrack
                 if (iRes == DialogResult.No)
                     return;
 
-                string sRes = obj.DeleteDivision(int.Parse(catid), DataCon.CustomerId);
+                string sRes = obj.DeleteDivision(int.Parse(divid), DataCon.CustomerId);
                 string strRes = string.Format(DataCon.DivName + " : {0} Deleted Successfully", textName.Text);
 
                 // An empty string from the data layer means success; anything else is the error
@@ -227,22 +227,22 @@ namespace easyTrack
                         // The first column of the first row is the id for the new division. A
                         // clone also takes a fresh id here instead of reusing the selected one.
                         oReader.Read();
-                        catid = oReader[0].ToString();
+                        divid = oReader[0].ToString();
                     }
 
-                    sRes = obj.InsertDivision(int.Parse(catid), textName.Text, DataCon.UserId, DateTime.Now, DataCon.CustomerId, textRem.Text);
+                    sRes = obj.InsertDivision(int.Parse(divid), textName.Text, DataCon.UserId, DateTime.Now, DataCon.CustomerId, textRem.Text);
                     strRes = string.Format("New " + DataCon.DivName + " :{0} Created Successfully", textName.Text);
                 }
                 else
                 {
-                    sRes = obj.UpdateDivision(int.Parse(catid), textName.Text, DataCon.UserId, DateTime.Now, DataCon.CustomerId, textRem.Text);
+                    sRes = obj.UpdateDivision(int.Parse(divid), textName.Text, DataCon.UserId, DateTime.Now, DataCon.CustomerId, textRem.Text);
                     strRes = string.Format(DataCon.DivName + " :{0} Updated Successfully", textName.Text);
                 }
 
                 if (sRes.Equals(""))
                 {
                     obj.LogEvent(System.DateTime.Now, DataCon.UserId, strRes,DataCon.CustomerId);
-                    // Mode 3 makes ResetForm reload the grid and return to select mode. catid
+                    // Mode 3 makes ResetForm reload the grid and return to select mode. divid
                     // stays on the saved row, which after an insert is the new id.
                     DataCon.DivFlag = 3;
                     bSave = true;
@@ -266,7 +266,7 @@ namespace easyTrack
                     case 5: // Delete Mode
                         DataCon.DivFlag = 0;
                         ClearAllFields();
-                        catid = null;
+                        divid = null;
                         bSave = null;
                         LoadGrid();
                         break;

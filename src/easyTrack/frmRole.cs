@@ -13,7 +13,7 @@ namespace easyTrack
     public partial class frmRole : DevExpress.XtraEditors.XtraForm, IAction
     {
     
-        string catid = null;
+        string roleid = null;
         ClsRole obj = new ClsRole();
         bool? bSave ;
 
@@ -145,21 +145,21 @@ namespace easyTrack
             }
                 
 
-            catid = gridView1.GetFocusedRowCellValue("role_id").ToString();
+            roleid = gridView1.GetFocusedRowCellValue("role_id").ToString();
             textName.Text = gridView1.GetFocusedRowCellValue("role_name").ToString();
             ResetMenus();
-            CheckMenusOnRole(catid);
+            CheckMenusOnRole(roleid);
 
             DataCon.RoleFlag = 2;
         }
 
         /// <summary>
-        /// Editing needs a role opened through SelectData, because catid is set only there and by a
+        /// Editing needs a role opened through SelectData, because roleid is set only there and by a
         /// new save.
         /// </summary>
         public void EditData()
         {
-            if (catid == null)
+            if (roleid == null)
             {
                 XtraMessageBox.Show("Select a role", "Role Master", MessageBoxButtons.OK, MessageBoxIcon.None);
                 return;
@@ -182,14 +182,14 @@ namespace easyTrack
         /// </summary>
         public void DeleteData()
         {
-            if (catid == null)
+            if (roleid == null)
             {
                 XtraMessageBox.Show("Select a role", "Role Master", MessageBoxButtons.OK, MessageBoxIcon.None);
                 return;
             }
 
             string status;
-            using (DataTable dtbl = obj.CheckuserRoleDelete(Convert.ToInt32(catid),DataCon.CustomerId))
+            using (DataTable dtbl = obj.CheckuserRoleDelete(Convert.ToInt32(roleid),DataCon.CustomerId))
             {
                 if (dtbl.Rows.Count > 0)
                 {
@@ -201,7 +201,7 @@ namespace easyTrack
             DialogResult dlgr = XtraMessageBox.Show("Are you sure want to delete Role : " + textName.Text + "?", "Role Master", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dlgr == DialogResult.No) return;
 
-            status = obj.DeleteRole(int.Parse(catid), DataCon.CustomerId);
+            status = obj.DeleteRole(int.Parse(roleid), DataCon.CustomerId);
             string strLog;
             strLog = string.Format("Role : {0} Deleted", textName.Text);
             if (status.Equals(""))
@@ -251,14 +251,14 @@ namespace easyTrack
                     }
 
                     // The new role id comes from the first column of the first row returned. It is
-                    // stored in catid so the menu rows below and later edits use the same id.
+                    // stored in roleid so the menu rows below and later edits use the same id.
                     using (SqlDataReader dtReader = obj.GetRoleId(DataCon.CustomerId))
                     {
                         dtReader.Read();
-                        catid = dtReader[0].ToString();
+                        roleid = dtReader[0].ToString();
                     }
 
-                    status = obj.InsertRole(int.Parse(catid),
+                    status = obj.InsertRole(int.Parse(roleid),
                                         textName.Text.Trim(),
                                         DataCon.UserId,
                                         DateTime.Now,
@@ -269,12 +269,12 @@ namespace easyTrack
                 // Menu rights are written only for a role that was inserted, and a failure to write
                 // them becomes the status.
                 if (status.Equals(""))
-                    status = UpdateMenuForRole(int.Parse(catid));
+                    status = UpdateMenuForRole(int.Parse(roleid));
                 LogStatus = string.Format("New Role :{0} Created Successfully", textName.Text);
             }
             else
             {
-                status = obj.UpdateRole(int.Parse(catid),
+                status = obj.UpdateRole(int.Parse(roleid),
                                     textName.Text.Trim(),
                                     DateTime.Now,
                                     0,
@@ -282,7 +282,7 @@ namespace easyTrack
                                     0,
                                     DataCon.UserId);
                 if (status.Equals(""))
-                    status = UpdateMenuForRole(int.Parse(catid));
+                    status = UpdateMenuForRole(int.Parse(roleid));
                 LogStatus = string.Format("Role :{0} Updated Successfully", textName.Text);
             }
 
@@ -315,7 +315,7 @@ namespace easyTrack
                     case 5:
                         DataCon.RoleFlag = 0;
                         ClearAllFields();
-                        catid = null;
+                        roleid = null;
                         bSave = null;
                         LoadGrid();
                         break;

@@ -11,7 +11,7 @@ namespace easyTrack
         /// <summary>
         /// Id of the open status as text; null means no status is open.
         /// </summary>
-        string catid = null;
+        string statusid = null;
         ClsStatus obj = new ClsStatus();
         /// <summary>
         /// null means no edit pending, false means an edit has started but is not saved, and true
@@ -128,7 +128,7 @@ namespace easyTrack
             }
             else
             {
-                catid = gridView1.GetFocusedRowCellValue("status_id").ToString();
+                statusid = gridView1.GetFocusedRowCellValue("status_id").ToString();
                 textName.Text = gridView1.GetFocusedRowCellValue("Status_name").ToString();
                 // A null remark is shown as empty text; the name is assumed to be present.
                 textRem.Text = gridView1.GetFocusedRowCellValue("Remarks") == null ? "" : gridView1.GetFocusedRowCellValue("Remarks").ToString();
@@ -139,8 +139,8 @@ namespace easyTrack
         
         public void EditData()
         {
-            // catid is set only after a row is opened or saved, and ResetForm clears it again.
-            if (catid == null)
+            // statusid is set only after a row is opened or saved, and ResetForm clears it again.
+            if (statusid == null)
             {
                 XtraMessageBox.Show("Select a Status", "Status Master");
                 return;
@@ -163,7 +163,7 @@ namespace easyTrack
         
         public void DeleteData()
         {
-            if (catid == null)
+            if (statusid == null)
             {
                 XtraMessageBox.Show("Select a Status", "Status Master");
                 return;
@@ -173,7 +173,7 @@ namespace easyTrack
                 int refe = 0;
                 // The first cell holds the count of assets using this status. Any count above 0
                 // blocks the delete, and the table must have at least one row.
-                using (DataTable getdataset = obj.GetAssetWithStatus(Convert.ToInt32(catid), DataCon.CustomerId))
+                using (DataTable getdataset = obj.GetAssetWithStatus(Convert.ToInt32(statusid), DataCon.CustomerId))
                 {
                     refe = int.Parse(getdataset.Rows[0][0].ToString());
                     if (refe > 0)
@@ -193,7 +193,7 @@ namespace easyTrack
                 if (dresult == System.Windows.Forms.DialogResult.No)
                     return;
 
-                String result = obj.DeleteStatus(int.Parse(catid), DataCon.CustomerId);
+                String result = obj.DeleteStatus(int.Parse(statusid), DataCon.CustomerId);
                 // The name is captured before ResetForm runs, because the delete branch there
                 // clears textName and the log would otherwise read "Status :  Deleted".
                 String Event = String.Format("Status : {0} Deleted Successfully", textName.Text);
@@ -232,7 +232,7 @@ namespace easyTrack
                     using (SqlDataReader dr = obj.GetAutoStatusId())
                     {
                         dr.Read();
-                        catid = dr[0].ToString();
+                        statusid = dr[0].ToString();
                     }
 
                     // The trimmed name is used only for the checks; the untrimmed text is what
@@ -243,14 +243,14 @@ namespace easyTrack
                         return;
                     }
 
-                    output = obj.InsertStatus(int.Parse(catid), textName.Text,
+                    output = obj.InsertStatus(int.Parse(statusid), textName.Text,
                         DataCon.UserId, DateTime.Now, DataCon.CustomerId,textRem.Text);
 
                     Event = String.Format("Status :{0} Created Successfully", textName.Text);
                 }
                 else //edit
                 {
-                    output = obj.UpdateStatus(int.Parse(catid), textName.Text, DataCon.UserId,
+                    output = obj.UpdateStatus(int.Parse(statusid), textName.Text, DataCon.UserId,
                         DateTime.Now, DataCon.CustomerId,textRem.Text);
                     Event = String.Format("Status :{0} Updated Successfully", textName.Text);
                 }
@@ -261,7 +261,7 @@ namespace easyTrack
                 {
                     obj.LogEvent(System.DateTime.Now, DataCon.UserId, Event, DataCon.CustomerId);
                     // Setting 3 here sends ResetForm into its Save branch, which reloads the grid
-                    // and moves the flag to 2, so the saved record stays open with catid kept.
+                    // and moves the flag to 2, so the saved record stays open with statusid kept.
                     DataCon.StatFlag = 3;//save
                     bSave = true;
                     ResetForm();
@@ -277,14 +277,14 @@ namespace easyTrack
             {
                 switch (DataCon.StatFlag)
                 {
-                    // These states discard the entry: fields are cleared, catid and bSave go back
+                    // These states discard the entry: fields are cleared, statusid and bSave go back
                     // to null and the grid reloads.
                     case 1: //new
                     case 2: //Open
                     case 5: //delete
                         DataCon.StatFlag = 0;
                         ClearAllFields();
-                        catid = null;
+                        statusid = null;
                         bSave = null;
                         LoadGrid();
                         break;
