@@ -231,7 +231,7 @@ namespace easyTrack
             this.Text = "Department Master";
             this.Load += new System.EventHandler(this.XtraForm1_Load);
             this.Activated += new System.EventHandler(this.frmDept_Activated);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmCat_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmDept_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).EndInit();
             this.splitContainerControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
@@ -280,7 +280,7 @@ namespace easyTrack
         /// Flags 1, 3 and 4 are the unsaved New, Edit and Clone modes, so only these ask before
         /// closing. Any other flag closes without a prompt.
         /// </summary>
-        private void frmCat_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmDept_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (DataCon.DeptFlag == 1 || DataCon.DeptFlag == 3 || DataCon.DeptFlag == 4)
             {

@@ -216,7 +216,7 @@ namespace easyTrack
 			this.Text = "Division Master";
 			this.Load += new System.EventHandler(this.XtraForm1_Load);
 			this.Activated += new System.EventHandler(this.frmDiv_Activated);
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmCat_FormClosing);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmDiv_FormClosing);
 			((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).EndInit();
 			this.splitContainerControl1.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();

@@ -50,7 +50,7 @@ namespace easyTrack
             EnableMainButtons();
         }
 
-        private void frmCat_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmDiv_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Only modes 1, 3 and 4 (new, edit, clone) can hold unsaved input, so only they
             // prompt. Other modes close at once.

@@ -119,9 +119,9 @@ namespace easyTrack
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "frmDraft";
             this.Text = "Draft";
-            this.Load += new System.EventHandler(this.frmAssetTranApp_Load);
+            this.Load += new System.EventHandler(this.frmDraft_Load);
             this.Activated += new System.EventHandler(this.frmDraft_Activated);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmAssetTranApp_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmDraft_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).EndInit();
             this.splitContainerControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.radioGroup1.Properties)).EndInit();
@@ -518,7 +518,7 @@ namespace easyTrack
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void frmAssetTranApp_Load(object sender, EventArgs e)
+        private void frmDraft_Load(object sender, EventArgs e)
         {
             // The grid has to exist before LoadGrid assigns its DataSource. EditValue has to be
             // set before LoadGrid reads it. Setting EditValue here may also raise
@@ -553,7 +553,7 @@ namespace easyTrack
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void frmAssetTranApp_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmDraft_FormClosing(object sender, FormClosingEventArgs e)
         {
             DataCon.DisableMainButtons();
             // Clears the static flag so the next LoadForm call shows a new instance.

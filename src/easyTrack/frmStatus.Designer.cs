@@ -202,7 +202,7 @@ namespace easyTrack
             Text = "Status Master";
             Load += new System.EventHandler(XtraForm1_Load);
             Activated += new System.EventHandler(frmStatus_Activated);
-            FormClosing += new System.Windows.Forms.FormClosingEventHandler(frmCat_FormClosing);
+            FormClosing += new System.Windows.Forms.FormClosingEventHandler(frmStatus_FormClosing);
             ((System.ComponentModel.ISupportInitialize)splitContainerControl1).EndInit();
             splitContainerControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)groupControl1).EndInit();

@@ -42,7 +42,7 @@ namespace easyTrack
             EnableMainButtons();
         }
 
-        private void frmCat_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmStatus_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Flags 1, 3 and 4 mean new, edit or clone, with entries that may be unsaved.
             if ((DataCon.StatFlag == 1) || (DataCon.StatFlag == 3) || (DataCon.StatFlag == 4))
