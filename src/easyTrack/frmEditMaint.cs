@@ -46,12 +46,12 @@ namespace easyTrack
         private Label label2;
         private Label label6;
         private DevExpress.XtraEditors.MemoEdit textRem;
-        private string cn;
-        private string co;
-        private DateTime cp;
-        private string cq;
-        private string cr;
-        private string cs;
+        private string code;
+        private string description;
+        private DateTime purchaseDate;
+        private string custodian;
+        private string vendorCode;
+        private string vendorName;
         private IContainer components = null;
         ClsMaintenance mainten = new ClsMaintenance();
 
@@ -516,12 +516,12 @@ namespace easyTrack
         {
             get
             {
-                return cn;
+                return code;
             }
 
             set
             {
-                cn = value;
+                code = value;
             }
         }
 
@@ -529,12 +529,12 @@ namespace easyTrack
         {
             get
             {
-                return co;
+                return description;
             }
 
             set
             {
-                co = value;
+                description = value;
             }
         }
 
@@ -542,12 +542,12 @@ namespace easyTrack
         {
             get
             {
-                return cp;
+                return purchaseDate;
             }
 
             set
             {
-                cp = value;
+                purchaseDate = value;
             }
         }
 
@@ -555,12 +555,12 @@ namespace easyTrack
         {
             get
             {
-                return cq;
+                return custodian;
             }
 
             set
             {
-                cq = value;
+                custodian = value;
             }
         }
 
@@ -568,12 +568,12 @@ namespace easyTrack
         {
             get
             {
-                return cr;
+                return vendorCode;
             }
 
             set
             {
-                cr = value;
+                vendorCode = value;
             }
         }
 
@@ -581,12 +581,12 @@ namespace easyTrack
         {
             get
             {
-                return cs;
+                return vendorName;
             }
 
             set
             {
-                cs = value;
+                vendorName = value;
             }
         }
 
