@@ -147,13 +147,12 @@ namespace easyTrack
             {
                 if (selection.SelectedCount > 0)
                 {
-                    String remarks;
+                    String user;
                     ApprovalUserDialog u = new ApprovalUserDialog();
                     if (u.ShowDialog() == DialogResult.OK)
                     {
-                        // The value taken from the dialog's User is the receiving user. It is
-                        // passed where the other actions pass remarks.
-                        remarks = u.User;
+                        // The value taken from the dialog's User is the receiving user.
+                        user = u.User;
                         // Round-trips the current time through a day-level string, so only the
                         // date part is kept and the time becomes midnight.
                         DateTime currentdate = Convert.ToDateTime(DateTime.Now.ToString("dd/MMM/yyyy"));
@@ -166,8 +165,8 @@ namespace easyTrack
                                 // The serial number is read fresh for each row before its update.
                                 // The history row is then written under the same serial.
                                 int txnSlno = GetTransfrSlno(reference.ToString(), (int)trnsId);
-                                approve.UpdateForSendTransfer(remarks, txnSlno, (int)Enumeration.Proceedings.progress, cust_id, (int)trnsId, reference.ToString());
-                                txn.InsertTxnHistory("T", (int)trnsId, txnSlno, user_id, remarks, (int)Enumeration.Proceedings.progress, "send", cust_id);
+                                approve.UpdateForSendTransfer(user, txnSlno, (int)Enumeration.Proceedings.progress, cust_id, (int)trnsId, reference.ToString());
+                                txn.InsertTxnHistory("T", (int)trnsId, txnSlno, user_id, user, (int)Enumeration.Proceedings.progress, "send", cust_id);
                             }
                         }
                         else if (String.Compare(radioGroup1.EditValue.ToString(), "sale", false) == 0)
@@ -178,9 +177,9 @@ namespace easyTrack
                                 // Sale and disposal rows carry no separate reference, so the row
                                 // ID is passed as both arguments.
                                 int txnSlno = GetTxnSlno((int)trnsId, (int)trnsId);
-                                approve.UpdateForSend(remarks, txnSlno, (int)Enumeration.Proceedings.progress, cust_id, (int)trnsId,
+                                approve.UpdateForSend(user, txnSlno, (int)Enumeration.Proceedings.progress, cust_id, (int)trnsId,
                                 (int)trnsId, 0);
-                                txn.InsertTxnHistory("S", (int)trnsId, txnSlno, user_id, remarks, (int)Enumeration.Proceedings.progress, "send", cust_id);
+                                txn.InsertTxnHistory("S", (int)trnsId, txnSlno, user_id, user, (int)Enumeration.Proceedings.progress, "send", cust_id);
                             }
                         }
                         else if (String.Compare(radioGroup1.EditValue.ToString(), "disposal", false) == 0)
@@ -189,9 +188,9 @@ namespace easyTrack
                             {
                                 Object trnsId = (selection.GetSelectedRow(i) as DataRowView)["ID"];
                                 int txnSlno = GetTxnSlno((int)trnsId, (int)trnsId);
-                                approve.UpdateForSend(remarks, txnSlno, (int)Enumeration.Proceedings.progress, cust_id, (int)trnsId,
+                                approve.UpdateForSend(user, txnSlno, (int)Enumeration.Proceedings.progress, cust_id, (int)trnsId,
                                 (int)trnsId, 0);
-                                txn.InsertTxnHistory("D", (int)trnsId, txnSlno, user_id, remarks, (int)Enumeration.Proceedings.progress, "send", cust_id);
+                                txn.InsertTxnHistory("D", (int)trnsId, txnSlno, user_id, user, (int)Enumeration.Proceedings.progress, "send", cust_id);
                             }
                         }
                     }
