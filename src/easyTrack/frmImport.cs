@@ -244,7 +244,7 @@ namespace easyTrack
         public void ExportData()
         {
             int count = 0;
-            int control;
+            int newId;
             // Formatting then parsing the date drops the time of day, so defaulted dates are
             // midnight today. The parse depends on the current culture reading "dd/MMM/yyyy".
             DateTime currentDate = Convert.ToDateTime(DateTime.Now.ToString("dd/MMM/yyyy"));
@@ -484,7 +484,7 @@ namespace easyTrack
                                 // Column layout for custodians: 0 employee id, 1 salutation, 2
                                 // name, 3 department id, 4 contact, 5 email, 6 add date, 7
                                 // remarks.
-                                control = Convert.ToInt32(sdr[0]); 
+                                newId = Convert.ToInt32(sdr[0]); 
                             }
                                var empId = excelRow[0].ToString();
                                 var salutation= excelRow[1].ToString();
@@ -504,7 +504,7 @@ namespace easyTrack
                                     EscapeSql(DataCon.CustomerId), EscapeSql(empId)));
                             if (check == 0)
                             {
-                                    string resulti = clscustodian.InsertCustodian(control, empId, custName, deptId, DataCon.UserId, adddate, DataCon.CustomerId, remarks,salutation,contact,email);
+                                    string resulti = clscustodian.InsertCustodian(newId, empId, custName, deptId, DataCon.UserId, adddate, DataCon.CustomerId, remarks,salutation,contact,email);
                                     if (resulti.Equals(""))
                                     {
                                         count++;
@@ -541,7 +541,7 @@ namespace easyTrack
                             using (SqlDataReader sdr = clsvendor.GetAutoVendorId(DataCon.CustomerId))
                             {
                                 sdr.Read();
-                                control = Convert.ToInt32(sdr[0]); 
+                                newId = Convert.ToInt32(sdr[0]); 
                             }
                                 // Vendor columns are not in field order: 0 name, 1 address, 2
                                 // city, 3 fax, 4 country, 5 postal, 6 mod user, 7 state, 8 web, 9
@@ -569,7 +569,7 @@ namespace easyTrack
                                        EscapeSql(DataCon.CustomerId), EscapeSql(vendorName)));
                             if (check == 0)
                              {
-                                    string resulti = clsvendor.InsertVendor(control, vendorName, address, city, "", email, userId, adddate, customerId,
+                                    string resulti = clsvendor.InsertVendor(newId, vendorName, address, city, "", email, userId, adddate, customerId,
                                         remarks, country, postal, "", web, state, contact, "");
                                     if (resulti.Equals(""))
                                     {
