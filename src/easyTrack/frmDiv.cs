@@ -328,14 +328,14 @@ namespace easyTrack
                 e.Handled = false;
             else
             {
-                int num = e.KeyChar;
-                if ((num > 57 && num < 65))
+                int key = e.KeyChar;
+                if ((key > 57 && key < 65))
                     e.Handled = true;
-                if ((num > 90 && num < 97))
+                if ((key > 90 && key < 97))
                     e.Handled = true;
-                if (num < 48)
+                if (key < 48)
                     e.Handled = true;
-                if (num > 122)
+                if (key > 122)
                     e.Handled = true;
             }
         }
