@@ -252,12 +252,12 @@ namespace easyTrack
                         int slno = GetTransfrSlno(tt_ref.ToString(), (int)id);
 
                         //udpate the txn for approval
-                        approve.UpdateForSendTransfer(user, slno, 1, cust_id, (int)id, tt_ref.ToString());
+                        approve.UpdateForSendTransfer(user, slno, (int)Enumeration.Proceedings.progress, cust_id, (int)id, tt_ref.ToString());
 
 
 
                         //insert into transaction history
-                        txn.InsertTxnHistory("T", (int)id, slno, user_id, user, 1, "send", cust_id);
+                        txn.InsertTxnHistory("T", (int)id, slno, user_id, user, (int)Enumeration.Proceedings.progress, "send", cust_id);
                     }
 
                     //if txn is sale
@@ -270,12 +270,12 @@ namespace easyTrack
                         int slno = GetTxnSlno((int)id, (int)id);
 
                         //update the txn for approval
-                        approve.UpdateForSend(user, slno, 1, cust_id, (int)id, (int)id, 0);
+                        approve.UpdateForSend(user, slno, (int)Enumeration.Proceedings.progress, cust_id, (int)id, (int)id, 0);
 
 
 
                         //insert into transaction history
-                        txn.InsertTxnHistory("S", (int)id, slno, user_id, user, 1, "send", cust_id);
+                        txn.InsertTxnHistory("S", (int)id, slno, user_id, user, (int)Enumeration.Proceedings.progress, "send", cust_id);
                     }
 
                     //if txn is disposal
@@ -289,12 +289,12 @@ namespace easyTrack
                         int slno = GetTxnSlno((int)id, (int)id);
 
                         //update the txn for approval
-                        approve.UpdateForSend(user, slno, 1, cust_id, (int)id, (int)id, 0);
+                        approve.UpdateForSend(user, slno, (int)Enumeration.Proceedings.progress, cust_id, (int)id, (int)id, 0);
 
 
 
                         //insert into transaction history
-                        txn.InsertTxnHistory("D", (int)id, slno, user_id, user, 1, "send", cust_id);
+                        txn.InsertTxnHistory("D", (int)id, slno, user_id, user, (int)Enumeration.Proceedings.progress, "send", cust_id);
 
                     }
                 }
