@@ -36,7 +36,7 @@ namespace easyTrack
         }
         #region Open/Close Events
 
-        private void frmVerifyAssets_Load(object sender, EventArgs e)
+        private void frmAsetsExplorer_Load(object sender, EventArgs e)
         {
             this.LoadGrid();
             this.LoadNames();
@@ -50,13 +50,13 @@ namespace easyTrack
             SetIntialLayOut();
 
         }
-        private void frmVerifyAssets_Activated(object sender, EventArgs e)
+        private void frmAsetsExplorer_Activated(object sender, EventArgs e)
         {
             DataCon.DisableMainButtons();
             DataCon.MainForm.iApprove.Enabled = false;
         }
 
-        private void frmVerifyAssets_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmAsetsExplorer_FormClosing(object sender, FormClosingEventArgs e)
         {
             DataCon.DisableMainButtons();
             // Lets the next LoadForm call show the form again.
@@ -1072,9 +1072,9 @@ namespace easyTrack
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "frmAsetsExplorer";
             this.Text = "Asset Data Explorer";
-            this.Load += new System.EventHandler(this.frmVerifyAssets_Load);
-            this.Activated += new System.EventHandler(this.frmVerifyAssets_Activated);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmVerifyAssets_FormClosing);
+            this.Load += new System.EventHandler(this.frmAsetsExplorer_Load);
+            this.Activated += new System.EventHandler(this.frmAsetsExplorer_Activated);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmAsetsExplorer_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).EndInit();
             this.splitContainerControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.lookupFormat.Properties)).EndInit();

@@ -674,7 +674,7 @@ namespace easyTrack
             this.Text = "Assets Custom View";
             this.Load += new System.EventHandler(this.frmAssetscustom_Load);
             this.Activated += new System.EventHandler(this.frmAssetscustom_Activated);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmVerifyAssets_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmAssetscustom_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).EndInit();
             this.splitContainerControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();

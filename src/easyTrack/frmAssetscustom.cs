@@ -78,7 +78,7 @@ namespace easyTrack
             }
         }
 
-        private void frmVerifyAssets_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmAssetscustom_FormClosing(object sender, FormClosingEventArgs e)
         {
             DataCon.DisableMainButtons();
             // Clearing the flag lets the next LoadForm call show a new instance.
