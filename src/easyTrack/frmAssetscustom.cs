@@ -56,17 +56,17 @@ namespace easyTrack
                 // Tag must hold a numeric menu id, or Convert throws.
                 gridlayout.Menu_id = Convert.ToInt32(this.Tag);
                 gridlayout.flag = 3;
-                object o = gridlayout.GetLayoutNameBasedOnid();
-                if (o != null)
+                object name = gridlayout.GetLayoutNameBasedOnid();
+                if (name != null)
                 {
-                    this.Text = o.ToString();
+                    this.Text = name.ToString();
                 }
                 gridlayout.flag = 5;
-                object fileBytes = gridlayout.GetLayoutFormat();
-                if (fileBytes != null)
+                object layout = gridlayout.GetLayoutFormat();
+                if (layout != null)
                 {
                     // The stored layout text goes back as UTF-8, the encoding the grid saves it in.
-                    byte[] byteArray = Encoding.UTF8.GetBytes(fileBytes.ToString());
+                    byte[] byteArray = Encoding.UTF8.GetBytes(layout.ToString());
                     MemoryStream strm = new MemoryStream(byteArray);
                     gridView1.RestoreLayoutFromStream(strm);
                 }

@@ -71,18 +71,18 @@ namespace easyTrack
                 // The flag must be set before each Get call, because both calls use the same
                 // gridlayout object.
                 gridlayout.flag = 3;
-                object o = gridlayout.GetLayoutNameBasedOnid();
-                if (o != null)
+                object name = gridlayout.GetLayoutNameBasedOnid();
+                if (name != null)
                 {
-                    this.Text = o.ToString();
+                    this.Text = name.ToString();
                 }
 
                 gridlayout.flag = 5;
-                object o2 = gridlayout.GetLayoutFormat();
-                if (o2 != null)
+                object layout = gridlayout.GetLayoutFormat();
+                if (layout != null)
                 {
                     // The stored layout text goes back as UTF-8, the encoding the grid saves it in.
-                    Byte[] byteArray = Encoding.UTF8.GetBytes(o2.ToString());
+                    Byte[] byteArray = Encoding.UTF8.GetBytes(layout.ToString());
                     MemoryStream ms = new MemoryStream(byteArray);
                     // This runs after LoadGrid in Load, so the restored layout is applied to
                     // columns that are already bound.

@@ -260,19 +260,19 @@ namespace easyTrack
             gridlayout.App_Type = "D";
             // Runs on every selection change. When EditValue is null, Convert.ToInt32 yields 0.
             gridlayout.Menu_id = Convert.ToInt32(lookupFormat.EditValue);
-            object r = gridlayout.GetLayoutNameBasedOnid();
-            if (r != null)
+            object name = gridlayout.GetLayoutNameBasedOnid();
+            if (name != null)
             {
-                textLayoutName.Text = r.ToString();
+                textLayoutName.Text = name.ToString();
             }
             // The same object is reused for the format query after the name query, so only flag
             // changes between the two calls.
             gridlayout.flag = 5;
-            object s = gridlayout.GetLayoutFormat();
-            if (s != null)
+            object layout = gridlayout.GetLayoutFormat();
+            if (layout != null)
             {
                 // Restored as UTF-8 bytes, the encoding the grid saves its layout in.
-                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(s.ToString());
+                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(layout.ToString());
                 MemoryStream xmlMemStream = new MemoryStream(bytes);
                 gridView1.RestoreLayoutFromStream(xmlMemStream);      
             }

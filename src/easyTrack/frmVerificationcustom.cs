@@ -62,11 +62,11 @@ namespace easyTrack
                 this.gridlayout.App_Type = "D";
                 this.gridlayout.Menu_id = Convert.ToInt32(this.Tag);
                 this.gridlayout.flag = 3;
-                object key = this.gridlayout.GetLayoutNameBasedOnid();
+                object name = this.gridlayout.GetLayoutNameBasedOnid();
                 // Without a saved name the designer title "Assets Verification View" stays.
-                if (key != null)
+                if (name != null)
                 {
-                    this.Text = key.ToString();
+                    this.Text = name.ToString();
                 }
                 // The same gridlayout object serves both lookups; flag selects the query, 3 for
                 // the title and 5 for the saved layout, so flag must be set before each call.
