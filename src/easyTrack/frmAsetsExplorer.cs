@@ -194,8 +194,8 @@ namespace easyTrack
             // Clears the list of saved layouts because New mode does not pick an existing one.
             this.lookupFormat.Properties.DataSource = null;
             // Restores the layout captured at load time and discards any layout the user opened.
-            byte[] ms1 = Encoding.UTF8.GetBytes(IntialLayout);
-            MemoryStream ms = new MemoryStream(ms1);
+            byte[] bytes = Encoding.UTF8.GetBytes(IntialLayout);
+            MemoryStream ms = new MemoryStream(bytes);
             this.gridView1.RestoreLayoutFromStream(ms);
         }
         private void btn_open_Click(object sender, EventArgs e)
@@ -221,8 +221,8 @@ namespace easyTrack
                 // The constructor's tag must parse as an integer because it is used as the parent
                 // view id.
                 gridlayout.Parent_View_ID = Convert.ToInt32(this.Tag);
-                DataTable dtBranch = gridlayout.GetLayoutName();
-                this.lookupFormat.Properties.DataSource = dtBranch;
+                DataTable dtLayout = gridlayout.GetLayoutName();
+                this.lookupFormat.Properties.DataSource = dtLayout;
                 this.lookupFormat.Properties.DisplayMember = "Layout_Name";
                 this.lookupFormat.Properties.ValueMember = "Menu_ID";
             }
@@ -301,8 +301,8 @@ namespace easyTrack
             // When no layout text is returned, the grid keeps its current layout.
             if (layout != null)
             {
-                byte[] ms1 = Encoding.UTF8.GetBytes(layout.ToString());
-                MemoryStream ms = new MemoryStream(ms1);
+                byte[] bytes = Encoding.UTF8.GetBytes(layout.ToString());
+                MemoryStream ms = new MemoryStream(bytes);
                 this.gridView1.RestoreLayoutFromStream(ms);
             }
         }

@@ -75,9 +75,9 @@ namespace easyTrack
                 if (ObjLayoutFormat != null)
                 {
                     // The stored layout text goes back as UTF-8, the encoding the grid saves it in.
-                    Byte[] streamArray = System.Text.Encoding.UTF8.GetBytes(ObjLayoutFormat.ToString());
-                    MemoryStream zipFileMemoryStream = new MemoryStream(streamArray);
-                    gridView1.RestoreLayoutFromStream(zipFileMemoryStream);
+                    Byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(ObjLayoutFormat.ToString());
+                    MemoryStream stream = new MemoryStream(byteArray);
+                    gridView1.RestoreLayoutFromStream(stream);
                 }
             }
             catch (Exception)

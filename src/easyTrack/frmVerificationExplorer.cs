@@ -176,8 +176,8 @@ namespace easyTrack
 
             // Restores the layout captured by SetIntialLayOut when the form loaded, discarding any
             // opened layout.
-            var str = System.Text.Encoding.UTF8.GetBytes(IntialLayout);
-            MemoryStream ms = new MemoryStream(str);
+            var bytes = System.Text.Encoding.UTF8.GetBytes(IntialLayout);
+            MemoryStream ms = new MemoryStream(bytes);
             gridView1.RestoreLayoutFromStream(ms);
           
         }
@@ -233,13 +233,13 @@ namespace easyTrack
                     gridlayout.Menu_id = Convert.ToInt32(lookupFormat.EditValue);
 
                 }
-                Stream str1 = new MemoryStream();
-                gridView1.SaveLayoutToStream(str1);
+                Stream stream = new MemoryStream();
+                gridView1.SaveLayoutToStream(stream);
                 // SaveLayoutToStream leaves the position at the end, so without this seek
                 // ReadToEnd would return an empty string and an empty layout would be stored.
-                str1.Seek(0, System.IO.SeekOrigin.Begin);
-                StreamReader reader1 = new StreamReader(str1);
-                string xmlOutput1 = reader1.ReadToEnd();
+                stream.Seek(0, System.IO.SeekOrigin.Begin);
+                StreamReader reader = new StreamReader(stream);
+                string xmlOutput1 = reader.ReadToEnd();
                 gridlayout.Layout_Format = xmlOutput1;
 
 
@@ -293,8 +293,8 @@ namespace easyTrack
             if (olayout != null)
             {
 
-                var str = System.Text.Encoding.UTF8.GetBytes(olayout.ToString());
-                MemoryStream ms = new MemoryStream(str);
+                var bytes = System.Text.Encoding.UTF8.GetBytes(olayout.ToString());
+                MemoryStream ms = new MemoryStream(bytes);
                 gridView1.RestoreLayoutFromStream(ms);
 
 
@@ -312,11 +312,11 @@ namespace easyTrack
 
             try
             {
-                Stream str1 = new MemoryStream();
-                gridView1.SaveLayoutToStream(str1);
-                str1.Seek(0, System.IO.SeekOrigin.Begin);
-                StreamReader reader1 = new StreamReader(str1);
-                string xmlOutput1 = reader1.ReadToEnd();
+                Stream stream = new MemoryStream();
+                gridView1.SaveLayoutToStream(stream);
+                stream.Seek(0, System.IO.SeekOrigin.Begin);
+                StreamReader reader = new StreamReader(stream);
+                string xmlOutput1 = reader.ReadToEnd();
                 IntialLayout = xmlOutput1;
                
             }
