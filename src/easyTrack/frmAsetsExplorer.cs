@@ -254,8 +254,7 @@ namespace easyTrack
                 // returns an empty string.
                 stream.Seek(0, SeekOrigin.Begin);
                 var reader = new StreamReader(stream);
-                string text = reader.ReadToEnd();
-                gridlayout.Layout_Format = text;
+                gridlayout.Layout_Format = reader.ReadToEnd();
 
 
                 // The button mode picks the operation: "New" sends flag 1 and any other mode sends

@@ -227,8 +227,7 @@ namespace easyTrack
                 // and ReadToEnd would otherwise return an empty string.
                 str.Seek(0, SeekOrigin.Begin);
                 StreamReader reader = new StreamReader(str);
-                string text = reader.ReadToEnd();
-                gridlayout.Layout_Format = text;
+                gridlayout.Layout_Format = reader.ReadToEnd();
 
                 // Mode is "Edit" only after Open is pressed; saving a new name while a layout is
                 // selected in Edit mode updates that record, name included. With no layout

@@ -239,8 +239,7 @@ namespace easyTrack
                 // ReadToEnd would return an empty string and an empty layout would be stored.
                 stream.Seek(0, System.IO.SeekOrigin.Begin);
                 StreamReader reader = new StreamReader(stream);
-                string xmlOutput1 = reader.ReadToEnd();
-                gridlayout.Layout_Format = xmlOutput1;
+                gridlayout.Layout_Format = reader.ReadToEnd();
 
 
                 // Mode is "New" after load or the New button and "Edit" after Open, so it picks
@@ -316,8 +315,7 @@ namespace easyTrack
                 gridView1.SaveLayoutToStream(stream);
                 stream.Seek(0, System.IO.SeekOrigin.Begin);
                 StreamReader reader = new StreamReader(stream);
-                string xmlOutput1 = reader.ReadToEnd();
-                IntialLayout = xmlOutput1;
+                IntialLayout = reader.ReadToEnd();
                
             }
             catch (Exception)
