@@ -122,7 +122,7 @@ namespace easyTrack
         {
             int c_in_out = 0;
             string max = string.Empty;
-            string str = string.Empty;
+            string messages = string.Empty;
             // Round-tripping through the date string drops the time of day, so only today's date
             // is stored.
             DateTime txndt = Convert.ToDateTime(DateTime.Now.ToString("dd/MMM/yyyy"));
@@ -143,14 +143,14 @@ namespace easyTrack
                     object cid = (selection.GetSelectedRow(i) as DataRowView)["custodian_id"];
                    
                     // The messages of all rows' saves are kept, so a failure on any row is shown.
-                    str += clsasset.SaveCheckInOutStatus(max, asscode.ToString(), txndt, c_in_out, textRemarks.Text, DataCon.CustomerId, DataCon.UserId, 2, Convert.ToInt32(cid));
+                    messages += clsasset.SaveCheckInOutStatus(max, asscode.ToString(), txndt, c_in_out, textRemarks.Text, DataCon.CustomerId, DataCon.UserId, 2, Convert.ToInt32(cid));
                 }
                
                 // An empty message means every row saved. In that case the grid reloads, which
                 // also clears the ticks.
-                if (str != "")
+                if (messages != "")
                 {
-                    DevExpress.XtraEditors.XtraMessageBox.Show(str, "Check InOut");
+                    DevExpress.XtraEditors.XtraMessageBox.Show(messages, "Check InOut");
                 }
                 else
                 {

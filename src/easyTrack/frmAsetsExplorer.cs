@@ -137,10 +137,10 @@ namespace easyTrack
 
             foreach (var Values in ColList)
             {
-                string s = Values.Key;
+                string key = Values.Key;
                 // Each settings column name must match a grid column's field name, or the lookup
                 // fails. A stored 1 shows the column and any other number hides it.
-                this.gridView1.Columns[s].Visible = Values.Value == 1 ? true : false;
+                this.gridView1.Columns[key].Visible = Values.Value == 1 ? true : false;
             }
 
             for (int i = 0; DataCon.UDF != null && i < DataCon.UDF.Count; i++)

@@ -114,10 +114,10 @@ namespace easyTrack
 
         public static string GetTxnRefNo()
         {
-            string str = "TRFR000000";
+            string lastRefNo = "TRFR000000";
             using (DataTable assetTransferCount = assettransfer.GetAssetTransferCount(DataCon.CustomerId))
             {
-                string str2 = str;
+                string txnRefNo = lastRefNo;
                 // When the count table has no rows the method returns "TRFR000000" unchanged as
                 // the first reference.
                 if (assetTransferCount.Rows.Count > 0)
@@ -125,18 +125,18 @@ namespace easyTrack
                     using (SqlDataReader reader = assettransfer.GetAutoAssetTransferNo(DataCon.CustomerId))
                     {
                         reader.Read();
-                        str = reader[0].ToString();
+                        lastRefNo = reader[0].ToString();
                         // The reference is "TRFR" plus a six-digit counter. For example,
                         // "TRFR000041" becomes 41 + 1 = 42 and is padded back to "TRFR000042". A
                         // counter past 999999 comes out seven digits long, and a suffix that is
                         // not numeric throws.
-                        str2 = str.Substring(4);
-                        string str3 = (Convert.ToInt32(str2) + 1).ToString();
-                        str3 = "TRFR" + str3.PadLeft(6, '0');
-                        str2 = str3;
+                        txnRefNo = lastRefNo.Substring(4);
+                        string nextRefNo = (Convert.ToInt32(txnRefNo) + 1).ToString();
+                        nextRefNo = "TRFR" + nextRefNo.PadLeft(6, '0');
+                        txnRefNo = nextRefNo;
                     }
                 }
-                return str2;
+                return txnRefNo;
             }
         }
 
