@@ -14,7 +14,7 @@ namespace easyTrack
         private static volatile List<KeyValuePair<string, int>> ColList = new List<KeyValuePair<string, int>>();
         private DevExpress.XtraGrid.Columns.GridColumn gc;
         private ClsGridLayout gridlayout;
-        private readonly ClsReport clsasset = new ClsReport();
+        private readonly ClsReport clsreport = new ClsReport();
         private DataCon dc = new DataCon();
         private static int i;
         public frmVerificationcustom(string tag)
@@ -146,7 +146,7 @@ namespace easyTrack
         public void LoadGrid()
         {
            
-            gridControl1.DataSource = clsasset.GetVerificationReport(DataCon.CustomerId, DataCon.CompanyId);
+            gridControl1.DataSource = clsreport.GetVerificationReport(DataCon.CustomerId, DataCon.CompanyId);
 
             
             this.gridView1.BestFitColumns();
