@@ -36,7 +36,7 @@ namespace easyTrack
         }
         #region Open/Close Events
 
-        private void frmVerifyAssets_Load(object sender, EventArgs e)
+        private void frmAsetsExplorer_Load(object sender, EventArgs e)
         {
             this.LoadGrid();
             this.LoadNames();
@@ -50,13 +50,13 @@ namespace easyTrack
             SetIntialLayOut();
 
         }
-        private void frmVerifyAssets_Activated(object sender, EventArgs e)
+        private void frmAsetsExplorer_Activated(object sender, EventArgs e)
         {
             DataCon.DisableMainButtons();
             DataCon.MainForm.iApprove.Enabled = false;
         }
 
-        private void frmVerifyAssets_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmAsetsExplorer_FormClosing(object sender, FormClosingEventArgs e)
         {
             DataCon.DisableMainButtons();
             // Lets the next LoadForm call show the form again.
@@ -137,10 +137,10 @@ namespace easyTrack
 
             foreach (var Values in ColList)
             {
-                string s = Values.Key;
+                string key = Values.Key;
                 // Each settings column name must match a grid column's field name, or the lookup
                 // fails. A stored 1 shows the column and any other number hides it.
-                this.gridView1.Columns[s].Visible = Values.Value == 1 ? true : false;
+                this.gridView1.Columns[key].Visible = Values.Value == 1 ? true : false;
             }
 
             for (int i = 0; DataCon.UDF != null && i < DataCon.UDF.Count; i++)
@@ -194,8 +194,8 @@ namespace easyTrack
             // Clears the list of saved layouts because New mode does not pick an existing one.
             this.lookupFormat.Properties.DataSource = null;
             // Restores the layout captured at load time and discards any layout the user opened.
-            byte[] ms1 = Encoding.UTF8.GetBytes(IntialLayout);
-            MemoryStream ms = new MemoryStream(ms1);
+            byte[] bytes = Encoding.UTF8.GetBytes(IntialLayout);
+            MemoryStream ms = new MemoryStream(bytes);
             this.gridView1.RestoreLayoutFromStream(ms);
         }
         private void btn_open_Click(object sender, EventArgs e)
@@ -221,8 +221,8 @@ namespace easyTrack
                 // The constructor's tag must parse as an integer because it is used as the parent
                 // view id.
                 gridlayout.Parent_View_ID = Convert.ToInt32(this.Tag);
-                DataTable dtBranch = gridlayout.GetLayoutName();
-                this.lookupFormat.Properties.DataSource = dtBranch;
+                DataTable dtLayout = gridlayout.GetLayoutName();
+                this.lookupFormat.Properties.DataSource = dtLayout;
                 this.lookupFormat.Properties.DisplayMember = "Layout_Name";
                 this.lookupFormat.Properties.ValueMember = "Menu_ID";
             }
@@ -254,8 +254,7 @@ namespace easyTrack
                 // returns an empty string.
                 stream.Seek(0, SeekOrigin.Begin);
                 var reader = new StreamReader(stream);
-                string text = reader.ReadToEnd();
-                gridlayout.Layout_Format = text;
+                gridlayout.Layout_Format = reader.ReadToEnd();
 
 
                 // The button mode picks the operation: "New" sends flag 1 and any other mode sends
@@ -301,8 +300,8 @@ namespace easyTrack
             // When no layout text is returned, the grid keeps its current layout.
             if (layout != null)
             {
-                byte[] ms1 = Encoding.UTF8.GetBytes(layout.ToString());
-                MemoryStream ms = new MemoryStream(ms1);
+                byte[] bytes = Encoding.UTF8.GetBytes(layout.ToString());
+                MemoryStream ms = new MemoryStream(bytes);
                 this.gridView1.RestoreLayoutFromStream(ms);
             }
         }
@@ -1072,9 +1071,9 @@ namespace easyTrack
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "frmAsetsExplorer";
             this.Text = "Asset Data Explorer";
-            this.Load += new System.EventHandler(this.frmVerifyAssets_Load);
-            this.Activated += new System.EventHandler(this.frmVerifyAssets_Activated);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmVerifyAssets_FormClosing);
+            this.Load += new System.EventHandler(this.frmAsetsExplorer_Load);
+            this.Activated += new System.EventHandler(this.frmAsetsExplorer_Activated);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmAsetsExplorer_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).EndInit();
             this.splitContainerControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.lookupFormat.Properties)).EndInit();

@@ -227,8 +227,7 @@ namespace easyTrack
                 // and ReadToEnd would otherwise return an empty string.
                 str.Seek(0, SeekOrigin.Begin);
                 StreamReader reader = new StreamReader(str);
-                string text = reader.ReadToEnd();
-                gridlayout.Layout_Format = text;
+                gridlayout.Layout_Format = reader.ReadToEnd();
 
                 // Mode is "Edit" only after Open is pressed; saving a new name while a layout is
                 // selected in Edit mode updates that record, name included. With no layout
@@ -260,19 +259,19 @@ namespace easyTrack
             gridlayout.App_Type = "D";
             // Runs on every selection change. When EditValue is null, Convert.ToInt32 yields 0.
             gridlayout.Menu_id = Convert.ToInt32(lookupFormat.EditValue);
-            object r = gridlayout.GetLayoutNameBasedOnid();
-            if (r != null)
+            object name = gridlayout.GetLayoutNameBasedOnid();
+            if (name != null)
             {
-                textLayoutName.Text = r.ToString();
+                textLayoutName.Text = name.ToString();
             }
             // The same object is reused for the format query after the name query, so only flag
             // changes between the two calls.
             gridlayout.flag = 5;
-            object s = gridlayout.GetLayoutFormat();
-            if (s != null)
+            object layout = gridlayout.GetLayoutFormat();
+            if (layout != null)
             {
                 // Restored as UTF-8 bytes, the encoding the grid saves its layout in.
-                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(s.ToString());
+                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(layout.ToString());
                 MemoryStream xmlMemStream = new MemoryStream(bytes);
                 gridView1.RestoreLayoutFromStream(xmlMemStream);      
             }

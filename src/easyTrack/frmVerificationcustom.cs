@@ -14,7 +14,7 @@ namespace easyTrack
         private static volatile List<KeyValuePair<string, int>> ColList = new List<KeyValuePair<string, int>>();
         private DevExpress.XtraGrid.Columns.GridColumn gc;
         private ClsGridLayout gridlayout;
-        private readonly ClsReport clsasset = new ClsReport();
+        private readonly ClsReport clsreport = new ClsReport();
         private DataCon dc = new DataCon();
         private static int i;
         public frmVerificationcustom(string tag)
@@ -62,11 +62,11 @@ namespace easyTrack
                 this.gridlayout.App_Type = "D";
                 this.gridlayout.Menu_id = Convert.ToInt32(this.Tag);
                 this.gridlayout.flag = 3;
-                object key = this.gridlayout.GetLayoutNameBasedOnid();
+                object name = this.gridlayout.GetLayoutNameBasedOnid();
                 // Without a saved name the designer title "Assets Verification View" stays.
-                if (key != null)
+                if (name != null)
                 {
-                    this.Text = key.ToString();
+                    this.Text = name.ToString();
                 }
                 // The same gridlayout object serves both lookups; flag selects the query, 3 for
                 // the title and 5 for the saved layout, so flag must be set before each call.
@@ -146,7 +146,7 @@ namespace easyTrack
         public void LoadGrid()
         {
            
-            gridControl1.DataSource = clsasset.GetVerificationReport(DataCon.CustomerId, DataCon.CompanyId);
+            gridControl1.DataSource = clsreport.GetVerificationReport(DataCon.CustomerId, DataCon.CompanyId);
 
             
             this.gridView1.BestFitColumns();
