@@ -40,11 +40,11 @@ namespace easyTrack
 
         #region Event Handlers
         /// <summary>
-        /// Handles the Load event of the frmAssetDisp control.
+        /// Handles the Load event of the frmAssetMaster control.
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void frmAssetDisp_Load(object sender, EventArgs e)
+        private void frmAssetMaster_Load(object sender, EventArgs e)
         {
             DataCon.AssetFlag = 0;
             EnableMainButtons();
@@ -91,11 +91,11 @@ namespace easyTrack
             EnableMainButtons();
         }
         /// <summary>
-        /// Handles the FormClosing event of the frmAssetDisp control.
+        /// Handles the FormClosing event of the frmAssetMaster control.
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.Windows.Forms.FormClosingEventArgs"/> instance containing the event data.</param>
-        private void frmAssetDisp_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmAssetMaster_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Flags 1 (new), 3 (edit) and 4 (clone) mean unsaved input may exist. Flag 0 (loaded),
             // 2 (viewing) and 5 (after delete) close without asking.

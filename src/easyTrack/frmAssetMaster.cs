@@ -2578,9 +2578,9 @@ namespace easyTrack {
             Name = "frmAssetMaster";
             Tag = "Asset Master";
             Text = "Asset Master";
-            Load += new System.EventHandler(frmAssetDisp_Load);
+            Load += new System.EventHandler(frmAssetMaster_Load);
             Activated += new System.EventHandler(frmAssetMaster_Activated);
-            FormClosing += new System.Windows.Forms.FormClosingEventHandler(frmAssetDisp_FormClosing);
+            FormClosing += new System.Windows.Forms.FormClosingEventHandler(frmAssetMaster_FormClosing);
             ((System.ComponentModel.ISupportInitialize)splitContainerControl1).EndInit();
             splitContainerControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)xtraTabControl1).EndInit();
