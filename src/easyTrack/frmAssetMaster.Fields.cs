@@ -108,7 +108,7 @@ namespace easyTrack
         {
             for (int n = 0; n < xtraTabControl1.TabPages.Count; n++)
                 EnableAllFields(xtraTabControl1.TabPages[n], flag);
-            checkEdit2_CheckedChanged(insuranceCheck, EventArgs.Empty);
+            insuranceCheck_CheckedChanged(insuranceCheck, EventArgs.Empty);
             cmbformat.Enabled = flag && barcodePrintCheck.Checked;
         }
 

@@ -272,7 +272,7 @@ namespace easyTrack
             return autoassetcode;
         }
 
-        private void checkEdit2_CheckedChanged(object sender, EventArgs e)
+        private void insuranceCheck_CheckedChanged(object sender, EventArgs e)
         {
             // The six insurance inputs are always enabled or disabled together, following the
             // check box.

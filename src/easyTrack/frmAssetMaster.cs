@@ -1728,7 +1728,7 @@ namespace easyTrack {
             insuranceCheck.Properties.Caption = "Insurance";
             insuranceCheck.Size = new System.Drawing.Size(77, 19);
             insuranceCheck.TabIndex = 36;
-            insuranceCheck.CheckedChanged += new System.EventHandler(checkEdit2_CheckedChanged);
+            insuranceCheck.CheckedChanged += new System.EventHandler(insuranceCheck_CheckedChanged);
             // 
             // labelControl22
             // 
