@@ -385,50 +385,50 @@ namespace easyTrack
 
                  dt = clsasset.GetInsurance(code, DataCon.CustomerId);
                  insuranceCheck.Checked = false;
-                 DataRow dr1;
+                 DataRow row;
                  // Only the first insurance row is shown. With no row, the check stays off and the
                  // insurance fields stay empty.
                  if (dt != null && dt.Rows.Count > 0)
                  {
-                     dr1 = dt.Rows[0];
+                     row = dt.Rows[0];
                      insuranceCheck.Checked = true;
-                     insuranceLookup.EditValue = dr1["Insurance_agency"];
-                     fromDateEdit.DateTime = Convert.ToDateTime(dr1["Valid_from"]);
-                     toDateEdit.DateTime = Convert.ToDateTime(dr1["Valid_To"]);
-                     textInsuredAmount.Text = dr1["Insurance_amount"] + "";
-                     textInsuredValue.Text = dr1["Insured_Value"] + "";
-                     renewalCheck.Checked = Convert.ToBoolean(dr1["renewal_req"]);
+                     insuranceLookup.EditValue = row["Insurance_agency"];
+                     fromDateEdit.DateTime = Convert.ToDateTime(row["Valid_from"]);
+                     toDateEdit.DateTime = Convert.ToDateTime(row["Valid_To"]);
+                     textInsuredAmount.Text = row["Insurance_amount"] + "";
+                     textInsuredValue.Text = row["Insured_Value"] + "";
+                     renewalCheck.Checked = Convert.ToBoolean(row["renewal_req"]);
                  }
                xtraTabControl1.SelectedTabPageIndex = 0;
 
                  dt = clsasset.GetPicture1(string.Format("select ImageId,Udf01,Udf02,Udf03,Udf04,Udf05,Udf06,Udf07,Udf08,Udf09,Udf10,Udf11,Udf12 from tbl_fa_asset where asset_code='{0}'", code.Replace("'", "''")));
                  // The asset row must exist. If the query returns none, the resulting exception is
                  // shown by the catch below.
-                 dr1 = dt.Rows[0];
+                 row = dt.Rows[0];
                  int imageid;
-                 if (dr1["ImageId"] != DBNull.Value)
+                 if (row["ImageId"] != DBNull.Value)
                  {
-                     imageid = Convert.ToInt32(dr1["ImageId"]);
+                     imageid = Convert.ToInt32(row["ImageId"]);
                      BindImage(imageid);
                  }
                  else
                  {
                      pictureEdit1.Image = null;
                  }
-                 string nn;
-                 TextEdit t;
-                 string s;
+                 string index;
+                 TextEdit txt;
+                 string value;
                  // Column 0 is ImageId, so field i reads column i+1. For example, i = 3 gives
                  // control "text03" and column Udf04. An empty value leaves its box empty and the
                  // loop goes on to the next field.
                  for(int i=0;DataCon.UDF != null && i<DataCon.UDF.Count;i++)
                  {
-                     nn = i.ToString().PadLeft(2, '0');
-                     t = (TextEdit)groupControl6.Controls["text"+nn];
-                     s= dr1[i+1] + "";
-                     if (s.Equals(""))
+                     index = i.ToString().PadLeft(2, '0');
+                     txt = (TextEdit)groupControl6.Controls["text"+index];
+                     value= row[i+1] + "";
+                     if (value.Equals(""))
                          continue;
-                    t.Text = dr1[i + 1] + "";
+                    txt.Text = row[i + 1] + "";
                  }
             }
             catch (Exception x)
@@ -520,11 +520,11 @@ namespace easyTrack
                 // The delete only sets the Deleted flag and is limited to the current customer and
                 // company. An empty return string means success. Any other text is the message to
                 // show.
-                string q = clsasset.UpdateDelFlag(string.Format("update tbl_fa_asset set Deleted=1 where asset_code='{0}' and  Customer_ID='{1}' and Company_Id={2}", safeCode, DataCon.CustomerId.Replace("'", "''"), DataCon.CompanyId));
-                if (q.Equals(""))
+                string msg = clsasset.UpdateDelFlag(string.Format("update tbl_fa_asset set Deleted=1 where asset_code='{0}' and  Customer_ID='{1}' and Company_Id={2}", safeCode, DataCon.CustomerId.Replace("'", "''"), DataCon.CompanyId));
+                if (msg.Equals(""))
                 {
-                     q = string.Format("Asset :{0} deleted",code);
-                    clsasset.LogEvent(DateTime.Now, DataCon.UserId, q, DataCon.CustomerId);
+                     msg = string.Format("Asset :{0} deleted",code);
+                    clsasset.LogEvent(DateTime.Now, DataCon.UserId, msg, DataCon.CustomerId);
                     // Flag 5 lets the form close afterwards without a save prompt.
                     DataCon.AssetFlag = 5;
                     LoadGrid();
@@ -532,7 +532,7 @@ namespace easyTrack
                 }
                 else
                 {
-                    DevExpress.XtraEditors.XtraMessageBox.Show(q, "Asset Master");
+                    DevExpress.XtraEditors.XtraMessageBox.Show(msg, "Asset Master");
                 }
             }
             catch (Exception x)
