@@ -39,123 +39,123 @@ namespace easyTrack
                 case "minor":
                     // The selection is captured before the data source is replaced and written
                     // back after, so reloading a list keeps what was picked.
-                    object value = null;
-                    if (minorLookup.EditValue != null) value = minorLookup.EditValue;
+                    object minorValue = null;
+                    if (minorLookup.EditValue != null) minorValue = minorLookup.EditValue;
                     // When Category2Link is 0 all subcategories load. Otherwise they are filtered
                     // by the major category, and an empty major converts to id 0.
                     minorLookup.Properties.DataSource = DataCon.Category2Link == 0 ? new ClsAssetSubcategory().GetAssetSubCategory(DataCon.CustomerId) : new ClsAssetSubcategory().GetAssetSubCategoryChange(DataCon.CustomerId, Convert.ToInt32(majorLookup.EditValue));
                     minorLookup.Properties.DisplayMember = "SubCategory_Name";
                     minorLookup.Properties.ValueMember = "SubCategory_ID";
-                    minorLookup.EditValue = value;
+                    minorLookup.EditValue = minorValue;
 
                     break;
 
                 case "cat3":
-                    object value1 = null;
-                    if (cat3Lookup.EditValue != null) value1 = cat3Lookup.EditValue;
+                    object cat3Value = null;
+                    if (cat3Lookup.EditValue != null) cat3Value = cat3Lookup.EditValue;
                     cat3Lookup.Properties.DataSource = DataCon.Category3Link == 0 ? new ClsCat3().GetAssetSubCategory(DataCon.CustomerId) : new ClsCat3().GetAssetSubCategoryChange(DataCon.CustomerId, Convert.ToInt32(minorLookup.EditValue));
                     cat3Lookup.Properties.DisplayMember = "Sub_SubCategory_Name";
                     cat3Lookup.Properties.ValueMember = "Sub_SubCategory_ID";
 
-                    cat3Lookup.EditValue = value1;
+                    cat3Lookup.EditValue = cat3Value;
 
                     break;
 
                 case "cat4":
-                    object value2 = null;
-                    if (cat4Lookup.EditValue != null) value2 = cat4Lookup.EditValue;
+                    object cat4Value = null;
+                    if (cat4Lookup.EditValue != null) cat4Value = cat4Lookup.EditValue;
                     cat4Lookup.Properties.DataSource = DataCon.Category4Link == 0 ? new ClsCat4().GetAssetSubCategory(DataCon.CustomerId) : new ClsCat4().GetAssetSubCategoryChange(DataCon.CustomerId, Convert.ToInt32(cat3Lookup.EditValue));
                     cat4Lookup.Properties.DisplayMember = "Sub_SubCategory4_Name";
                     cat4Lookup.Properties.ValueMember = "Sub_SubCategory4_ID";
 
-                    cat4Lookup.EditValue = value2;
+                    cat4Lookup.EditValue = cat4Value;
                     
                     break;
 
                 case "branch":
-                    object value3 = null;
-                    if (branchLookUp.EditValue != null) value3 = branchLookUp.EditValue;
+                    object branchValue = null;
+                    if (branchLookUp.EditValue != null) branchValue = branchLookUp.EditValue;
                     branchLookUp.Properties.DataSource = new ClsBranch().GetBranch(DataCon.CustomerId);
                     branchLookUp.Properties.DisplayMember = "Branch_Name";
                     branchLookUp.Properties.ValueMember = "Branch_Code";
 
-                    branchLookUp.EditValue = value3;
+                    branchLookUp.EditValue = branchValue;
                     
                     break;
 
                 case "division":
-                    object value4 = null;
-                    if (divLookUp.EditValue != null) value4 = divLookUp.EditValue;
+                    object divisionValue = null;
+                    if (divLookUp.EditValue != null) divisionValue = divLookUp.EditValue;
                     divLookUp.Properties.DataSource = new ClsDivision().GetDivision(DataCon.CustomerId);
                     divLookUp.Properties.DisplayMember = "division_name";
                     divLookUp.Properties.ValueMember = "division_id";
 
-                    divLookUp.EditValue = value4;
+                    divLookUp.EditValue = divisionValue;
                     
                     break;
 
                 case "department":
-                    object value5 = null;
-                    if (deptLookUp.EditValue != null) value5 = deptLookUp.EditValue;
+                    object departmentValue = null;
+                    if (deptLookUp.EditValue != null) departmentValue = deptLookUp.EditValue;
                     deptLookUp.Properties.DataSource = new ClsDepartment().GetDepartment(DataCon.CustomerId);
                     deptLookUp.Properties.DisplayMember = "department_name";
                     deptLookUp.Properties.ValueMember = "department_id";
 
-                    deptLookUp.EditValue = value5;
+                    deptLookUp.EditValue = departmentValue;
                     
                     break;
 
                 case "building":
-                    object value6 = null;
-                    if (buildLookUp.EditValue != null) value6 = buildLookUp.EditValue;
+                    object buildingValue = null;
+                    if (buildLookUp.EditValue != null) buildingValue = buildLookUp.EditValue;
                     buildLookUp.Properties.DataSource = new ClsBuilding().GetBuilding(DataCon.CustomerId);
                     buildLookUp.Properties.DisplayMember = "building_name";
                     buildLookUp.Properties.ValueMember = "building_id";
 
-                    buildLookUp.EditValue = value6;
+                    buildLookUp.EditValue = buildingValue;
                     
                     break;
 
                 case "room":
-                    object value7 = null;
-                    if (roomLookUp.EditValue != null) value7 = roomLookUp.EditValue;
+                    object roomValue = null;
+                    if (roomLookUp.EditValue != null) roomValue = roomLookUp.EditValue;
                     roomLookUp.Properties.DataSource = new ClsRoom().GetRoom(DataCon.CustomerId);
                     roomLookUp.Properties.DisplayMember = "room_name";
                     roomLookUp.Properties.ValueMember = "room_id";
-                    roomLookUp.EditValue = value7;
+                    roomLookUp.EditValue = roomValue;
                     
                     break;
 
                 case "custodian":
-                    object value8 = null;
-                    if (custLookUp.EditValue != null) value8 = custLookUp.EditValue;
+                    object custodianValue = null;
+                    if (custLookUp.EditValue != null) custodianValue = custLookUp.EditValue;
                     custLookUp.Properties.DataSource = new ClsCustodian().GetCustodian(DataCon.CustomerId);
                     custLookUp.Properties.DisplayMember = "custodian_name";
                     custLookUp.Properties.ValueMember = "custodian_id";
 
-                    custLookUp.EditValue = value8;
+                    custLookUp.EditValue = custodianValue;
                     
                     break;
 
                 case "vendor":
-                    object value9 = null;
-                    if (venLookUp.EditValue != null) value9 = venLookUp.EditValue;
+                    object vendorValue = null;
+                    if (venLookUp.EditValue != null) vendorValue = venLookUp.EditValue;
                     venLookUp.Properties.DataSource = new ClsVendor().GetVendor(DataCon.CustomerId);
                     venLookUp.Properties.DisplayMember = "vendor_name";
                     venLookUp.Properties.ValueMember = "vendor_id";
 
-                    venLookUp.EditValue = value9;
+                    venLookUp.EditValue = vendorValue;
                     
                     break;
 
                 case "status":
-                    object value10 = null;
-                    if (statusLookup.EditValue != null) value10 = statusLookup.EditValue;
+                    object statusValue = null;
+                    if (statusLookup.EditValue != null) statusValue = statusLookup.EditValue;
                     statusLookup.Properties.DataSource = clsasset.GetAssetStatus(DataCon.CustomerId);
                     statusLookup.Properties.DisplayMember = "Status_name";
                     statusLookup.Properties.ValueMember = "status_id";
 
-                    statusLookup.EditValue = value10;
+                    statusLookup.EditValue = statusValue;
                     
                     break;
 
