@@ -198,7 +198,7 @@ namespace easyTrack
         {
             int pre = DataCon.CompanyGenerate;
             int comdigit = DataCon.ComDigit;
-            int attr = DataCon.CatAbbr;
+            int catabbr = DataCon.CatAbbr;
             int catdigit = DataCon.CatDigit;
             int category = DataCon.CategoryGenerate;
             int sequence = DataCon.CatSeqDigit;
@@ -225,7 +225,7 @@ namespace easyTrack
 
             if (category == 1)
             {
-                if (attr == 1)
+                if (catabbr == 1)
                 {
                     ClsAssetCategory objAssetCat = new ClsAssetCategory();
                     DataTable dtCatAbbr = new DataTable();

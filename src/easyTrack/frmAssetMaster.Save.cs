@@ -41,7 +41,7 @@ namespace easyTrack
                 int custodian = 0;
                 int insurance = 0;
                 int imageId = 0;
-                double longwarranty = 0;
+                double warranty = 0;
                 double insuredAmount = 0;
                 double insuredValue = 0;
                 double purchaseValue1 = 0;
@@ -205,7 +205,7 @@ namespace easyTrack
                 currency = currencyLookup.EditValue == null ? DBNull.Value.ToString() : Convert.ToString(currencyLookup.EditValue);
                 // A failed TryParse leaves its output at 0, so blank or non-numeric amounts are
                 // saved as 0 rather than rejected.
-                double.TryParse(textWarranty.Text, out longwarranty);
+                double.TryParse(textWarranty.Text, out warranty);
                 double.TryParse(textPurchaseVal1.Text, out purchaseValue1);
                 double.TryParse(textPurchaseVal2.Text, out purchaseValue2);
                 double.TryParse(textInsuredAmount.Text, out insuredAmount);
@@ -287,7 +287,7 @@ namespace easyTrack
                             building,
                             room,
                             vendor,
-                            longwarranty,
+                            warranty,
                             purchaseDateEdit.DateTime,
                             0,
                             purchaseDateEdit.DateTime,
@@ -379,7 +379,7 @@ namespace easyTrack
                     //Update Asset
                     msg = clsasset.UpdateAsset1(code,
                         textName.Text, vendor,
-                        longwarranty, purchaseDateEdit.DateTime,
+                        warranty, purchaseDateEdit.DateTime,
                         purchaseDateEdit.DateTime,
                         purchaseValue1, purchaseValue2, 0, purchaseValue1,
                         textMake.Text,
