@@ -165,7 +165,7 @@ namespace easyTrack
         {
             gridView1.Columns["category_name"].Caption = DataCon.MajorDesc;
             gridView1.Columns["SubCategory_Name"].Caption = DataCon.MinorDesc;
-            DataTable details = param.GetValue(string.Format("select * from tbl_fa_asset_grid where Customer_ID='{0}' ", Convert.ToString(DataCon.CustomerId).Replace("'", "''")));
+            DataTable details = param.GetValue(string.Format("select * from tbl_fa_asset_grid where Customer_ID='{0}' ", DataCon.CustomerId.Replace("'", "''")));
             DataRow dr = details.Rows[0];
             foreach (DataColumn c in details.Columns)
             {

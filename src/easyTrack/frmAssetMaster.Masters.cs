@@ -210,8 +210,7 @@ namespace easyTrack
                 // An empty CompanyPrefix falls back to the company id, padded to the same width.
                 if (DataCon.CompanyPrefix != "")
                 {
-                    string a = DataCon.CompanyPrefix;
-                    autoassetcode += a.PadLeft(comdigit, '0');
+                    autoassetcode += DataCon.CompanyPrefix.PadLeft(comdigit, '0');
                 }
                 else
                 {
