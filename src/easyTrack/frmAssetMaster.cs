@@ -1728,7 +1728,7 @@ namespace easyTrack {
             insuranceCheck.Properties.Caption = "Insurance";
             insuranceCheck.Size = new System.Drawing.Size(77, 19);
             insuranceCheck.TabIndex = 36;
-            insuranceCheck.CheckedChanged += new System.EventHandler(checkEdit2_CheckedChanged);
+            insuranceCheck.CheckedChanged += new System.EventHandler(insuranceCheck_CheckedChanged);
             // 
             // labelControl22
             // 
@@ -2578,9 +2578,9 @@ namespace easyTrack {
             Name = "frmAssetMaster";
             Tag = "Asset Master";
             Text = "Asset Master";
-            Load += new System.EventHandler(frmAssetDisp_Load);
+            Load += new System.EventHandler(frmAssetMaster_Load);
             Activated += new System.EventHandler(frmAssetMaster_Activated);
-            FormClosing += new System.Windows.Forms.FormClosingEventHandler(frmAssetDisp_FormClosing);
+            FormClosing += new System.Windows.Forms.FormClosingEventHandler(frmAssetMaster_FormClosing);
             ((System.ComponentModel.ISupportInitialize)splitContainerControl1).EndInit();
             splitContainerControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)xtraTabControl1).EndInit();
