@@ -15,11 +15,11 @@ public class ClsCustodian
 
     public DataTable GetCustodian(string custid)
     {
-        var sqlCmd2 = new SqlCommand();
-        sqlCmd2.CommandType = CommandType.StoredProcedure;
-        sqlCmd2.CommandText = "dev_spGetCustodian";
-        sqlCmd2.Parameters.AddWithValue("@tccustid", custid);
-        return conn.GetTable(sqlCmd2);
+        var sqlCmd = new SqlCommand();
+        sqlCmd.CommandType = CommandType.StoredProcedure;
+        sqlCmd.CommandText = "dev_spGetCustodian";
+        sqlCmd.Parameters.AddWithValue("@tccustid", custid);
+        return conn.GetTable(sqlCmd);
     }
 
     /// <summary>
@@ -27,34 +27,34 @@ public class ClsCustodian
     /// </summary>
     public SqlDataReader GetAutoCustodianId(string custid)
     {
-        var sqlCmd2 = new SqlCommand();
-        sqlCmd2.CommandType = CommandType.StoredProcedure;
-        sqlCmd2.CommandText = "dev_spGetAutoCustodianId";
-        sqlCmd2.Parameters.AddWithValue("@tccustid", custid);
-        return conn.ExecuteReader(sqlCmd2);
+        var sqlCmd = new SqlCommand();
+        sqlCmd.CommandType = CommandType.StoredProcedure;
+        sqlCmd.CommandText = "dev_spGetAutoCustodianId";
+        sqlCmd.Parameters.AddWithValue("@tccustid", custid);
+        return conn.ExecuteReader(sqlCmd);
     }
 
     public string InsertCustodian(int custodianid, string shortname, string custodianname, int deptid, string usrid,
                                   DateTime udatedate, string custid, string rmk, string Salutation, string Contactno,
                                   string Email)
     {
-        var sqlCmd2 = new SqlCommand();
-        sqlCmd2.CommandType = CommandType.StoredProcedure;
-        sqlCmd2.CommandText = "dev_spInsertCustodian";
-        sqlCmd2.Parameters.AddWithValue("@tncustodianid", custodianid);
-        sqlCmd2.Parameters.AddWithValue("@tcshortname", shortname);
+        var sqlCmd = new SqlCommand();
+        sqlCmd.CommandType = CommandType.StoredProcedure;
+        sqlCmd.CommandText = "dev_spInsertCustodian";
+        sqlCmd.Parameters.AddWithValue("@tncustodianid", custodianid);
+        sqlCmd.Parameters.AddWithValue("@tcshortname", shortname);
         // The parameter name "@tccustodinanname" is spelled the way the procedure expects;
         // changing it here breaks the binding.
-        sqlCmd2.Parameters.AddWithValue("@tccustodinanname", custodianname);
-        sqlCmd2.Parameters.AddWithValue("@tndeptid", deptid);
-        sqlCmd2.Parameters.AddWithValue("@tcuserid", usrid);
-        sqlCmd2.Parameters.AddWithValue("@tdupdatedate", udatedate);
-        sqlCmd2.Parameters.AddWithValue("@tccustid", custid);
-        sqlCmd2.Parameters.AddWithValue("@tcremarks", rmk);
-        sqlCmd2.Parameters.AddWithValue("@tcSalutation", Salutation);
-        sqlCmd2.Parameters.AddWithValue("@tccontact", Contactno);
-        sqlCmd2.Parameters.AddWithValue("@tcemail", Email);
-        return conn.ExecuteDB(sqlCmd2);
+        sqlCmd.Parameters.AddWithValue("@tccustodinanname", custodianname);
+        sqlCmd.Parameters.AddWithValue("@tndeptid", deptid);
+        sqlCmd.Parameters.AddWithValue("@tcuserid", usrid);
+        sqlCmd.Parameters.AddWithValue("@tdupdatedate", udatedate);
+        sqlCmd.Parameters.AddWithValue("@tccustid", custid);
+        sqlCmd.Parameters.AddWithValue("@tcremarks", rmk);
+        sqlCmd.Parameters.AddWithValue("@tcSalutation", Salutation);
+        sqlCmd.Parameters.AddWithValue("@tccontact", Contactno);
+        sqlCmd.Parameters.AddWithValue("@tcemail", Email);
+        return conn.ExecuteDB(sqlCmd);
     }
 
     /// <summary>
@@ -65,40 +65,40 @@ public class ClsCustodian
                                   DateTime udatedate, string custid, string rmk, string Salutation, string Contactno,
                                   string Email)
     {
-        var sqlCmd2 = new SqlCommand();
-        sqlCmd2.CommandType = CommandType.StoredProcedure;
-        sqlCmd2.CommandText = "dev_spUpdateCustodian";
-        sqlCmd2.Parameters.AddWithValue("@tncustodianid", custodianid);
-        sqlCmd2.Parameters.AddWithValue("@tcshortname", shortname);
-        sqlCmd2.Parameters.AddWithValue("@tccustodinanname", custodianname);
-        sqlCmd2.Parameters.AddWithValue("@tndeptid", deptid);
-        sqlCmd2.Parameters.AddWithValue("@tcuserid", usrid);
-        sqlCmd2.Parameters.AddWithValue("@tdupdatedate", udatedate);
-        sqlCmd2.Parameters.AddWithValue("@tccustid", custid);
-        sqlCmd2.Parameters.AddWithValue("@tcremarks", rmk);
-        sqlCmd2.Parameters.AddWithValue("@tcSalutation", Salutation);
-        sqlCmd2.Parameters.AddWithValue("@tccontact", Contactno);
-        sqlCmd2.Parameters.AddWithValue("@tcemail", Email);
-        return conn.ExecuteDB(sqlCmd2);
+        var sqlCmd = new SqlCommand();
+        sqlCmd.CommandType = CommandType.StoredProcedure;
+        sqlCmd.CommandText = "dev_spUpdateCustodian";
+        sqlCmd.Parameters.AddWithValue("@tncustodianid", custodianid);
+        sqlCmd.Parameters.AddWithValue("@tcshortname", shortname);
+        sqlCmd.Parameters.AddWithValue("@tccustodinanname", custodianname);
+        sqlCmd.Parameters.AddWithValue("@tndeptid", deptid);
+        sqlCmd.Parameters.AddWithValue("@tcuserid", usrid);
+        sqlCmd.Parameters.AddWithValue("@tdupdatedate", udatedate);
+        sqlCmd.Parameters.AddWithValue("@tccustid", custid);
+        sqlCmd.Parameters.AddWithValue("@tcremarks", rmk);
+        sqlCmd.Parameters.AddWithValue("@tcSalutation", Salutation);
+        sqlCmd.Parameters.AddWithValue("@tccontact", Contactno);
+        sqlCmd.Parameters.AddWithValue("@tcemail", Email);
+        return conn.ExecuteDB(sqlCmd);
     }
 
     public string DeleteCustodian(int custodianid, string custid)
     {
-        var sqlCmd2 = new SqlCommand();
-        sqlCmd2.CommandType = CommandType.StoredProcedure;
-        sqlCmd2.CommandText = "dev_spDeleteCustodian";
-        sqlCmd2.Parameters.AddWithValue("@tncustodianid", custodianid);
-        sqlCmd2.Parameters.AddWithValue("@tccustid", custid);
-        return conn.ExecuteDB(sqlCmd2);
+        var sqlCmd = new SqlCommand();
+        sqlCmd.CommandType = CommandType.StoredProcedure;
+        sqlCmd.CommandText = "dev_spDeleteCustodian";
+        sqlCmd.Parameters.AddWithValue("@tncustodianid", custodianid);
+        sqlCmd.Parameters.AddWithValue("@tccustid", custid);
+        return conn.ExecuteDB(sqlCmd);
     }
 
     public DataTable GetAssetWithCustodian(int custodianid)
     {
-        var sqlCmd2 = new SqlCommand();
-        sqlCmd2.CommandType = CommandType.StoredProcedure;
-        sqlCmd2.CommandText = "dev_spGetassetWithCustodian";
-        sqlCmd2.Parameters.AddWithValue("@tncustodianid", custodianid);
-        return conn.GetTable(sqlCmd2);
+        var sqlCmd = new SqlCommand();
+        sqlCmd.CommandType = CommandType.StoredProcedure;
+        sqlCmd.CommandText = "dev_spGetassetWithCustodian";
+        sqlCmd.Parameters.AddWithValue("@tncustodianid", custodianid);
+        return conn.GetTable(sqlCmd);
     }
 
     /// <summary>
@@ -106,23 +106,23 @@ public class ClsCustodian
     /// </summary>
     public string LogEvent(DateTime logdate, string logid, string logaction, string custid)
     {
-        var sqlCmd2 = new SqlCommand();
-        sqlCmd2.CommandType = CommandType.StoredProcedure;
-        sqlCmd2.CommandText = "dev_spLogevent";
-        sqlCmd2.Parameters.AddWithValue("@tdlogdate", logdate);
-        sqlCmd2.Parameters.AddWithValue("@tcloginid", logid);
-        sqlCmd2.Parameters.AddWithValue("@tclogaction", logaction);
-        sqlCmd2.Parameters.AddWithValue("@tccustid", custid);
-        return conn.ExecuteDB(sqlCmd2);
+        var sqlCmd = new SqlCommand();
+        sqlCmd.CommandType = CommandType.StoredProcedure;
+        sqlCmd.CommandText = "dev_spLogevent";
+        sqlCmd.Parameters.AddWithValue("@tdlogdate", logdate);
+        sqlCmd.Parameters.AddWithValue("@tcloginid", logid);
+        sqlCmd.Parameters.AddWithValue("@tclogaction", logaction);
+        sqlCmd.Parameters.AddWithValue("@tccustid", custid);
+        return conn.ExecuteDB(sqlCmd);
     }
 
     public DataTable GetDepartment(string custid)
     {
-        var sqlCmd2 = new SqlCommand();
-        sqlCmd2.CommandType = CommandType.StoredProcedure;
-        sqlCmd2.CommandText = "dev_spGetDepartment";
-        sqlCmd2.Parameters.AddWithValue("@tccustid", custid);
-        return conn.GetTable(sqlCmd2);
+        var sqlCmd = new SqlCommand();
+        sqlCmd.CommandType = CommandType.StoredProcedure;
+        sqlCmd.CommandText = "dev_spGetDepartment";
+        sqlCmd.Parameters.AddWithValue("@tccustid", custid);
+        return conn.GetTable(sqlCmd);
     }
 
     /// <summary>

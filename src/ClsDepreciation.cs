@@ -24,77 +24,77 @@ public class ClsDepreciation
                                                    DateTime yearstart, DateTime yearend, int dec, int id, int refno,
                                                    double deprec, string type)
     {
-        var sqlCmd2 = new SqlCommand();
-        sqlCmd2.CommandType = CommandType.StoredProcedure;
-        sqlCmd2.CommandText = "sp_fa_Calculate_Diminishing_Depreciation";
-        sqlCmd2.Parameters.AddWithValue("@asset_code", assetcode);
+        var sqlCmd = new SqlCommand();
+        sqlCmd.CommandType = CommandType.StoredProcedure;
+        sqlCmd.CommandText = "sp_fa_Calculate_Diminishing_Depreciation";
+        sqlCmd.Parameters.AddWithValue("@asset_code", assetcode);
         // The date is passed as a string, so the database converts it by its own rules.
-        sqlCmd2.Parameters.AddWithValue("@depreciation_date", date);
-        sqlCmd2.Parameters.AddWithValue("@user_id", user);
-        sqlCmd2.Parameters.AddWithValue("@Customer_ID", cust);
-        sqlCmd2.Parameters.AddWithValue("@yearstart", yearstart);
-        sqlCmd2.Parameters.AddWithValue("@yearend", yearend);
-        sqlCmd2.Parameters.AddWithValue("@dec", dec);
-        sqlCmd2.Parameters.AddWithValue("@id", id);
-        sqlCmd2.Parameters.AddWithValue("@refno", refno);
-        sqlCmd2.Parameters.AddWithValue("@calc_depreciation_perc", deprec);
-        sqlCmd2.Parameters.AddWithValue("@type", type);
-        return conn.ExecuteDB(sqlCmd2);
+        sqlCmd.Parameters.AddWithValue("@depreciation_date", date);
+        sqlCmd.Parameters.AddWithValue("@user_id", user);
+        sqlCmd.Parameters.AddWithValue("@Customer_ID", cust);
+        sqlCmd.Parameters.AddWithValue("@yearstart", yearstart);
+        sqlCmd.Parameters.AddWithValue("@yearend", yearend);
+        sqlCmd.Parameters.AddWithValue("@dec", dec);
+        sqlCmd.Parameters.AddWithValue("@id", id);
+        sqlCmd.Parameters.AddWithValue("@refno", refno);
+        sqlCmd.Parameters.AddWithValue("@calc_depreciation_perc", deprec);
+        sqlCmd.Parameters.AddWithValue("@type", type);
+        return conn.ExecuteDB(sqlCmd);
     }
 
     public string ExcecuteDepreciation(string assetcode, string date, string user, string cust, DateTime yearstart,
                                        DateTime yearend, int dec, int id, int refno, double deprec, string type)
     {
-        var sqlCmd2 = new SqlCommand();
-        sqlCmd2.CommandType = CommandType.StoredProcedure;
-        sqlCmd2.CommandText = "sp_fa_Depreciation";
-        sqlCmd2.Parameters.AddWithValue("@asset_code", assetcode);
-        sqlCmd2.Parameters.AddWithValue("@depreciation_date", date);
-        sqlCmd2.Parameters.AddWithValue("@user_id", user);
-        sqlCmd2.Parameters.AddWithValue("@Customer_ID", cust);
-        sqlCmd2.Parameters.AddWithValue("@yearstart", yearstart);
-        sqlCmd2.Parameters.AddWithValue("@yearend", yearend);
-        sqlCmd2.Parameters.AddWithValue("@dec", dec);
-        sqlCmd2.Parameters.AddWithValue("@id", id);
-        sqlCmd2.Parameters.AddWithValue("@refno", refno);
-        sqlCmd2.Parameters.AddWithValue("@calc_depreciation_perc", deprec);
-        sqlCmd2.Parameters.AddWithValue("@type", type);
+        var sqlCmd = new SqlCommand();
+        sqlCmd.CommandType = CommandType.StoredProcedure;
+        sqlCmd.CommandText = "sp_fa_Depreciation";
+        sqlCmd.Parameters.AddWithValue("@asset_code", assetcode);
+        sqlCmd.Parameters.AddWithValue("@depreciation_date", date);
+        sqlCmd.Parameters.AddWithValue("@user_id", user);
+        sqlCmd.Parameters.AddWithValue("@Customer_ID", cust);
+        sqlCmd.Parameters.AddWithValue("@yearstart", yearstart);
+        sqlCmd.Parameters.AddWithValue("@yearend", yearend);
+        sqlCmd.Parameters.AddWithValue("@dec", dec);
+        sqlCmd.Parameters.AddWithValue("@id", id);
+        sqlCmd.Parameters.AddWithValue("@refno", refno);
+        sqlCmd.Parameters.AddWithValue("@calc_depreciation_perc", deprec);
+        sqlCmd.Parameters.AddWithValue("@type", type);
 
 
-        return conn.ExecuteDB(sqlCmd2);
+        return conn.ExecuteDB(sqlCmd);
     }
 
     public string ExcecuteITDepreciation(string assetcode, string date, string user, string cust, DateTime yearstart,
                                          DateTime yearend, int dec, int id, int refno, double deprec, string type)
     {
-        var sqlCmd2 = new SqlCommand();
-        sqlCmd2.CommandType = CommandType.StoredProcedure;
-        sqlCmd2.CommandText = "sp_fa_IT_Depreciation";
-        sqlCmd2.Parameters.AddWithValue("@asset_code", assetcode);
-        sqlCmd2.Parameters.AddWithValue("@depreciation_date", date);
-        sqlCmd2.Parameters.AddWithValue("@user_id", user);
-        sqlCmd2.Parameters.AddWithValue("@Customer_ID", cust);
-        sqlCmd2.Parameters.AddWithValue("@yearstart", yearstart);
-        sqlCmd2.Parameters.AddWithValue("@yearend", yearend);
-        sqlCmd2.Parameters.AddWithValue("@dec", dec);
-        sqlCmd2.Parameters.AddWithValue("@id", id);
-        sqlCmd2.Parameters.AddWithValue("@refno", refno);
-        sqlCmd2.Parameters.AddWithValue("@calc_depreciation_perc", deprec);
-        sqlCmd2.Parameters.AddWithValue("@type", type);
-        return conn.ExecuteDB(sqlCmd2);
+        var sqlCmd = new SqlCommand();
+        sqlCmd.CommandType = CommandType.StoredProcedure;
+        sqlCmd.CommandText = "sp_fa_IT_Depreciation";
+        sqlCmd.Parameters.AddWithValue("@asset_code", assetcode);
+        sqlCmd.Parameters.AddWithValue("@depreciation_date", date);
+        sqlCmd.Parameters.AddWithValue("@user_id", user);
+        sqlCmd.Parameters.AddWithValue("@Customer_ID", cust);
+        sqlCmd.Parameters.AddWithValue("@yearstart", yearstart);
+        sqlCmd.Parameters.AddWithValue("@yearend", yearend);
+        sqlCmd.Parameters.AddWithValue("@dec", dec);
+        sqlCmd.Parameters.AddWithValue("@id", id);
+        sqlCmd.Parameters.AddWithValue("@refno", refno);
+        sqlCmd.Parameters.AddWithValue("@calc_depreciation_perc", deprec);
+        sqlCmd.Parameters.AddWithValue("@type", type);
+        return conn.ExecuteDB(sqlCmd);
     }
 
     #endregion
 
     public DataTable Getcodewithdepreciateddate(DateTime date, string custid, int compid)
     {
-        var sqlCmd2 = new SqlCommand();
-        sqlCmd2.CommandType = CommandType.StoredProcedure;
-        sqlCmd2.CommandText = "dev_spGetcodewithdepreciateddate";
-        sqlCmd2.Parameters.AddWithValue("@tdlastdepdate", date);
-        sqlCmd2.Parameters.AddWithValue("@tccustid", custid);
-        sqlCmd2.Parameters.AddWithValue("@tncompid", compid);
-        return conn.GetTable(sqlCmd2);
+        var sqlCmd = new SqlCommand();
+        sqlCmd.CommandType = CommandType.StoredProcedure;
+        sqlCmd.CommandText = "dev_spGetcodewithdepreciateddate";
+        sqlCmd.Parameters.AddWithValue("@tdlastdepdate", date);
+        sqlCmd.Parameters.AddWithValue("@tccustid", custid);
+        sqlCmd.Parameters.AddWithValue("@tncompid", compid);
+        return conn.GetTable(sqlCmd);
     }
 
     /// <summary>
