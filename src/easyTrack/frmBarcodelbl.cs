@@ -58,8 +58,8 @@ namespace easyTrack
 
         public void EditData()
         {
-            // Edit, clone and delete all need a label chosen through SelectData, and labelid is null
-            // until that happens or after ResetForm clears it.
+            // Edit, clone and delete all need a label chosen through SelectData, and labelid is
+            // null until that happens or after ResetForm clears it.
             if (labelid == null)
             {
                 XtraMessageBox.Show("Select a Label", "Barcode Label Settings");
@@ -95,8 +95,8 @@ namespace easyTrack
             if (XtraMessageBox.Show("Are you sure want to delete Label  : " + txtLblName.Text + "?", "Barcode Label Settings",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
-            // labelid is parsed to an int before it is joined into the SQL, so only a numeric id can
-            // reach the statement.
+            // labelid is parsed to an int before it is joined into the SQL, so only a numeric id
+            // can reach the statement.
             string sQry = "DELETE FROM dev_tbl_Label WHERE LabelId=" + int.Parse(labelid);
             string MsgTxt = obj.LabelOperation(sQry);
             string strLogMsg = string.Format(DataCon.DeptName + " : {0} Deleted  Successfully", txtLblName.Text);

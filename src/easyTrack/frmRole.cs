@@ -154,8 +154,8 @@ namespace easyTrack
         }
 
         /// <summary>
-        /// Editing needs a role opened through SelectData, because roleid is set only there and by a
-        /// new save.
+        /// Editing needs a role opened through SelectData, because roleid is set only there and by
+        /// a new save.
         /// </summary>
         public void EditData()
         {

@@ -277,8 +277,8 @@ namespace easyTrack
             {
                 switch (DataCon.StatFlag)
                 {
-                    // These states discard the entry: fields are cleared, statusid and bSave go back
-                    // to null and the grid reloads.
+                    // These states discard the entry: fields are cleared, statusid and bSave go
+                    // back to null and the grid reloads.
                     case 1: //new
                     case 2: //Open
                     case 5: //delete
